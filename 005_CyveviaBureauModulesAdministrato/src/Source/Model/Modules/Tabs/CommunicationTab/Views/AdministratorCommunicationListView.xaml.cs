@@ -1,0 +1,70 @@
+using Cyvevia.Bureau.Base.Services.GridLists;
+using Cyvevia.Bureau.Base.Services.GridLists.Services;
+using Cyvevia.Bureau.Base.Services.GridLists.Services.Impl;
+using Cyvevia.Bureau.Data.Enums;
+using Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.CommunicationTab.ViewModel.Impl;
+using System.Windows;
+using System.Windows.Controls;
+using DevExpress.Xpf.Grid;
+
+namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.CommunicationTab.Views
+{
+    /// <summary>
+    /// Interaction logic for AdministratorCommunicationListView.xaml
+    /// </summary>
+    public partial class AdministratorCommunicationListView : UserControl
+    {
+        AdminCommunicationListVM vm;
+        private readonly ListViewTypeEnum listViewTypeEnum = ListViewTypeEnum.ClientCommunicationList;
+        private ILayoutChangeMonitor layoutChangeMonitor;
+
+        public AdministratorCommunicationListView()
+        {
+            InitializeComponent();
+
+            Loaded += AdministratorCommunicationListView_Loaded;
+            Unloaded += AdministratorCommunicationListView_Unloaded;
+        }
+
+        void AdministratorCommunicationListView_Loaded(object sender, RoutedEventArgs e)
+        {
+            vm = DataContext as AdminCommunicationListVM;
+
+            // Restoring and monitoring happen only when a view model with a logged-in user is
+            // present; otherwise no monitor exists and Unloaded saves nothing.
+            if (vm != null && vm.appServices.LoggedInUserId > 0)
+            {
+                vm.CommunicationGridStateTask.RestoreGridStateFromDb(vm.appServices.LoggedInUserId, CommunicationList, listViewTypeEnum);
+                // The monitor is created after the restore, so the restore itself is not counted
+                // as a user change.
+                layoutChangeMonitor = new LayoutChangeMonitor(CommunicationList);
+            }
+        }
+
+        void CommunicationList_OnEndGrouping(object sender, RoutedEventArgs e)
+        {
+            // Shows or hides the group panel to match the grouping that just ended.
+            DxUtil.AutoShowHideGroupPanel(view);
+        }
+
+        void AdministratorCommunicationListView_Unloaded(object sender, RoutedEventArgs e)
+        {
+            // The layout is saved only if the columns, sorting or grouping changed since load or
+            // since the last save.
+            if (vm != null && layoutChangeMonitor != null && vm.appServices.LoggedInUserId > 0)
+            {
+                // Save only if necessary.
+                if (layoutChangeMonitor.Changes.HasFlag(LayoutChangeType.ColumnsLayout)
+                    || layoutChangeMonitor.Changes.HasFlag(LayoutChangeType.SortingLayout)
+                    || layoutChangeMonitor.Changes.HasFlag(LayoutChangeType.GroupingLayout)
+                    )
+                {
+                    vm.CommunicationGridStateTask.SaveGridStateToDb(vm.appServices.LoggedInUserId, CommunicationList, listViewTypeEnum);
+                    // Clearing the flags stops a second unload with no new changes from saving
+                    // again.
+                    layoutChangeMonitor.Changes = LayoutChangeType.None;
+                }
+            }
+        }
+    }
+}

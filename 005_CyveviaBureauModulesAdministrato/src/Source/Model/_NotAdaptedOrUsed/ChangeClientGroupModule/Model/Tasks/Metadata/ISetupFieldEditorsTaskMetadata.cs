@@ -1,0 +1,10 @@
+namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model._NotAdaptedOrUsed.ChangeClientGroupModule.Model.Tasks.Metadata
+{
+    /// <summary>
+    /// Name of the only member.
+    /// </summary>
+    public static class ISetupFieldEditorsTaskMetadata
+    {
+        public const string SetupInitialValues = "SetupInitialValues";
+    }
+}
