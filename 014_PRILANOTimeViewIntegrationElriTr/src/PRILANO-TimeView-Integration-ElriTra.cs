@@ -32,6 +32,12 @@ namespace PRILANO.TimeView.Integration.ElriTra.ServiceProxy
 
         [System.Runtime.Serialization.EnumMember()]
         Office = 4,
+
+        [System.Runtime.Serialization.EnumMember()]
+        ACCESS = 5,
+
+        [System.Runtime.Serialization.EnumMember()]
+        ClientOperationAcl = 6,
     }
 
 
@@ -129,5 +135,8 @@ namespace PRILANO.TimeView.Integration.ElriTra.ServiceProxy
 
         [System.Runtime.Serialization.EnumMember()]
         Disapproved = 4,
+
+        [System.Runtime.Serialization.EnumMember()]
+        OverdueScheduled = 5,
     }
 }
