@@ -1,6 +1,3 @@
-using Cyvevia.Bureau.Base.Modules.UsersModule.Messages.Services;
-using Cyvevia.Bureau.Base.Services.ConstantsForModuleStructure;
-using Cyvevia.Bureau.Data.AppServices.ConstantsForModuleStructure;
 
 namespace Cyvevia.Bureau.Modules.AdministratorModule.Setup.Metadata
 {

@@ -1,5 +1,4 @@
 using System;
-using Cyvevia.Bureau.Modules.AdministratorModule.Source.Views.ToolTips;
 using DevExpress.Xpf.Core;
 
 namespace Cyvevia.Bureau.Modules.AdministratorModule.FileMetadata.Themes.Metadata

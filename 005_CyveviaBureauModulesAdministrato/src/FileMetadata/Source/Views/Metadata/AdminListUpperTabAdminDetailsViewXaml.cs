@@ -1,11 +1,5 @@
 using System;
 using System.Windows;
-using Cyvevia.Bureau.Modules.AdministratorModule.Source.ViewModels.Configurations;
-using Cyvevia.Bureau.Modules.AdministratorModule.Source.ViewModels.Impl.Templatemanagement;
-using Cyvevia.Bureau.Modules.AdministratorModule.Source.Views.Converters;
-using Cyvevia.Bureau.Modules.AdministratorModule.Source.Views.DevExpress;
-using Cyvevia.Bureau.Modules.AdministratorModule.Source.Views.ToolTips;
-using Cyvevia.Bureau.Modules.AdministratorModule.Source.Views.UControls;
 
 namespace Cyvevia.Bureau.Modules.AdministratorModule.FileMetadata.Source.Views.Metadata
 {

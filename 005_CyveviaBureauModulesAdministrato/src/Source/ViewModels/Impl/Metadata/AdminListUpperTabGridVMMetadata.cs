@@ -1,11 +1,4 @@
-using Cyvevia.Bureau.Base.Source.Services.Impl;
-using Cyvevia.Bureau.Base.Source.ViewModels.Contracts;
-using Cyvevia.Bureau.Data.Source.Database_Access;
-using Cyvevia.Bureau.Modules.ActivitiesModule.Source.Services.Contracts;
-using Cyvevia.Bureau.Modules.AdministratorModule.Source.Services.Contracts;
 using Cyvevia.Bureau.Modules.AdministratorModule.Source.ViewModels.Impl;
-using Cyvevia.Bureau.Modules.DocumentManagerModule.FileMetadata.Integration.Protocol.Contracts.Metadata;
-using Cyvevia.Bureau.Modules.VersionManagerModule.Source.Services.Contracts;
 using WK.Analytics;
 
 namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.ViewModels.Impl.Metadata

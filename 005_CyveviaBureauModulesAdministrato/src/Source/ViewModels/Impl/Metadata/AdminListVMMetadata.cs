@@ -1,5 +1,3 @@
-using Cyvevia.Bureau.Base.Source.ViewModels.Contracts;
-using Cyvevia.Bureau.Modules.AdministratorModule.Source.ViewModels.Contracts;
 using WK.Analytics;
 
 namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.ViewModels.Impl.Metadata

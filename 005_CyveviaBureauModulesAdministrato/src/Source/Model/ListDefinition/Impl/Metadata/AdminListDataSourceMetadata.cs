@@ -1,11 +1,8 @@
-using Cyvevia.Bureau.Base.Helpers;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Modules.AdministratorModule.Setup;
 using Cyvevia.Bureau.Data;
-using Cyvevia.Bureau.Data.AppServices.Database;
 using Cyvevia.Bureau.Data.Entities;
 using Cyvevia.Bureau.Data.Services;
-using Cyvevia.Bureau.Data.Services.DbQueryFacades.Sql;
 
 
 namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.ListDefinition.Impl.Metadata

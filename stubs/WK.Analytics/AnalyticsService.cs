@@ -1,0 +1,28 @@
+// Stand-in for WK.Analytics (usage analytics client): a plain stand-in that accepts the calls the
+// code makes and sends nothing anywhere.
+namespace WK.Analytics
+{
+    public static class AnalyticsService
+    {
+        /// <summary>Starts timing the named event; the returned object takes the event's details.</summary>
+        public static PerformanceEvent StartPerformanceEvent(string eventName)
+        {
+            return new PerformanceEvent(eventName);
+        }
+    }
+
+    public class PerformanceEvent
+    {
+        public PerformanceEvent(string name)
+        {
+            Name = name;
+        }
+
+        public string Name { get; private set; }
+
+        /// <summary>Accepts the list details of the event (row count, visible columns, filter).</summary>
+        public void SendListInfo(int rowCount, int visibleColumnCount, string filter, object extra)
+        {
+        }
+    }
+}
