@@ -1,0 +1,16 @@
+using System;
+using System.ComponentModel;
+
+namespace Cyvevia.Bureau.Base.Services.SetupConfiguration
+{
+    /// <summary>
+    /// A value a view binds to (Path=X.Value). Setting a different value notifies the view and then
+    /// calls After with the new value.
+    /// </summary>
+    public interface IBoundProperty<T> : INotifyPropertyChanged
+    {
+        T Value { get; set; }
+
+        Action<T> After { get; set; }
+    }
+}

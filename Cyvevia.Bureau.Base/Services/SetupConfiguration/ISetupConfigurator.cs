@@ -1,0 +1,28 @@
+using System;
+using System.Windows.Input;
+using Unity;
+
+namespace Cyvevia.Bureau.Base.Services.SetupConfiguration
+{
+    /// <summary>
+    /// What a view model is built with: the module's container, and factories for its bindable
+    /// properties, collections and commands.
+    /// </summary>
+    public interface ISetupConfigurator
+    {
+        IUnityContainer Container { get; }
+
+        T Resolve<T>();
+
+        IBoundProperty<T> Create<T>();
+
+        IBoundProperty<T> Create<T>(T value);
+
+        IBoundCollection<T> CreateCollection<T>();
+
+        IBoundCollection<T> CreateCollection<T>(T[] items);
+
+        /// <summary>A command; with no canExecute it can always run.</summary>
+        ICommand CreateCommand(Action execute, Func<bool> canExecute = null);
+    }
+}

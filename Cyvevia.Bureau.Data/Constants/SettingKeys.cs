@@ -1,0 +1,15 @@
+namespace Cyvevia.Bureau.Data.Constants
+{
+    /// <summary>
+    /// Keys of the Settings table.
+    /// </summary>
+    public static class SettingKeys
+    {
+        public const string TimeViewOperationSynchTimeLimit = "TimeViewOperationSynchTimeLimit";
+        public const string IsTimeViewBeingUsed = "IsTimeViewBeingUsed";
+        public const string TimeViewServerName = "TimeViewServerName";
+        public const string TimeViewVacationPeriod = "TimeViewVacationPeriod";
+        public const string TimeViewExtraLeavePeriod = "TimeViewExtraLeavePeriod";
+        public const string TimeRegExportDate = "TimeRegExportDate";
+    }
+}

@@ -1,0 +1,37 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Entity;
+using System.Linq;
+using Cyvevia.Bureau.Data.Entities.Impl;
+
+namespace Cyvevia.Bureau.Data.Contexts
+{
+    /// <summary>
+    /// The bureau database (Entity Framework 6). BureauDbContext is the SQL Server context; tests
+    /// hand in an in-memory one. Each table is a DbSet property of its own.
+    /// </summary>
+    public interface IBureauDbContext : IDisposable
+    {
+        DbSet<Person> People { get; }
+
+        /// <summary>The people who are administrators.</summary>
+        IQueryable<Person> Administrators { get; }
+
+        DbSet<Office> Offices { get; }
+
+        DbSet<FiscalYearType> FiscalYearTypes { get; }
+
+        DbSet<VersionEntry> VersionEntries { get; }
+
+        DbSet<Setting> Settings { get; }
+
+        DbSet<OperationBase> OperationBases { get; }
+
+        int SaveChanges();
+
+        /// <summary>
+        /// Runs a raw SQL query whose rows are mapped to TElement by column name.
+        /// </summary>
+        IEnumerable<TElement> SqlQuery<TElement>(string sql, params object[] parameters);
+    }
+}

@@ -1,0 +1,17 @@
+namespace Cyvevia.Bureau.Data.Entities.Impl
+{
+    public class Office
+    {
+        public int Id { get; set; }
+
+        public string GuidIdentifier { get; set; }
+
+        public string Name { get; set; }
+
+        public bool IsHeadquartered { get; set; }
+
+        public int? BureauInformationFk { get; set; }
+
+        public virtual BureauInformation BureauInformation { get; set; }
+    }
+}

@@ -1,0 +1,26 @@
+using Cyvevia.Base.Modules.AppFramework.Model.Services;
+using Cyvevia.Bureau.Data.Contexts;
+using Cyvevia.Bureau.Data.Services;
+using Cyvevia.Bureau.Data.Services.DbFacades;
+using Cyvevia.Bureau.Data.Services.DbFacades.Impl;
+using Cyvevia.Bureau.Data.Services.Impl;
+using Unity;
+
+namespace Cyvevia.Bureau.Data
+{
+    /// <summary>
+    /// Registrations of the data layer. Every resolve of IBureauDbContext gives a new context.
+    /// </summary>
+    public static class UnityForData
+    {
+        public static UnityManager Mgr = new UnityManager(container =>
+        {
+            container.RegisterType<IBureauDbContext, BureauDbContext>(new Unity.Injection.InjectionConstructor());
+            container.RegisterType<ISettingDbFacade, SettingDbFacade>();
+            container.RegisterType<IAdminDbFacade, AdminDbFacade>();
+            container.RegisterType<IClientDbFacade, ClientDbFacade>();
+            container.RegisterType<IExternalGuidService, ExternalGuidService>();
+            container.RegisterType<IVersionTracker, VersionTracker>();
+        });
+    }
+}

@@ -1,0 +1,7 @@
+namespace Cyvevia.Bureau.Integration.Common.Model
+{
+    public class IntegrationAuthorizedUser : IIntegrationAuthorizedUser
+    {
+        public int LoggedInPersonId { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades
+{
+    public interface ITimeViewClientIntegrationFacade
+    {
+    }
+}

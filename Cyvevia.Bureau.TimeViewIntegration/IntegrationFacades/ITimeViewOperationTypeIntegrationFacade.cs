@@ -1,0 +1,10 @@
+using Cyvevia.Bureau.Integration.Common.Enums;
+
+namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades
+{
+    public interface ITimeViewOperationTypeIntegrationFacade
+    {
+        /// <summary>Adds the operation type (a TimeView task type) unless it is there already.</summary>
+        BureauIntegrationResultEnum AddOperationTypeWithCheck(string operationTypeGuid, string name, string description, bool isTimeTracked);
+    }
+}

@@ -1,0 +1,9 @@
+using Cyvevia.Bureau.Integration.Common.Enums;
+
+namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades
+{
+    public interface ITimeViewStartupValuesIntegrationFacade
+    {
+        BureauIntegrationResultEnum SetFirstInvoiceNumber(int invoiceNumber);
+    }
+}
