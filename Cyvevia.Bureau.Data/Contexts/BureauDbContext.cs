@@ -38,6 +38,58 @@ namespace Cyvevia.Bureau.Data.Contexts
 
         public DbSet<OperationBase> OperationBases { get; set; }
 
+        public DbSet<OperationType> ClientOperationTypes { get; set; }
+
+        public DbSet<CheckPointType> CheckPointTypes { get; set; }
+
+        public DbSet<CheckPointEvent> CheckPointEvent { get; set; }
+
+        public DbSet<OperationAssignmentType> OperationAssignmentTypes { get; set; }
+
+        public DbSet<CommandType> CommandTypes { get; set; }
+
+        public DbSet<Command> Commands { get; set; }
+
+        public DbSet<CoWorker> CoWorkers { get; set; }
+
+        public System.Data.Entity.Core.Objects.ObjectContext ObjectContext => ((System.Data.Entity.Infrastructure.IObjectContextAdapter)this).ObjectContext;
+
+        public bool HasChanges()
+        {
+            return ChangeTracker.HasChanges();
+        }
+
+        public void DetectChanges()
+        {
+            ChangeTracker.DetectChanges();
+        }
+
+        public DbSet<DocumentNode> DocumentNodes { get; set; }
+
+        public DbSet<Document> Documents { get; set; }
+
+        public DbSet<CustomFieldDefinition> CustomFieldDefinitions { get; set; }
+
+        public DbSet<CustomField> CustomFields { get; set; }
+
+        public DbSet<FolderTemplate> FolderTemplates { get; set; }
+
+        public DbSet<FolderTemplateNode> FolderTemplateNodes { get; set; }
+
+        public DbSet<PersonTemplate> PersonTemplates { get; set; }
+
+        public DbSet<Communication> Communications { get; set; }
+
+        public DbSet<Documents_Communication> Documents_Communications { get; set; }
+
+        public DbSet<CommunicationPerson> CommunicationPersons { get; set; }
+
+        public DbSet<Activity> Activities { get; set; }
+
+        public DbSet<Region> Regions { get; set; }
+
+        public DbSet<FiscalYear> FiscalYears { get; set; }
+
         public IEnumerable<TElement> SqlQuery<TElement>(string sql, params object[] parameters)
         {
             return Database.SqlQuery<TElement>(sql, parameters).ToList();

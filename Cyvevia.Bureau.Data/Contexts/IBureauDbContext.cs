@@ -27,6 +27,55 @@ namespace Cyvevia.Bureau.Data.Contexts
 
         DbSet<OperationBase> OperationBases { get; }
 
+        DbSet<OperationType> ClientOperationTypes { get; }
+
+        DbSet<CheckPointType> CheckPointTypes { get; }
+
+        DbSet<CheckPointEvent> CheckPointEvent { get; }
+
+        DbSet<OperationAssignmentType> OperationAssignmentTypes { get; }
+
+        DbSet<CommandType> CommandTypes { get; }
+
+        DbSet<Command> Commands { get; }
+
+        DbSet<CoWorker> CoWorkers { get; }
+
+        /// <summary>The Entity Framework object context, for store commands (ExecuteStoreCommand).</summary>
+        System.Data.Entity.Core.Objects.ObjectContext ObjectContext { get; }
+
+        /// <summary>Whether added, removed or changed entities wait for SaveChanges.</summary>
+        bool HasChanges();
+
+        /// <summary>Looks for property changes of tracked entities.</summary>
+        void DetectChanges();
+
+        DbSet<DocumentNode> DocumentNodes { get; }
+
+        DbSet<Document> Documents { get; }
+
+        DbSet<CustomFieldDefinition> CustomFieldDefinitions { get; }
+
+        DbSet<CustomField> CustomFields { get; }
+
+        DbSet<FolderTemplate> FolderTemplates { get; }
+
+        DbSet<FolderTemplateNode> FolderTemplateNodes { get; }
+
+        DbSet<PersonTemplate> PersonTemplates { get; }
+
+        DbSet<Communication> Communications { get; }
+
+        DbSet<Documents_Communication> Documents_Communications { get; }
+
+        DbSet<CommunicationPerson> CommunicationPersons { get; }
+
+        DbSet<Activity> Activities { get; }
+
+        DbSet<Region> Regions { get; }
+
+        DbSet<FiscalYear> FiscalYears { get; }
+
         int SaveChanges();
 
         /// <summary>

@@ -27,6 +27,66 @@ namespace TestSupport
 
         public DbSet<OperationBase> OperationBases { get; } = new InMemoryDbSet<OperationBase>();
 
+        public DbSet<OperationType> ClientOperationTypes { get; } = new InMemoryDbSet<OperationType>();
+
+        public DbSet<CheckPointType> CheckPointTypes { get; } = new InMemoryDbSet<CheckPointType>();
+
+        public DbSet<CheckPointEvent> CheckPointEvent { get; } = new InMemoryDbSet<CheckPointEvent>();
+
+        public DbSet<OperationAssignmentType> OperationAssignmentTypes { get; } = new InMemoryDbSet<OperationAssignmentType>();
+
+        public DbSet<CommandType> CommandTypes { get; } = new InMemoryDbSet<CommandType>();
+
+        public DbSet<Command> Commands { get; } = new InMemoryDbSet<Command>();
+
+        public DbSet<CoWorker> CoWorkers { get; } = new InMemoryDbSet<CoWorker>();
+
+        /// <summary>No store here: store commands (raw SQL) cannot run in memory.</summary>
+        public System.Data.Entity.Core.Objects.ObjectContext ObjectContext => null;
+
+        /// <summary>True after an Add or Remove on any set, until SaveChanges.</summary>
+        public bool HasChanges() => Sets().Any(x => x.Cast<object>().Any(IsNew)) || changed;
+
+        public void DetectChanges()
+        {
+        }
+
+        private bool changed;
+
+        private IEnumerable<System.Collections.IEnumerable> Sets() => GetType().GetProperties()
+            .Where(x => x.PropertyType.IsGenericType && x.PropertyType.GetGenericTypeDefinition() == typeof(DbSet<>))
+            .Select(x => (System.Collections.IEnumerable)x.GetValue(this));
+
+        private static bool IsNew(object entity) => Equals(entity.GetType().GetProperty("Id")?.GetValue(entity), 0);
+
+        public void MarkChanged() => changed = true;
+
+        public DbSet<DocumentNode> DocumentNodes { get; } = new InMemoryDbSet<DocumentNode>();
+
+        public DbSet<Document> Documents { get; } = new InMemoryDbSet<Document>();
+
+        public DbSet<CustomFieldDefinition> CustomFieldDefinitions { get; } = new InMemoryDbSet<CustomFieldDefinition>();
+
+        public DbSet<CustomField> CustomFields { get; } = new InMemoryDbSet<CustomField>();
+
+        public DbSet<FolderTemplate> FolderTemplates { get; } = new InMemoryDbSet<FolderTemplate>();
+
+        public DbSet<FolderTemplateNode> FolderTemplateNodes { get; } = new InMemoryDbSet<FolderTemplateNode>();
+
+        public DbSet<PersonTemplate> PersonTemplates { get; } = new InMemoryDbSet<PersonTemplate>();
+
+        public DbSet<Communication> Communications { get; } = new InMemoryDbSet<Communication>();
+
+        public DbSet<Documents_Communication> Documents_Communications { get; } = new InMemoryDbSet<Documents_Communication>();
+
+        public DbSet<CommunicationPerson> CommunicationPersons { get; } = new InMemoryDbSet<CommunicationPerson>();
+
+        public DbSet<Activity> Activities { get; } = new InMemoryDbSet<Activity>();
+
+        public DbSet<Region> Regions { get; } = new InMemoryDbSet<Region>();
+
+        public DbSet<FiscalYear> FiscalYears { get; } = new InMemoryDbSet<FiscalYear>();
+
         public List<object> SqlQueryRows { get; } = new List<object>();
 
         public int SaveChangesCount { get; private set; }
@@ -34,6 +94,14 @@ namespace TestSupport
         public int SaveChanges()
         {
             SaveChangesCount++;
+            // New rows (Id 0) get the next id of their set, as the database's identity would.
+            foreach (var set in Sets())
+            {
+                var rows = set.Cast<object>().ToList();
+                var next = rows.Select(x => x.GetType().GetProperty("Id")?.GetValue(x)).OfType<int>().DefaultIfEmpty().Max();
+                rows.Where(IsNew).ToList().ForEach(x => x.GetType().GetProperty("Id").SetValue(x, ++next));
+            }
+            changed = false;
             return 0;
         }
 

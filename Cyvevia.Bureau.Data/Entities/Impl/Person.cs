@@ -3,7 +3,7 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
     /// <summary>
     /// A person of the bureau: a client, an administrator (staff member), or both.
     /// </summary>
-    public class Person
+    public partial class Person
     {
         public int Id { get; set; }
 
