@@ -2,7 +2,7 @@ namespace Borland.Vcl.Units {
     using System.Runtime.CompilerServices;
     
     
-    internal sealed class Windows {
+    public sealed partial class Windows {
         
         /// <summary>
         /// Initialises the System and Types units before this unit's own initialisation runs.

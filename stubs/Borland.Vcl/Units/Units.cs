@@ -1,0 +1,88 @@
+// Stands in for the VCL for .NET unit classes (Borland.Vcl.Units.*) that parts 008-011 call or
+// name: Types (Rect), Graphics (ColorToRGB), Forms (Screen), StrUtils (IfThen), Classes
+// (RegisterComponents: the component palette), and Controls, StdCtrls, ExtCtrls and Dialogs, whose
+// class constructors the translated units run before their own.
+using global::System.Collections.Generic;
+using Borland.Delphi;
+
+namespace Borland.Vcl.Units
+{
+    public static class Types
+    {
+        public static TRect Rect(int Left, int Top, int Right, int Bottom) => new TRect { Left = Left, Top = Top, Right = Right, Bottom = Bottom };
+    }
+
+    public static class Graphics
+    {
+        /// <summary>$00BBGGRR of the colour, system colours resolved to their current RGB.</summary>
+        public static int ColorToRGB(TColor Color) => ColorMap.ToRGB(Color);
+    }
+
+    public static class Forms
+    {
+        public static TScreen Screen { get; } = new TScreen();
+    }
+
+    public static class StrUtils
+    {
+        public static string IfThen(bool AValue, string ATrue, string AFalse) => AValue ? ATrue : AFalse;
+    }
+
+    public static class Classes
+    {
+        /// <summary>The component palette: the classes registered on each page.</summary>
+        internal static readonly Dictionary<string, List<TClass>> Palette = new Dictionary<string, List<TClass>>();
+
+        public static void RegisterComponents(string Page, TClass[] ComponentClasses)
+        {
+            lock (Palette)
+            {
+                if (!Palette.TryGetValue(Page, out List<TClass> classes)) Palette[Page] = classes = new List<TClass>();
+                foreach (TClass c in ComponentClasses)
+                {
+                    if (!classes.Contains(c)) classes.Add(c);
+                }
+            }
+        }
+    }
+
+    public static class Controls
+    {
+    }
+
+    public static class StdCtrls
+    {
+    }
+
+    public static class ExtCtrls
+    {
+    }
+
+    public static class Dialogs
+    {
+    }
+}
+
+namespace Borland.VclX
+{
+    /// <summary>The namespace that part 008 imports; none of its types is used.</summary>
+    internal static class Namespace
+    {
+    }
+}
+
+namespace Borland.Vcl.ExtDlgs
+{
+    /// <summary>The namespace that part 010 imports; none of its types is used.</summary>
+    internal static class Namespace
+    {
+    }
+}
+
+namespace Borland.Vcl.IniFiles
+{
+    /// <summary>The namespace that part 010 imports; none of its types is used.</summary>
+    internal static class Namespace
+    {
+    }
+}
