@@ -2,6 +2,8 @@ using Borland.Delphi;
 
 namespace FileListFrameHelpClasses
 {
+    // TSortColumnProc and TFormatColumnProc are built from FileStorageUnit.cs, whose forms TFileListColumn uses.
+#if false
     /// <summary>
     /// Compares two column texts for sorting; returns negative, zero or positive like a string
     /// comparison.
@@ -13,6 +15,7 @@ namespace FileListFrameHelpClasses
     /// </summary>
     [TUnitName("FileListFrameHelpClasses")]
     public delegate string TFormatColumnProc(string String1);
+#endif
 };
 
 namespace FileListFrameHelpClasses.Units

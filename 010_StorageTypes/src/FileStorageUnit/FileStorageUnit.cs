@@ -9,6 +9,8 @@ using StorageTypes;
 
 namespace FileStorageUnit
 {
+// The same sixteen delegates stand in FileStorageUnit.2.cs with their unit name and docs; built from there.
+#if false
 public delegate void TOnInitMetaDataEvent(System.Object aStorageUnit, StorageTypes.TStorageMetaData aMetaData);
 public delegate void TOnInitWriteSettingsEvent(System.Object aStorageUnit, StorageTypes.TWriteSettings aWriteSettings);
 
@@ -26,6 +28,7 @@ public delegate void TOnKeepOldValuesEvent(StorageTypes.TStorageMetaData aOldMet
 public delegate void TOnValidateEvent(System.Object aStorageUnit, StorageTypes.TStorageMetaData aMetaData, bool aReading);
 public delegate void TOnPreReadEvent([System.Runtime.InteropServices.In]StorageTypes.IReadManager aReadManager, System.Object aInfo);
 public delegate void TOnPostReadEvent([System.Runtime.InteropServices.In]StorageTypes.IReadManager aReadManager, System.Object aInfo, bool ReadingOk);
+#endif
 
 [TUnitName("FileStorageUnit")]
 public class TFileStorageOptions

@@ -731,7 +731,7 @@ public partial class TStorageMetaData : System.IDisposable
     }
 }
 
-public class EStorageException : System.Exception
+public partial class EStorageException : System.Exception
 {
     [Borland.Delphi.TMethodAttribute(4)]
     public static System.Exception CreateFmt(EStorageException.o Self, [System.Runtime.InteropServices.In] string Msg, [System.Runtime.InteropServices.In] params object[] Args)

@@ -1,6 +1,6 @@
 using System;
 using Borland.Vcl;
-using VclZipUnit;
+using CYVEVIAZipFileUnit;
 using StorageTypes;
 using StorageStrings;
 using StorageXmlIndexUnit;
@@ -197,7 +197,7 @@ namespace ZipStorageUnit
         {
             if (!Disposed_)
             {
-                ((TList)FEntryList).Free();
+                ((TList)FEntryList)?.Free();
                 base.Dispose();
                 bool temp0 = Borland.Vcl.Units.SysUtils.FileExists(FIndexFile);
                 if (temp0)
@@ -352,7 +352,7 @@ namespace ZipStorageUnit
                 {
                     // Frees whatever aStream holds after ReadData. ReadData takes it by ref and
                     // may have replaced it.
-                    aStream.Free();
+                    aStream?.Free();
                 }
             }
             else
