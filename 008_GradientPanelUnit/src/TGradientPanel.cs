@@ -413,13 +413,13 @@ namespace GradientPanelUnit {
       if (MoveWho != TWhoToMove.mwNone && Button == TMouseButton.mbLeft) {
         SetCapture (Handle);
         // A form moving on the desktop has its Left/Top in screen coordinates, so the outline is
-        // drawn on the screen DC (GetDC(0)). Otherwise the outline is drawn on the parent's DC,
-        // matching the panel's Left/Top in parent client coordinates.
+        // drawn on the screen DC (GetDC(0)). Otherwise the outline is drawn on the DC of the
+        // control whose client coordinates the moved control's Left/Top are in.
         if (MoveWho == TWhoToMove.mwParent) {
           if (Parent == Screen.ActiveForm)
             ScreenDC = GetDC (0);
           else
-            ScreenDC = GetDC (Parent.Handle);
+            ScreenDC = GetDC (Parent.Parent == null ? 0 : Parent.Parent.Handle);
         }
         else
           ScreenDC = GetDC (Parent.Handle);
