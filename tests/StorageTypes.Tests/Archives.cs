@@ -24,9 +24,19 @@ namespace StorageTypes.Tests
             "<Entry Type=\"text\" Name=\"Empty\"><Info>last</Info></Entry>" +
             "</file>";
 
-        public static string Write(string index, string metaBlock = null, params string[] members)
+        /// <summary>The files the tests wrote, deleted after each test.</summary>
+        public static readonly List<string> Made = new List<string>();
+
+        public static string TempFile()
         {
             string path = Path.Combine(Path.GetTempPath(), "storage-" + Guid.NewGuid().ToString("N") + ".zip");
+            Made.Add(path);
+            return path;
+        }
+
+        public static string Write(string index, string metaBlock = null, params string[] members)
+        {
+            string path = TempFile();
             using (FileStream file = File.Create(path))
             using (ZipArchive zip = new ZipArchive(file, ZipArchiveMode.Create))
             {

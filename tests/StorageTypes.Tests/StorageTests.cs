@@ -13,8 +13,14 @@ using XmlIndex = StorageXmlIndexUnit.Units.StorageXmlIndexUnit;
 
 namespace StorageTypes.Tests
 {
-    public class StorageTests
+    public class StorageTests : IDisposable
     {
+        public void Dispose()
+        {
+            foreach (string path in Archives.Made) File.Delete(path);
+            Archives.Made.Clear();
+        }
+
         public StorageTests()
         {
             TStorageEntryFactory.RegisterEntry("text", typeof(TTextEntry), true);
@@ -68,7 +74,7 @@ namespace StorageTypes.Tests
         [InlineData("bad metadata", TArchiveStatus.asWrongFormat)]
         public void ArchiveStatusTellsWhyAFileCannotBeRead(string kind, TArchiveStatus expected)
         {
-            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            string path = Archives.TempFile();
             if (kind == "not a zip") File.WriteAllText(path, "plain text");
             if (kind == "no index") path = Archives.Write(null, null, "letter.txt", "Dear reader");
             if (kind == "bad metadata") path = Archives.Write(Archives.Index, "not hex");
@@ -186,7 +192,7 @@ namespace StorageTypes.Tests
             entry.Names.Add("b.txt");
             entry.Names.Insert(0, "a.txt");
             entry.ChildEntries.Add().Name = "child";
-            string path = Path.GetTempFileName();
+            string path = Archives.TempFile();
             ((TXMLNode)made).Element.OwnerDocument.Save(path);
 
             TMemoryStream stream = new TMemoryStream();

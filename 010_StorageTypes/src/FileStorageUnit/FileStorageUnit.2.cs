@@ -107,6 +107,11 @@ namespace FileStorageUnit.Units
 
         #region Finalization
 
+        static FileStorageUnit()
+        {
+            Borland.Delphi.Units.System.AddExitProc(Finalization);
+        }
+
         public static void Finalization()
         {
             // The recent-file list is freed only when it is in use, since it exists only in that

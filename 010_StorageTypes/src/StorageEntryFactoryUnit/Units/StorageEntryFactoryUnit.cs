@@ -13,6 +13,11 @@ namespace StorageEntryFactoryUnit.Units
 
         internal static TStorageEntryFactory StorageEntryFactory = null;
 
+        static StorageEntryFactoryUnit()
+        {
+            Borland.Delphi.Units.System.AddExitProc(Finalization);
+        }
+
         /// <summary>
         /// FreeAndNil needs a ref object, so the field is copied out, freed, then written back as
         /// null.

@@ -21,6 +21,7 @@ namespace StorageManagerUnit.Units
 
         static StorageManagerUnit()
         {
+            Borland.Delphi.Units.System.AddExitProc(Finalization);
             LockedFiles = new TLockedFileList();
             // Defaults: no backup copy, no backup folder, and archives written with a password.
             TStorageManager.CreateBackup = false;
