@@ -33,9 +33,9 @@ namespace SSNNumberUnit {
 				// Inlined FSsn to ShortString
 				SsnTemp.SetLength((byte)Math.Min((FSsn ?? "").Length, 255));
 				MarshaledString SsnTemp_marshaled = new MarshaledString(FSsn ?? "");
-				// Only SsnTemp.Length bytes are copied, so the copy never runs past the capped
-				// length.
-				System.Buffer.BlockCopy(SsnTemp_marshaled.Value, 0, SsnTemp.Data, 0, SsnTemp.Length);
+				// Only SsnTemp.Length bytes are copied, after the length byte, so the copy never
+				// runs past the capped length.
+				System.Buffer.BlockCopy(SsnTemp_marshaled.Value, 0, SsnTemp.Data, 1, SsnTemp.Length);
 				// End of inlined FSsn to ShortString
 				ISsnRulesInst.GetBirthday(
 					SsnTemp, 
@@ -56,7 +56,7 @@ namespace SSNNumberUnit {
 				// Inlined Value to ShortString
 				StringTemp.SetLength((byte)Math.Min((Value ?? "").Length, 255));
 				MarshaledString Value_marshaled = new MarshaledString(Value ?? "");
-				System.Buffer.BlockCopy(Value_marshaled.Value, 0, StringTemp.Data, 0, StringTemp.Length);
+				System.Buffer.BlockCopy(Value_marshaled.Value, 0, StringTemp.Data, 1, StringTemp.Length);
 				// End of inlined Value to ShortString
 				if (!TSsnRules.GetInstance().SsnRulesImpl.IsItAnySsn(ref StringTemp, ref FRule)) {
 					// When no rule matches, the number is cleared and the rule reset to 0;
@@ -110,7 +110,7 @@ namespace SSNNumberUnit {
 				// Inlined FSsn to ShortString
 				SsnTemp.SetLength((byte)Math.Min((FSsn ?? "").Length, 255));
 				MarshaledString SsnTemp_marshaled = new MarshaledString(FSsn ?? "");
-				System.Buffer.BlockCopy(SsnTemp_marshaled.Value, 0, SsnTemp.Data, 0, SsnTemp.Length);
+				System.Buffer.BlockCopy(SsnTemp_marshaled.Value, 0, SsnTemp.Data, 1, SsnTemp.Length);
 				// End of inlined FSsn to ShortString
 				result = ISsnRulesInst.IsSsnCompany(SsnTemp, FRule);
 			}
@@ -128,7 +128,7 @@ namespace SSNNumberUnit {
 				// Inlined FSsn to ShortString
 				SsnTemp.SetLength((byte)Math.Min((FSsn ?? "").Length, 255));
 				MarshaledString SsnTemp_marshaled = new MarshaledString(FSsn ?? "");
-				System.Buffer.BlockCopy(SsnTemp_marshaled.Value, 0, SsnTemp.Data, 0, SsnTemp.Length);
+				System.Buffer.BlockCopy(SsnTemp_marshaled.Value, 0, SsnTemp.Data, 1, SsnTemp.Length);
 				// End of inlined FSsn to ShortString
 				result = ISsnRulesInst.IsSsnGenderMale(SsnTemp, FRule);
 			}

@@ -214,7 +214,7 @@ namespace SSNRulesSVEImplUnit
 				BigDateOk = false;
 				// A 12-character long-format value is first rewritten in the 11-character short
 				// format, so one checksum path serves both rules. Values starting with "16" always
-				// get '-' and set BigDateOk, so the date check skips its month test.
+				// get '-' and set BigDateOk, so the date check is skipped (organisation number).
 				if ((byte)SsnStr.Data[0] == 12)
 				{
 					byte[] prefix = new byte[256];
@@ -476,7 +476,9 @@ namespace SSNRulesSVEImplUnit
 				ushort month = (ushort)Borland.Vcl.Units.SysUtils.StrToInt(DelphiSystem.PStrPas(monthPart));
 				byte[] dayPart = new byte[256];
 				DelphiSystem.PStrCopy(ref dayPart, 256, SsnStr.Data, 7, 2);
-				BirthDay.SetDate(year, month, (ushort)Borland.Vcl.Units.SysUtils.StrToInt(DelphiSystem.PStrPas(dayPart)));
+				ushort day = (ushort)Borland.Vcl.Units.SysUtils.StrToInt(DelphiSystem.PStrPas(dayPart));
+				// A coordination number carries the day plus 60.
+				BirthDay.SetDate(year, month, (ushort)(day > 60 ? day - 60 : day));
 				if (!BirthDay.IsValidDate())
 				{
 					BirthDay.SetDate(0, 0, 0);
@@ -745,16 +747,20 @@ namespace SSNRulesSVEImplUnit
 		}
 
 		/// <summary>
-		/// LongFormatStartingWith16 skips the month test. Days above 60 are reduced by 60 before
-		/// encoding, padded to two digits when the result is below 10. For example, day 63 becomes
-		/// 03.
+		/// LongFormatStartingWith16 (an organisation number) skips the date test, as a month above
+		/// 12 does. Days above 60 are reduced by 60 before encoding, padded to two digits when the
+		/// result is below 10. For example, day 63 becomes 03.
 		/// </summary>
 		private static bool IsSsnNewOrganisationDateOk([In] ShortString SSNStr, bool LongFormatStartingWith16)
 		{
 			int Day;
 			string twoDigitYearMonthDay;
 			TDateTime date;
-			if (!LongFormatStartingWith16)
+			if (LongFormatStartingWith16)
+			{
+				return false;
+			}
+			else
 			{
 				byte[] monthPart = new byte[256];
 				DelphiSystem.PStrCopy(ref monthPart, 256, SSNStr.Data, 3, 2);

@@ -184,8 +184,9 @@ namespace SsnGeneratorSVEUnit
 
         public static string SSN_HB_KB()
         {
-            // This form uses only the two-digit prefix "91".
-            string orgNr = GenereraOrgNr("91");
+            // The prefix is "91" followed by a digit from 2 to 9, so the month field marks an
+            // organisation.
+            string orgNr = GenereraOrgNr(("91" + SysUtils.IntToStr((2 + System.Random(8)))));
             return orgNr;
         }
 
@@ -212,9 +213,9 @@ namespace SsnGeneratorSVEUnit
 
         public static string SSN_EkonomiskForening()
         {
-            // This form uses a one-digit prefix "7", so eight digits are random before the check
-            // digit.
-            string orgNr = GenereraOrgNr("7");
+            // The prefix is "7", a random digit and a digit from 2 to 9 (so the month field marks
+            // an organisation); six digits are random before the check digit.
+            string orgNr = GenereraOrgNr(("7" + SysUtils.IntToStr(System.Random(10)) + SysUtils.IntToStr((2 + System.Random(8)))));
             return orgNr;
         }
 

@@ -46,9 +46,9 @@ namespace SSNNumberUnit.Units {
             // The rules work on a 256-byte short string, so the value is copied in before the
             // check and copied back out after it.
             Borland.Delphi.ShortString SsnString = new Borland.Delphi.ShortString(new byte[256]);
-            Borland.Delphi.Units.System.StrPCopy(ref SsnString.Data, SsnValue);
+            Borland.Delphi.Units.System.AnsiStrToPStr(ref SsnString.Data, 255, SsnValue);
             result = TSsnRules.GetInstance().SsnRulesImpl.IsItAnySsn(ref SsnString, ref CompanyTypeNr);
-            SsnValue = Borland.Delphi.Units.System.StrPas(SsnString.Data);
+            SsnValue = Borland.Delphi.Units.System.PStrPas(SsnString.Data);
             // begin If
             if ((!result & WarningMessage)) {
                 TMEPMessages.ErrMsg(TErrMsgKind.msgWarning, 1714, CyveviaSystemStrings.Units.CyveviaSystemStrings.InvalidSSNStr, "", "");
