@@ -1,6 +1,6 @@
 // Stands in for Delphi's System unit on .NET (the unit class Borland.Delphi.Units.System): exit
-// procedures, Random, string routines (Pos, Copy), the short-string (length-prefixed) and
-// C-string (NUL-terminated) helpers, ANSI conversions, CurrentException, TClass.Create and the
+// procedures, Random, string routines (Pos, Copy), the short-string (length-prefixed)
+// helpers, ANSI conversions, CurrentException, TClass.Create and the
 // two routines named by hash in part 010 (a resource-string look-up by key and a string compare).
 using global::System.Collections.Generic;
 using global::System.Reflection;
@@ -84,28 +84,6 @@ namespace Borland.Delphi.Units
         }
 
         public static int WStrCmp(string S1, string S2) => global::System.Math.Sign(string.CompareOrdinal(S1 ?? "", S2 ?? ""));
-
-        // ---- C strings: characters from Buffer[0] up to a NUL byte ----
-
-        /// <summary>Copies S into Dest as a NUL-terminated string from index 0.</summary>
-        public static void StrPCopy(ref byte[] Dest, string S)
-        {
-            byte[] bytes = LString(S);
-            if (Dest == null || Dest.Length < bytes.Length + 1) global::System.Array.Resize(ref Dest, bytes.Length + 1);
-            global::System.Array.Copy(bytes, Dest, bytes.Length);
-            Dest[bytes.Length] = 0;
-        }
-
-        /// <summary>The NUL-terminated string that starts at Buffer[0].</summary>
-        public static string StrPas(byte[] Buffer)
-        {
-            if (Buffer == null) return "";
-            int length = global::System.Array.IndexOf(Buffer, (byte)0);
-            if (length < 0) length = Buffer.Length;
-            byte[] bytes = new byte[length];
-            global::System.Array.Copy(Buffer, bytes, length);
-            return WString(bytes);
-        }
 
         // ---- short strings: Buffer[0] is the length, the characters follow ----
 
