@@ -28,6 +28,7 @@ namespace StructuredInfoListviewFormUnit
 
 		public TStructuredInfoForm( Component AOwner ) : base( AOwner )
 		{
+			InitializeComponent();
 		}
 
 		/// <summary>
@@ -224,7 +225,7 @@ namespace StructuredInfoListviewFormUnit
 							if( Options.SelectedRowsCount > 0 )
 								ret =  Options[0];
 						}
-						else
+						else if( Form.FSiFrame.SelectedRow >= 0 )
 							ret = SI[Form.FSiFrame.SelectedRow];
 				}
 			}

@@ -1,6 +1,6 @@
 // Stands in for the VCL for .NET classes of the Classes and SysUtils units that parts 009-011 use:
 // TList, TObjectList, TStream/TMemoryStream (over System.IO streams), TStringList (Name=Value
-// lines), ExceptionHelper (the Exception.Create* constructors), TReplaceFlags and THelpContext.
+// lines), TStrings, ExceptionHelper (the Exception.Create* constructors), TReplaceFlags and THelpContext.
 using global::System;
 using global::System.Collections.Generic;
 using global::System.IO;
@@ -118,6 +118,14 @@ namespace Borland.Vcl
         public TMemoryStream() : base(new MemoryStream())
         {
         }
+    }
+
+    /// <summary>Delphi TStrings: a list of strings that a control holds (a list item's sub-items,
+    /// a combo box's items).</summary>
+    public abstract class TStrings
+    {
+        /// <summary>Appends the string; returns its index.</summary>
+        public abstract int Add(string S);
     }
 
     /// <summary>Delphi TStringList: lines of text, read also as Name=Value pairs.</summary>

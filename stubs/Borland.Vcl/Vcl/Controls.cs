@@ -19,6 +19,10 @@ namespace Borland.Vcl
     public enum TDragState { dsDragEnter, dsDragLeave, dsDragMove }
     public enum TMouseButton { mbLeft, mbRight, mbMiddle }
 
+    /// <summary>The sides of its parent that a control keeps its distance to (values as Windows Forms' AnchorStyles).</summary>
+    [Flags]
+    public enum TAnchors { akTop = 1, akBottom = 2, akLeft = 4, akRight = 8 }
+
     [Flags]
     public enum TShiftState { ssShift = 1, ssAlt = 2, ssCtrl = 4, ssLeft = 8, ssRight = 16, ssMiddle = 32, ssDouble = 64 }
 
@@ -146,6 +150,12 @@ namespace Borland.Vcl
                     : value == TAlign.alLeft ? DockStyle.Left : value == TAlign.alRight ? DockStyle.Right
                     : value == TAlign.alClient ? DockStyle.Fill : DockStyle.None;
             }
+        }
+
+        public TAnchors Anchors
+        {
+            get => (TAnchors)FPeer.Anchor;
+            set => FPeer.Anchor = (AnchorStyles)value;
         }
 
         /// <summary>Setting copies the font.</summary>

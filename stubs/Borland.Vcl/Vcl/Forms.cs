@@ -1,7 +1,7 @@
 // Stands in for VCL for .NET's forms and the other controls part 011 uses (units Forms, StdCtrls,
-// ExtCtrls, ComCtrls, Menus, AppEvnts): TForm over a Windows Forms Form, TButton, TShape,
-// TStatusBar, TListView/TListItem over a ListView, TApplicationEvents (OnIdle), TPopupMenu and
-// TScreen (the active form).
+// ExtCtrls, ComCtrls, Menus, AppEvnts): TForm over a Windows Forms Form, TFrame, TButton, TEdit,
+// TComboBox, TShape, TStatusBar, TListView/TListItem over a ListView, TApplicationEvents (OnIdle),
+// TPopupMenu and TScreen (the active form).
 using global::System;
 using global::System.ComponentModel;
 using global::System.Drawing;
@@ -34,7 +34,7 @@ namespace Borland.Vcl
             {
                 if (OnKeyDown == null) return;
                 ushort key = (ushort)e.KeyCode;
-                OnKeyDown(this, ref key, Shift(MouseButtons.None));
+                OnKeyDown(this, ref key, (e.Shift ? TShiftState.ssShift : 0) | (e.Alt ? TShiftState.ssAlt : 0) | (e.Control ? TShiftState.ssCtrl : 0));
                 if (key == 0) e.Handled = true;
             };
         }
@@ -101,6 +101,53 @@ namespace Borland.Vcl
         }
     }
 
+    /// <summary>A frame: a group of controls that a form holds like one control.</summary>
+    public class TFrame : TWinControl
+    {
+        public TFrame(Component AOwner) : base(AOwner, self => new UserControl())
+        {
+        }
+    }
+
+    /// <summary>A list of strings kept by a control.</summary>
+    internal sealed class ControlStrings : TStrings
+    {
+        private readonly Func<string, int> FAdd;
+
+        public ControlStrings(Func<string, int> Add) { FAdd = Add; }
+
+        public override int Add(string S) => FAdd(S ?? "");
+    }
+
+    /// <summary>A one-line text box.</summary>
+    public class TEdit : TWinControl
+    {
+        public TEdit(Component AOwner) : base(AOwner, self => new TextBox())
+        {
+            FPeer.TextChanged += (s, e) => OnChange?.Invoke(this);
+        }
+
+        public string Text { get => FPeer.Text; set => FPeer.Text = value ?? ""; }
+
+        public TNotifyEvent OnChange { get; set; }
+    }
+
+    /// <summary>A text box with a drop-down list of Items to pick the text from.</summary>
+    public class TComboBox : TWinControl
+    {
+        public TComboBox(Component AOwner) : base(AOwner, self => new ComboBox())
+        {
+            Items = new ControlStrings(S => ((ComboBox)FPeer).Items.Add(S));
+            FPeer.TextChanged += (s, e) => OnChange?.Invoke(this);
+        }
+
+        public string Text { get => FPeer.Text; set => FPeer.Text = value ?? ""; }
+
+        public TStrings Items { get; }
+
+        public TNotifyEvent OnChange { get; set; }
+    }
+
     /// <summary>A push button; one with a ModalResult closes its modal form with it.</summary>
     public class TButton : TWinControl
     {
@@ -113,6 +160,20 @@ namespace Borland.Vcl
         }
 
         public TModalResult ModalResult { get; set; }
+
+        /// <summary>Whether Enter clicks the button (set once the button is on its form).</summary>
+        public bool Default
+        {
+            get => FPeer.FindForm() is Form form && form.AcceptButton == FPeer;
+            set { if (FPeer.FindForm() is Form form) form.AcceptButton = value ? (Button)FPeer : null; }
+        }
+
+        /// <summary>Whether Esc clicks the button (set once the button is on its form).</summary>
+        public bool Cancel
+        {
+            get => FPeer.FindForm() is Form form && form.CancelButton == FPeer;
+            set { if (FPeer.FindForm() is Form form) form.CancelButton = value ? (Button)FPeer : null; }
+        }
     }
 
     /// <summary>A rectangle shape (a line when one side is 1 pixel).</summary>
@@ -147,6 +208,59 @@ namespace Borland.Vcl
         internal TListItem(ListViewItem Item) { FItem = Item; }
 
         public int Index => FItem.Index;
+
+        /// <summary>The text in the first column.</summary>
+        public string Caption { get => FItem.Text; set => FItem.Text = value ?? ""; }
+
+        /// <summary>The texts in the further columns.</summary>
+        public TStrings SubItems => new ControlStrings(S => { FItem.SubItems.Add(S); return FItem.SubItems.Count - 2; });
+
+        /// <summary>Scrolls the list so that the item shows.</summary>
+        public bool MakeVisible(bool PartialOK)
+        {
+            FItem.EnsureVisible();
+            return true;
+        }
+    }
+
+    /// <summary>A column of a list view.</summary>
+    public class TListColumn
+    {
+        internal readonly ColumnHeader FColumn;
+
+        internal TListColumn(ColumnHeader Column) { FColumn = Column; }
+
+        public string Caption { get => FColumn.Text; set => FColumn.Text = value ?? ""; }
+        public int Width { get => FColumn.Width; set => FColumn.Width = value; }
+    }
+
+    /// <summary>The columns of a list view.</summary>
+    public class TListColumns
+    {
+        private readonly ListView FListView;
+
+        internal TListColumns(ListView ListView) { FListView = ListView; }
+
+        public TListColumn Add()
+        {
+            ColumnHeader column = new ColumnHeader();
+            FListView.Columns.Add(column);
+            return new TListColumn(column);
+        }
+    }
+
+    /// <summary>The items of a list view.</summary>
+    public class TListItems
+    {
+        private readonly ListView FListView;
+
+        internal TListItems(ListView ListView) { FListView = ListView; }
+
+        public int Count => FListView.Items.Count;
+
+        public TListItem this[int Index] => new TListItem(FListView.Items[Index]);
+
+        public TListItem Add() => new TListItem(FListView.Items.Add(""));
     }
 
     /// <summary>A list view in report style.</summary>
@@ -157,6 +271,25 @@ namespace Borland.Vcl
         }
 
         private ListView Peer => (ListView)FPeer;
+
+        public TListColumns Columns => new TListColumns(Peer);
+        public TListItems Items => new TListItems(Peer);
+
+        public bool MultiSelect { get => Peer.MultiSelect; set => Peer.MultiSelect = value; }
+
+        /// <summary>The index of the (first) selected item, -1 if none; setting selects that item
+        /// alone and focuses it (an index out of range selects none).</summary>
+        public int ItemIndex
+        {
+            get => Peer.SelectedIndices.Count == 0 ? -1 : Peer.SelectedIndices[0];
+            set
+            {
+                Peer.SelectedIndices.Clear();
+                if (value < 0 || value >= Peer.Items.Count) return;
+                Peer.Items[value].Selected = true;
+                Peer.Items[value].Focused = true;
+            }
+        }
 
         /// <summary>Selects every item (when more than one may be selected).</summary>
         public void SelectAll()
