@@ -8,7 +8,7 @@ namespace Cyvevia.Bureau.Controls
     using Cyvevia.Bureau.Controls.Providers.Unity;
     using Cyvevia.Bureau.Controls.Properties;
     using Cyvevia.Base.NjControls.Buttons;
-    using Microsoft.Practices.Unity;
+    using Unity;
     using System;
     using System.Collections.Generic;
     using System.Linq;
@@ -40,7 +40,7 @@ namespace Cyvevia.Bureau.Controls
         /// <summary>
         /// The search type property
         /// </summary>
-        public static readonly DependencyProperty SearchTypeProperty = DependencyProperty.Register("SearchType", typeof(SearchTypes), typeof(PersonSearchControl), new PropertyMetadata(SearchTypes.Residential));
+        public static readonly DependencyProperty SearchTypeProperty = DependencyProperty.Register("SearchType", typeof(SearchTypes), typeof(PersonSearchControl), new PropertyMetadata(SearchTypes.Clients));
 
         /// <summary>
         /// The search pattern property
@@ -434,7 +434,7 @@ namespace Cyvevia.Bureau.Controls
         /// <summary>
         /// The word list property
         /// </summary>
-        public static readonly DependencyProperty WordListProperty = DependencyProperty.Register("WordListProperty", typeof(IEnumerable<string>), typeof(PersonSearchControl), new PropertyMetadata(null));
+        public static readonly DependencyProperty WordListProperty = DependencyProperty.Register("WordList", typeof(IEnumerable<string>), typeof(PersonSearchControl), new PropertyMetadata(null));
 
         /// <summary>
         /// Gets or sets the word list.
@@ -719,7 +719,7 @@ namespace Cyvevia.Bureau.Controls
                 sender.SearchProvider.Refresh();
                 if (sender.SearchEntitySource != null)
                 {
-                    sender.SearchEntitySource.SearchScope = SearchScopeEnum.OwnSearch;
+                    sender.SearchEntitySource.SearchScope = SearchScopeEnum.CurrentOffice;
                 }
             }
         }
@@ -815,19 +815,19 @@ namespace Cyvevia.Bureau.Controls
 
             switch (SearchEntitySource.SearchType)
             {
-                case SearchTypes.Residential:
+                case SearchTypes.Clients:
                     // The column references come from the grid's name scope in OnApplyTemplate;
                     // this assumes those columns exist whenever a search entity is set.
                     signatureColumn.Visibility = Visibility.Collapsed;
                     clientNrColumn.Visibility = Visibility.Visible;
                     break;
 
-                case SearchTypes.Commercial:
+                case SearchTypes.Administrators:
                     signatureColumn.Visibility = Visibility.Visible;
                     clientNrColumn.Visibility = Visibility.Collapsed;
                     break;
 
-                case SearchTypes.ResidentialAndCommercial:
+                case SearchTypes.ClientsAndAdministrators:
                     signatureColumn.Visibility = Visibility.Visible;
                     clientNrColumn.Visibility = Visibility.Visible;
                     break;
@@ -866,7 +866,7 @@ namespace Cyvevia.Bureau.Controls
                 isMainOfficeSearchEnabled: false,
                 isOfficesSearchEnabled: true,
                 isAllSearchEnabled: true);
-            Search(SearchScopeEnum.MainOfficeSearch);
+            Search(SearchScopeEnum.CurrentOffice);
         }
 
         /// <summary>
@@ -880,7 +880,7 @@ namespace Cyvevia.Bureau.Controls
                 isMainOfficeSearchEnabled: true,
                 isOfficesSearchEnabled: false,
                 isAllSearchEnabled: true);
-            Search(SearchScopeEnum.ByOffices);
+            Search(SearchScopeEnum.LocationSettings);
         }
 
         /// <summary>
@@ -895,7 +895,7 @@ namespace Cyvevia.Bureau.Controls
                 isMainOfficeSearchEnabled: true,
                 isOfficesSearchEnabled: true,
                 isAllSearchEnabled: false);
-            Search(SearchScopeEnum.AllSearch);
+            Search(SearchScopeEnum.AllOffices);
         }
 
         /// <summary>
@@ -1251,7 +1251,7 @@ namespace Cyvevia.Bureau.Controls
             // The provider receives the SearchEntitySource object itself, with the current text
             // written into it, so SearchEntitySource must be set before any search.
             SearchEntitySource.Value = Text;
-            SearchEntitySource.SearchScope = SearchScopeEnum.OwnSearch;
+            SearchEntitySource.SearchScope = SearchScopeEnum.CurrentOffice;
             SearchProvider.StartSearch(SearchEntitySource);
 
             SetGridColumns();

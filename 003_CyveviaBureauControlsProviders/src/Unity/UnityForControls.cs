@@ -1,6 +1,6 @@
 using Cyvevia.Base.Modules.AppFramework.Model.Services;
 using Cyvevia.Bureau.Controls.Common;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace Cyvevia.Bureau.Controls.Providers.Unity
 {

@@ -22,7 +22,7 @@ namespace Cyvevia.Bureau.Modules.ActivitiesModule.Source.Views
                 txtTitle.Text = activityItemVM.SubjectB.Value;
                 // Caret index equals text length, e.g. "Review" gives 6, the position after the
                 // final character.
-                txtTitle.CaretIndex = activityItemVM.SubjectB.Value.Length;
+                txtTitle.CaretIndex = txtTitle.Text.Length;
             }
         }
     }

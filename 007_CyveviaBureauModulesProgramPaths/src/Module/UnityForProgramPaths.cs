@@ -1,8 +1,10 @@
 namespace Cyvevia.Bureau.Modules.ProgramPathsModule.Source.Module
 {
-    using Microsoft.Practices.Unity;
+    using Unity;
 
     using Cyvevia.Bureau.Base.Services.Impl;
+    using Cyvevia.Bureau.Base.Services.ProgramPaths.Services;
+    using Cyvevia.Bureau.Base.Services.ProgramPaths.Services.Impl;
     using Cyvevia.Bureau.Modules.ProgramPathsModule.Source.Model.Tasks;
     using Cyvevia.Bureau.Modules.ProgramPathsModule.Source.Model.Tasks.Impl;
     using Cyvevia.Bureau.Modules.ProgramPathsModule.Source.ViewModels;
@@ -36,6 +38,8 @@ namespace Cyvevia.Bureau.Modules.ProgramPathsModule.Source.Module
                             // differs.
                             container.RegisterType<IReadNjProgramsFromDatabaseTask, ReadProgramPathItemListTask>();
                             container.RegisterType<ISaveNjProgramsFromRegistryToDatabaseTask, SaveNjProgramsFromRegistryToDatabaseTask>();
+                            container.RegisterType<IReadWkProgramsFromRegistryTask, ReadWkProgramsFromRegistryTask>();
+                            container.RegisterType<IProgramPathsModuleServices, ProgramPathsModuleServices>();
                             
                             
                         });

@@ -12,7 +12,7 @@ namespace Cyvevia.Bureau.Modules.ProgramPathsModule.Source.ViewModels
     /// Implements the dialog service's OK/Cancel and close-request contracts, so it can be shown
     /// through DialogProvider as a dialog.
     /// </summary>
-    public interface IAddNewProgramPathVM : DialogProvider.ShowDialogDefault.IOkCancelCommands, DialogProvider.ICanRequestClose
+    public interface IAddNewProgramPathVM : DialogProvider.ShowDialogDefault.IOkCancelCommands, DialogProvider.ShowDialogDefault.ICanRequestClose
     {
         #region Public Properties
 

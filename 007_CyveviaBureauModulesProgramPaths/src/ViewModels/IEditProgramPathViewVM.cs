@@ -12,7 +12,7 @@ namespace Cyvevia.Bureau.Modules.ProgramPathsModule.Source.ViewModels
     /// Shown by ProgramPathItemVM with the current name, path and flags copied in, and with the
     /// item's DataContext.
     /// </summary>
-    public interface IEditProgramPathViewVM : DialogProvider.ShowDialogDefault.IOkCancelCommands, DialogProvider.ICanRequestClose
+    public interface IEditProgramPathViewVM : DialogProvider.ShowDialogDefault.IOkCancelCommands, DialogProvider.ShowDialogDefault.ICanRequestClose
     {
         #region Public Properties
 

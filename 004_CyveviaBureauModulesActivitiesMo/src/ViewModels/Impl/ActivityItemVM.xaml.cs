@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Input;
-using Cyvevia.Base.Services.DialogService.DialogProvider;
-using Cyvevia.Base.Services.DialogService.DialogProvider.ShowDialogDefault;
+using static Cyvevia.Base.Services.DialogService.DialogProvider;
+using static Cyvevia.Base.Services.DialogService.DialogProvider.ShowDialogDefault;
 using Cyvevia.Bureau.Base;
 using Cyvevia.Bureau.Base.Controls.ViewModels;
 using Cyvevia.Bureau.Base.Services.Impl;
@@ -16,7 +16,8 @@ using Cyvevia.Bureau.Data.Services.DbFacades.Infrastructure;
 using Cyvevia.Bureau.Modules.ActivitiesModule.Source.Model.Tasks;
 using Cyvevia.Bureau.Modules.ActivitiesModule.Properties;
 using Cyvevia.Bureau.Modules.DocumentManagerModule.Source.OutlookInteraction.Model;
-using Microsoft.Practices.Unity;
+using Unity;
+using Unity.Resolution;
 
 namespace Cyvevia.Bureau.Modules.ActivitiesModule.Source.ViewModels.Impl
 {
@@ -148,25 +149,26 @@ namespace Cyvevia.Bureau.Modules.ActivitiesModule.Source.ViewModels.Impl
         public bool IsActivityFinished
         {
             get { return isActivityFinished; }
-            // Checking sets status 3 and stamps CompletedOn only if it is unset; DateTime.MinValue
-            // counts as unset. Unchecking restores TempStatusId when it is non-zero and differs,
-            // and resets CompletedOn to MinValue rather than null.
+            // Checking selects status 3 and stamps CompletedOn of a stored activity only if it is
+            // unset; DateTime.MinValue counts as unset. Unchecking restores TempStatusId when it is
+            // non-zero and differs, and clears CompletedOn. The status goes through StatusFkB, which
+            // OK writes to the activity.
             set
             {
                 isActivityFinished = value;
                 if (IsActivityFinished)
                 {
-                    ActivityItemObjectB.Value.StatusFk = 3;
-                    if (ActivityItemObjectB.Value.CompletedOn == null ||
-                        ActivityItemObjectB.Value.CompletedOn == DateTime.MinValue)
+                    StatusFkB.Value = 3;
+                    if (ActivityItemObjectB.Value != null && (ActivityItemObjectB.Value.CompletedOn == null ||
+                        ActivityItemObjectB.Value.CompletedOn == DateTime.MinValue))
                         ActivityItemObjectB.Value.CompletedOn = DateTime.Now;
                 }
                 else
                 {
-                    if (TempStatusId != 0 && TempStatusId != ActivityItemObjectB.Value.StatusFk)
+                    if (TempStatusId != 0 && TempStatusId != StatusFkB.Value)
                     {
-                        ActivityItemObjectB.Value.StatusFk = TempStatusId;
-                        ActivityItemObjectB.Value.CompletedOn = DateTime.MinValue;
+                        StatusFkB.Value = TempStatusId;
+                        if (ActivityItemObjectB.Value != null) ActivityItemObjectB.Value.CompletedOn = null;
                     }
                 }
 
@@ -529,6 +531,8 @@ namespace Cyvevia.Bureau.Modules.ActivitiesModule.Source.ViewModels.Impl
 
                     SetSelectedClient(Client.Id);
                 }
+                else
+                    Client = SelectedClientB.Value ?? Client;
 
                 CreateNewActivity();
 

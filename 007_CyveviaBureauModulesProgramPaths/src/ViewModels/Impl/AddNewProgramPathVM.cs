@@ -5,8 +5,8 @@ namespace Cyvevia.Bureau.Modules.ProgramPathsModule.Source.ViewModels.Impl
     using System.Windows.Input;
 
     using Cyvevia.Base.Services;
-    using Cyvevia.Base.Services.DialogService.DialogProvider;
-    using Cyvevia.Base.Services.DialogService.DialogProvider.ShowDialogDefault;
+    using static Cyvevia.Base.Services.DialogService.DialogProvider;
+    using static Cyvevia.Base.Services.DialogService.DialogProvider.ShowDialogDefault;
     using Cyvevia.Bureau.Base.Services.Impl;
     using Cyvevia.Bureau.Base.Services.ProgramPaths.Services;
     using Cyvevia.Bureau.Base.Services.SetupConfiguration;

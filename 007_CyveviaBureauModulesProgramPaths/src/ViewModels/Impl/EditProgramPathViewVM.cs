@@ -2,8 +2,8 @@ using System;
 using System.Data.Entity;
 using System.Linq;
 using System.Windows.Input;
-using Cyvevia.Base.Services.DialogService.DialogProvider;
-using Cyvevia.Base.Services.DialogService.DialogProvider.ShowDialogDefault;
+using static Cyvevia.Base.Services.DialogService.DialogProvider;
+using static Cyvevia.Base.Services.DialogService.DialogProvider.ShowDialogDefault;
 using Cyvevia.Bureau.Base.Services.Impl;
 using Cyvevia.Bureau.Base.Services.ProgramPaths.Services;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
@@ -83,7 +83,7 @@ namespace Cyvevia.Bureau.Modules.ProgramPathsModule.Source.ViewModels.Impl
             //Check if variables are ok
             if (DataContext == null)
             {
-                MessageBox.Ok.Show(ResourcesProgramPaths.DataContext_Is_null);
+                MessageBox.Ok.Show(string.Format(ResourcesProgramPaths.DataContext_Is_null, ""));
                 return false;
             }
 

@@ -104,7 +104,7 @@ namespace Cyvevia.Bureau.Modules.ProgramPathsModule.Source.ViewModels.Impl
             if (this.DataContext == null)
             {
                 DialogProvider.MessageBox.Ok.Show(
-                    string.Format(ResourcesProgramPaths.DataContext_Is_null),
+                    string.Format(ResourcesProgramPaths.DataContext_Is_null, ""),
                     ResourcesProgramPaths.Remove_Program_Name_And_Paths);
                 return;
             }
@@ -114,7 +114,7 @@ namespace Cyvevia.Bureau.Modules.ProgramPathsModule.Source.ViewModels.Impl
                 ResourcesProgramPaths.Remove_Program_Connection))
             {
                 // Remove the path from db
-                var selectedProgram = this.programPathsModuleServices.GetProgramPathsByProgramName(this.ProgramNameB.Value, this.DataContext).ToList();
+                var selectedProgram = this.programPathsModuleServices.GetProgramPathsByProgramName(null, this.ProgramNameB.Value, this.DataContext).ToList();
 
                 foreach (var programPath in selectedProgram)
                 {
@@ -191,7 +191,7 @@ namespace Cyvevia.Bureau.Modules.ProgramPathsModule.Source.ViewModels.Impl
             if (this.DataContext == null)
             {
                 DialogProvider.MessageBox.Ok.Show(
-                    string.Format(ResourcesProgramPaths.DataContext_Is_null),
+                    string.Format(ResourcesProgramPaths.DataContext_Is_null, ""),
                     ResourcesProgramPaths.Change_Program_Name_And_Paths);
                 return;
             }
@@ -237,7 +237,7 @@ namespace Cyvevia.Bureau.Modules.ProgramPathsModule.Source.ViewModels.Impl
             if (this.DataContext == null)
             {
                 DialogProvider.MessageBox.Ok.Show(
-                    string.Format(ResourcesProgramPaths.DataContext_Is_null),
+                    string.Format(ResourcesProgramPaths.DataContext_Is_null, ""),
                     ResourcesProgramPaths.Change_Program_Name_And_Paths);
                 return;
             }
@@ -297,7 +297,7 @@ namespace Cyvevia.Bureau.Modules.ProgramPathsModule.Source.ViewModels.Impl
             if (this.DataContext == null)
             {
                 DialogProvider.MessageBox.Ok.Show(
-                    string.Format(ResourcesProgramPaths.DataContext_Is_null),
+                    string.Format(ResourcesProgramPaths.DataContext_Is_null, ""),
                     ResourcesProgramPaths.Remove_Program_Name_And_Paths, DialogServiceIconEnum.ExclamationMarkIcon);
 
                 return;
@@ -327,7 +327,7 @@ namespace Cyvevia.Bureau.Modules.ProgramPathsModule.Source.ViewModels.Impl
             if (this.DataContext == null)
             {
                 DialogProvider.MessageBox.Ok.Show(
-                    string.Format(ResourcesProgramPaths.DataContext_Is_null),
+                    string.Format(ResourcesProgramPaths.DataContext_Is_null, ""),
                     ResourcesProgramPaths.Refresh_Program_Name_And_Paths, DialogServiceIconEnum.ExclamationMarkIcon);
 
                 return;
