@@ -21,6 +21,11 @@ namespace Cyvevia.Bureau.Data
             container.RegisterType<IClientDbFacade, ClientDbFacade>();
             container.RegisterType<IExternalGuidService, ExternalGuidService>();
             container.RegisterType<IVersionTracker, VersionTracker>();
+            container.RegisterType<IOperationDbFacade, OperationDbFacade>();
+            container.RegisterType<Services.Operations.Tasks.IDeleteOperationTask, Services.Operations.Tasks.Impl.DeleteOperationTask>();
+            container.RegisterType<IEntityFactory, EntityFactory>();
+            container.RegisterType<ILoadEntityService, LoadEntityService>();
+            container.RegisterType<Services.ObjectStateManager.IObjectStateManagerService, Services.ObjectStateManager.Impl.ObjectStateManagerService>();
         });
     }
 }

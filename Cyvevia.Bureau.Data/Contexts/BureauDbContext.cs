@@ -38,6 +38,20 @@ namespace Cyvevia.Bureau.Data.Contexts
 
         public DbSet<OperationBase> OperationBases { get; set; }
 
+        public DbSet<OperationType> ClientOperationTypes { get; set; }
+
+        public DbSet<CheckPointType> CheckPointTypes { get; set; }
+
+        public DbSet<CheckPointEvent> CheckPointEvent { get; set; }
+
+        public DbSet<OperationAssignmentType> OperationAssignmentTypes { get; set; }
+
+        public DbSet<CommandType> CommandTypes { get; set; }
+
+        public DbSet<Command> Commands { get; set; }
+
+        public DbSet<CoWorker> CoWorkers { get; set; }
+
         public System.Data.Entity.Core.Objects.ObjectContext ObjectContext => ((System.Data.Entity.Infrastructure.IObjectContextAdapter)this).ObjectContext;
 
         public bool HasChanges()

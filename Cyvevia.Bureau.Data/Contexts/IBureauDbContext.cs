@@ -27,6 +27,20 @@ namespace Cyvevia.Bureau.Data.Contexts
 
         DbSet<OperationBase> OperationBases { get; }
 
+        DbSet<OperationType> ClientOperationTypes { get; }
+
+        DbSet<CheckPointType> CheckPointTypes { get; }
+
+        DbSet<CheckPointEvent> CheckPointEvent { get; }
+
+        DbSet<OperationAssignmentType> OperationAssignmentTypes { get; }
+
+        DbSet<CommandType> CommandTypes { get; }
+
+        DbSet<Command> Commands { get; }
+
+        DbSet<CoWorker> CoWorkers { get; }
+
         /// <summary>The Entity Framework object context, for store commands (ExecuteStoreCommand).</summary>
         System.Data.Entity.Core.Objects.ObjectContext ObjectContext { get; }
 

@@ -27,6 +27,20 @@ namespace TestSupport
 
         public DbSet<OperationBase> OperationBases { get; } = new InMemoryDbSet<OperationBase>();
 
+        public DbSet<OperationType> ClientOperationTypes { get; } = new InMemoryDbSet<OperationType>();
+
+        public DbSet<CheckPointType> CheckPointTypes { get; } = new InMemoryDbSet<CheckPointType>();
+
+        public DbSet<CheckPointEvent> CheckPointEvent { get; } = new InMemoryDbSet<CheckPointEvent>();
+
+        public DbSet<OperationAssignmentType> OperationAssignmentTypes { get; } = new InMemoryDbSet<OperationAssignmentType>();
+
+        public DbSet<CommandType> CommandTypes { get; } = new InMemoryDbSet<CommandType>();
+
+        public DbSet<Command> Commands { get; } = new InMemoryDbSet<Command>();
+
+        public DbSet<CoWorker> CoWorkers { get; } = new InMemoryDbSet<CoWorker>();
+
         /// <summary>No store here: store commands (raw SQL) cannot run in memory.</summary>
         public System.Data.Entity.Core.Objects.ObjectContext ObjectContext => null;
 

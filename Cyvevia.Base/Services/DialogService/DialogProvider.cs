@@ -50,6 +50,8 @@ namespace Cyvevia.Base.Services.DialogService
             public string DialogTitle { get; set; }
             public bool AllowResize { get; set; }
             public Size? DialogSize { get; set; }
+            public bool ShowInTaskBar { get; set; }
+            public bool UseCloseButton { get; set; }
         }
 
         public static class MessageBox
@@ -76,6 +78,11 @@ namespace Cyvevia.Base.Services.DialogService
 
             public static class Ok
             {
+                public static void Show(string text)
+                {
+                    Show(text, null, DialogServiceIconEnum.Info);
+                }
+
                 public static void Show(string text, string caption, DialogServiceIconEnum icon, bool autoClose = false)
                 {
                     MessageService.Show(text, caption, MessageButtons.Ok, MessageAnswer.Ok, icon, autoClose);
@@ -84,6 +91,11 @@ namespace Cyvevia.Base.Services.DialogService
 
             public static class YesNo
             {
+                public static YesNoDialogResult Show(string text, string caption, YesNoDialogResult defaultResult)
+                {
+                    return Show(text, caption, defaultResult, DialogServiceIconEnum.Question);
+                }
+
                 public static YesNoDialogResult Show(string text, string caption, YesNoDialogResult defaultResult, DialogServiceIconEnum icon)
                 {
                     var answer = MessageService.Show(text, caption, MessageButtons.YesNo,

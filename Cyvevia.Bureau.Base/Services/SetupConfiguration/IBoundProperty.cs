@@ -12,5 +12,8 @@ namespace Cyvevia.Bureau.Base.Services.SetupConfiguration
         T Value { get; set; }
 
         Action<T> After { get; set; }
+
+        /// <summary>Asked with the new value before it is set; returning true cancels the change.</summary>
+        Func<T, bool> Before { get; set; }
     }
 }

@@ -8,7 +8,7 @@ namespace Cyvevia.Bureau.Base.Services.SetupConfiguration
     /// What a view model is built with: the module's container, and factories for its bindable
     /// properties, collections and commands.
     /// </summary>
-    public interface ISetupConfigurator
+    public interface ISetupConfigurator : IBasicSetupConfigurator
     {
         IUnityContainer Container { get; }
 
@@ -24,5 +24,8 @@ namespace Cyvevia.Bureau.Base.Services.SetupConfiguration
 
         /// <summary>A command; with no canExecute it can always run.</summary>
         ICommand CreateCommand(Action execute, Func<bool> canExecute = null);
+
+        /// <summary>A command that takes its parameter; with no canExecute it can always run.</summary>
+        ICommand CreateCommand<T>(Action<T> execute, Func<T, bool> canExecute = null);
     }
 }

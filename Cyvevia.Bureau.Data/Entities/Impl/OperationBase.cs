@@ -3,6 +3,7 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
     /// <summary>
     /// Base of the work items of a client (operations and their check points).
     /// </summary>
+    [System.ComponentModel.DataAnnotations.Schema.Table("OperationBase")]
     public class OperationBase
     {
         public int Id { get; set; }
@@ -13,5 +14,7 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
         public int? AdministratorFk { get; set; }
 
         public virtual Person Administrator { get; set; }
+
+        public virtual System.Collections.Generic.ICollection<CoWorker> CoWorkers { get; set; } = new System.Collections.Generic.List<CoWorker>();
     }
 }

@@ -1,5 +1,5 @@
 using Cyvevia.Bureau.Base.Services.Authorization;
-using Microsoft.Practices.Unity;
+using Unity;
 using System.Collections.Generic;
 using Cyvevia.Bureau.Base.Enums;
 using Cyvevia.Bureau.Modules.ClientOperationModule.Properties;

@@ -2,7 +2,7 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Source.ViewModels
 {
     using System.Collections.Generic;
     using System.Collections.ObjectModel;
-    using Cyvevia.Base.Services.DialogService.DialogProvider.ShowDialog;
+    using static Cyvevia.Base.Services.DialogService.DialogProvider.ShowDialogDefault;
     using Cyvevia.Bureau.Base.Modules.CacheModule.ViewModels;
     using Cyvevia.Bureau.Base.Services.SetupConfiguration;
     using Cyvevia.Bureau.Data.Entities.Impl;

@@ -2,8 +2,8 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Source.ViewModels
 {
     using Cyvevia.Bureau.Base.Modules.CacheModule.ViewModels;
     using Cyvevia.Bureau.Base.Services.SetupConfiguration;
-    using Cyvevia.Base.Services.DialogService.DialogProvider;
-    using Cyvevia.Base.Services.DialogService.DialogProvider.ShowDialogDefault;
+    using static Cyvevia.Base.Services.DialogService.DialogProvider;
+    using static Cyvevia.Base.Services.DialogService.DialogProvider.ShowDialogDefault;
 
     /// <summary>
     /// Allows the selection of an available administrator

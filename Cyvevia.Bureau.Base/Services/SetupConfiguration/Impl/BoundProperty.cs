@@ -17,12 +17,18 @@ namespace Cyvevia.Bureau.Base.Services.SetupConfiguration.Impl
 
         public Action<T> After { get; set; }
 
+        public Func<T, bool> Before { get; set; }
+
         public T Value
         {
             get { return value; }
             set
             {
                 if (EqualityComparer<T>.Default.Equals(this.value, value))
+                {
+                    return;
+                }
+                if (Before != null && Before(value))
                 {
                     return;
                 }

@@ -42,5 +42,10 @@ namespace Cyvevia.Bureau.Base.Services.SetupConfiguration.Impl
         {
             return new DelegateCommand(execute, canExecute);
         }
+
+        public ICommand CreateCommand<T>(Action<T> execute, Func<T, bool> canExecute = null)
+        {
+            return new DelegateCommand<T>(execute, canExecute);
+        }
     }
 }

@@ -19,5 +19,8 @@ namespace Cyvevia.Bureau.Data.Services.DbFacades.Infrastructure
         IEnumerable<Person> GetAdministrators();
 
         IEnumerable<Person> GetActiveAdministrators();
+
+        /// <summary>Every administrator, active or not.</summary>
+        IEnumerable<Person> GetAllAdmins();
     }
 }

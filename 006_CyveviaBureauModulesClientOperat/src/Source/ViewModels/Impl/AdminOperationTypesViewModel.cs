@@ -11,7 +11,7 @@ using Cyvevia.Base.Enums;
 using Cyvevia.Base.Modules.AppFramework.Model.Services.GuardedClose;
 using Cyvevia.Base.Services;
 using Cyvevia.Base.Services.DialogService;
-using Cyvevia.Base.Services.DialogService.DialogProvider;
+using static Cyvevia.Base.Services.DialogService.DialogProvider;
 using Cyvevia.Bureau.Base;
 using Cyvevia.Bureau.Base.Modules.BureauAdministration;
 using Cyvevia.Bureau.Base.Modules.CacheModule.Model;
@@ -36,6 +36,7 @@ using Cyvevia.Bureau.Modules.ClientOperationModule.Source.Model.Services.Impl;
 using Cyvevia.Bureau.Modules.ClientOperationModule.Source.ViewModels;
 using Cyvevia.Bureau.Modules.VersionManagerModule.Source.Services.Impl;
 using MessageBox = Cyvevia.Base.Services.DialogService.DialogProvider.MessageBox;
+using Enums = Cyvevia.Bureau.Data.Enums;
 
 namespace Cyvevia.Bureau.Modules.ClientOperationModule.Source.ViewModels.Impl
 {

@@ -8,8 +8,8 @@ using Cyvevia.Bureau.Data.Contexts;
 using System.Data.Entity;
 using Cyvevia.Bureau.Base;
 using Cyvevia.Bureau.Base.Services.Impl;
-using Cyvevia.Base.Services.DialogService.DialogProvider;
-using Cyvevia.Base.Services.DialogService.DialogProvider.ShowDialogDefault;
+using static Cyvevia.Base.Services.DialogService.DialogProvider;
+using static Cyvevia.Base.Services.DialogService.DialogProvider.ShowDialogDefault;
 using Cyvevia.Bureau.Base.Controls.ViewModels;
 
 namespace Cyvevia.Bureau.Modules.ClientOperationModule.Source.ViewModels.Impl

@@ -9,7 +9,7 @@ namespace Cyvevia.Bureau.Base.Modules.GuidModule.Services.Impl
     /// Entity GUIDs are kept in the entity's GuidIdentifier. An entity without one gets a new GUID,
     /// stored at once, so it keeps it from then on. Unknown ids give null.
     /// </summary>
-    public class EntityGuidService
+    public class EntityGuidService : IEntityGuidService
     {
         private readonly IUnityContainer container;
 
@@ -42,10 +42,24 @@ namespace Cyvevia.Bureau.Base.Modules.GuidModule.Services.Impl
                             context.SaveChanges();
                         }
                         return operation.GuidIdentifier;
+                    case GuidEntity.OperationType:
+                        var operationType = context.ClientOperationTypes.Find(id);
+                        if (operationType == null) return null;
+                        if (string.IsNullOrEmpty(operationType.GuidIdentifier))
+                        {
+                            operationType.GuidIdentifier = Guid.NewGuid().ToString();
+                            context.SaveChanges();
+                        }
+                        return operationType.GuidIdentifier;
                     default:
                         throw new ArgumentOutOfRangeException(nameof(entity), entity, null);
                 }
             }
+        }
+
+        public System.Collections.Generic.IEnumerable<string> Get(GuidEntity entity, System.Collections.Generic.List<int> ids)
+        {
+            return System.Linq.Enumerable.ToList(System.Linq.Enumerable.Select(ids, id => Get(entity, id)));
         }
     }
 }

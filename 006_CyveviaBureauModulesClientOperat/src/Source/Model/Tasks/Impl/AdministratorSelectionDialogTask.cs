@@ -1,5 +1,5 @@
 using System.Windows;
-using Cyvevia.Base.Services.DialogService.DialogProvider;
+using static Cyvevia.Base.Services.DialogService.DialogProvider;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Modules.ClientOperationModule.Properties;
 using Cyvevia.Bureau.Modules.ClientOperationModule.Source.ViewModels;

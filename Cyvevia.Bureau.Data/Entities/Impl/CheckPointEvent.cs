@@ -1,11 +1,10 @@
 namespace Cyvevia.Bureau.Data.Entities.Impl
 {
-    public class ClientOperationType
+    /// <summary>An event a check-point type can be connected to.</summary>
+    public class CheckPointEvent
     {
         public int Id { get; set; }
 
         public string Name { get; set; }
-
-        public bool IsTimeTracked { get; set; }
     }
 }

@@ -1,0 +1,9 @@
+namespace Cyvevia.Bureau.Base.Enums
+{
+    /// <summary>The groups that authorization rights are shown under.</summary>
+    public enum AuthorizationGroupsEnum
+    {
+        OperationType,
+        Menu
+    }
+}
