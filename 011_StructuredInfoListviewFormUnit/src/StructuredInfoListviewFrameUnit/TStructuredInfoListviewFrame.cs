@@ -157,9 +157,12 @@ namespace StructuredInfoListviewFrameUnit
 			return Widths;
 		}
 
+		/// <summary>
+		/// Event runs on a double-click in the list while a row is selected.
+		/// </summary>
 		public void SetDblClickEvent( TNotifyEvent Event )
 		{
-			ListView.OnDblClick = Event;
+			ListView.OnDblClick = Sender => { if( SelectedRow >= 0 ) Event( Sender ); };
 		}
 
 		/// <summary>
