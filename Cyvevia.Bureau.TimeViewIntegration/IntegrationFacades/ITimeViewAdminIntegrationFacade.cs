@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Integration.Common.Enums;
 using PRILANO.TimeView.Integration.ElriTra.ServiceProxy;
 
@@ -17,5 +18,11 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades
         BureauIntegrationResultEnum GetAdmins(out List<TimeViewUser> admins);
 
         BureauIntegrationResultEnum AddAdminToGroup(Guid adminGuid, Guid groupGuid);
+
+        /// <summary>Adds the administrator to TimeView as a user, or updates the user, under the GUID.</summary>
+        BureauIntegrationResultEnum SaveAdmin(string adminGuid, Person admin);
+
+        /// <summary>Marks the TimeView user as inactive.</summary>
+        BureauIntegrationResultEnum SetAdminInactive(string adminGuid);
     }
 }

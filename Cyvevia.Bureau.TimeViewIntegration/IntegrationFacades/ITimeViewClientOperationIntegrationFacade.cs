@@ -16,5 +16,11 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades
 
         /// <summary>Limits access to the task to the members of the group.</summary>
         BureauIntegrationResultEnum SetAclOnClientOperation(Guid taskGuid, Guid groupGuid);
+
+        /// <summary>Gives every TimeView user access to every task of the client.</summary>
+        BureauIntegrationResultEnum SetAdminsAclOnClientOperations(Guid clientGuid);
+
+        /// <summary>Gives each task the report template of its task type.</summary>
+        BureauIntegrationResultEnum UpdateTasksReportTemplates();
     }
 }

@@ -12,5 +12,8 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades
         BureauIntegrationResultEnum UpdateInternalCustomer(string officeGuid, Office office, string responsibleAdminGuid);
 
         IEnumerable<string> GetOfficesNames();
+
+        /// <summary>Adds the office to TimeView, or updates it, under the office's GUID.</summary>
+        BureauIntegrationResultEnum SaveOffice(string officeGuid, Office office);
     }
 }

@@ -4,7 +4,10 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades
 {
     public interface ITimeViewOperationTypeIntegrationFacade
     {
-        /// <summary>Adds the operation type (a TimeView task type) unless it is there already.</summary>
-        BureauIntegrationResultEnum AddOperationTypeWithCheck(string operationTypeGuid, string name, string description, bool isTimeTracked);
+        /// <summary>
+        /// Adds the operation type (a TimeView task type) unless it is there already; updateExisting
+        /// sends the name and description of one that is there again.
+        /// </summary>
+        BureauIntegrationResultEnum AddOperationTypeWithCheck(string operationTypeGuid, string name, string description, bool updateExisting);
     }
 }

@@ -1,4 +1,4 @@
-using System.ServiceModel;
+using PRILANO.TimeView.Integration.ElriTra.ServiceProxy;
 
 namespace Cyvevia.Bureau.TimeViewIntegration.Source
 {
@@ -8,7 +8,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source
     public interface ITimeViewIntegrationProxy
     {
         /// <summary>The service client; null until one of the Init methods has run.</summary>
-        ICommunicationObject ServiceClient { get; }
+        SyverexIntegrationServiceContractClient ServiceClient { get; }
 
         /// <summary>Connects as the given TimeView user on the given server.</summary>
         void InitServiceClientForAdminAndServer(string username, string password, string servername);

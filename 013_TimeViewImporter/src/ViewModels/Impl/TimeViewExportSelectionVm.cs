@@ -4,7 +4,6 @@ using System.Text.RegularExpressions;
 using System.Windows;
 using System.Windows.Input;
 using Cyvevia.Base.Services;
-using Cyvevia.Base.ViewModel;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Data.Services.DbFacades;
 using TimeViewImporter.Model.Entities;
@@ -252,14 +251,14 @@ namespace TimeViewImporter.ViewModels.Impl
         {
             // Every type other than Bureau takes the file route.
             var exportType = ExportTypeSelectionDataContext.Value.ExportType;
-            UserValuesDataContext.Value.IsTimeRegFileVisibile.Value = exportType != ExportTypeEnum.Bureau
+            UserValuesDataContext.Value.IsTimeRegFileVisibile.Value = exportType != ExportTypeEnum.FromBureau
                 ? Visibility.Visible
                 : Visibility.Collapsed;
-            UserValuesDataContext.Value.IsBureauVisibile.Value = exportType == ExportTypeEnum.Bureau
+            UserValuesDataContext.Value.IsBureauVisibile.Value = exportType == ExportTypeEnum.FromBureau
                 ? Visibility.Visible
                 : Visibility.Collapsed;
 
-            if (exportType == ExportTypeEnum.Bureau)
+            if (exportType == ExportTypeEnum.FromBureau)
             {
                 healthCheckService = configurator.Resolve<IBureauHealthCheckService>();
                 exportService = configurator.Resolve<IBureauExportService>();

@@ -3,7 +3,6 @@ using System.Data.Entity;
 using System.Linq;
 using System.Windows;
 using System.Windows.Input;
-using Cyvevia.Base.ViewModel;
 using Cyvevia.Bureau.Base.Helper;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Data.Constants;
@@ -111,7 +110,7 @@ namespace TimeViewImporter.ViewModels.Impl
                 return !(string.IsNullOrEmpty(ServerName.Value)
                          || string.IsNullOrEmpty(Username.Value)
                          || string.IsNullOrEmpty(Password.Value)
-                         || SelectedOffice == null
+                         || SelectedOffice.Value == null
                          || invoiceNumber < 1
                          || timeViewOperationSynchTimeLimit < 1);
             }

@@ -3,7 +3,7 @@ using Cyvevia.Bureau.Base.Modules.SystemCheck.ViewModels.Impl.ConnUsers;
 using Cyvevia.Bureau.Data.Contexts;
 using Cyvevia.Bureau.Data.Services;
 using Cyvevia.Bureau.TimeViewIntegration.Source;
-using Microsoft.Practices.Unity;
+using Unity;
 using TimeViewImporter.Properties;
 using System.ServiceModel;
 using System.Linq;
@@ -74,9 +74,9 @@ namespace TimeViewImporter.Model.Services.Impl
 
             try
             {
-                // Only a Closed client is opened, so an already Opened or Faulted client passes
-                // without any call to the server.
-                if (timeViewIntegrationProxy.ServiceClient.State == CommunicationState.Closed)
+                // A client that is not open yet is opened here, which reaches the server; a
+                // Closed or Faulted client cannot be opened again and fails.
+                if (timeViewIntegrationProxy.ServiceClient.State != CommunicationState.Opened)
                 {
                     timeViewIntegrationProxy.ServiceClient.Open();
                 }

@@ -15,7 +15,7 @@ using Cyvevia.Bureau.Data.Entities;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using log4net;
 using Microsoft.Practices.ObjectBuilder2;
-using Microsoft.Practices.Unity;
+using Unity;
 using log4net.Repository.Hierarchy;
 using Cyvevia.Bureau.Data.Enums;
 using Cyvevia.Bureau.Data.Services;
@@ -23,8 +23,6 @@ using Cyvevia.Bureau.Data.Services.DbFacades;
 using Cyvevia.Bureau.TimeViewIntegration.Source;
 using TimeViewImporter.Model.Entities;
 using TimeViewImporter.Model.Entities.Impl;
-using Cyvevia.Bureau.Base.Factory;
-using Cyvevia.Bureau.Base.Infrastructure;
 using TimeViewImporter.Properties;
 using Cyvevia.Base.Services;
 

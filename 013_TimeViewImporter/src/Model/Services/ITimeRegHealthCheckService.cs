@@ -1,0 +1,6 @@
+namespace TimeViewImporter.Model.Services
+{
+    public interface ITimeRegHealthCheckService : IHealthCheckService
+    {
+    }
+}
