@@ -463,9 +463,8 @@ namespace TimeViewImporter.Model.Services.Impl
 				return false;
 			}
 
-			// On success, the report for this step is always empty.
-			reportHtml = string.Empty;
-			return true;  // return true if exported without error; false otherwise
+			reportHtml = reportLine;
+			return reportLine == string.Empty;  // return true if exported without error; false otherwise
 		}
 
 		private bool		SetFirstInvoiceNumber(int invioceNumber, out string reportHtml)
