@@ -44,7 +44,7 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Source.ViewModels.Impl
             CommandTypeTooltipTextB = configurator.Create<string>();
             IsRemoveBtnVisibleB = configurator.Create<bool>(true);
             IsEventVisibleB = configurator.Create<bool>();
-            RekoVisibilityB = configurator.Create<Visibility>(Visibility.Visible);
+            RekoVisibilityB = configurator.Create<bool>(true);
             EditCheckPointTypeObjectB = configurator.Create<CheckPointType>();
             OriginalCheckPointTypeObjectB = configurator.Create<CheckPointType>();
             OriginalCheckPointTypeObjectB.After = x => AfterSetCheckPointTypeObject();
@@ -82,7 +82,7 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Source.ViewModels.Impl
         public IBoundProperty<CheckPointType> EditCheckPointTypeObjectB { get; set; }
         public IBoundProperty<bool> IsRemoveBtnVisibleB { get; set; }
         public IBoundProperty<bool> IsEventVisibleB { get; set; }
-        public IBoundProperty<Visibility> RekoVisibilityB { get; set; }
+        public IBoundProperty<bool> RekoVisibilityB { get; set; }
 
         /// <summary>The events to connect the check point to, "none" (null) first.</summary>
         public ObservableCollection<CheckPointEventWithNull> CheckPointEventList => checkPointEventList;

@@ -625,7 +625,7 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Source.ViewModels.Impl
 
         private bool ClientsHasInstancesOfOperationType(OperationType operationType)
         {
-            return DataFacade.OperationTypeExists(operationType.Id);
+            return DataFacade.HasOperationInstances(operationType.Id);
         }
 
         private void AvailableOperationAssignmentTypesCICVM_SelectedIdChanged(object sender, SelectedIdChangedEventArgs e)
@@ -954,7 +954,7 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Source.ViewModels.Impl
         {
             if (!IsOperationTypeNameUnique())
             {
-                MessageBox.Ok.Show(ResourcesClientOperation.Operation_Type_Name_Already_Exists,
+                MessageBox.Ok.Show(string.Format(ResourcesClientOperation.Operation_Type_Name_Already_Exists, SelectedOperationTypeB.Value.Name),
                                    ResourcesClientOperation.Error,
                                    DialogServiceIconEnum.Warning);
 
@@ -1604,7 +1604,7 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Source.ViewModels.Impl
             operationTypeCopy.Command = operationTypeCommand;
             operationTypeCopy.CanUserChangeCommand = true;
             operationTypeCopy.Description = SelectedOperationTypeB.Value.Description;
-            operationTypeCopy.Name = string.Format("{0} {1}", SelectedOperationTypeB.Value.Name, ResourcesClientOperation.Copy_Of_Operation);
+            operationTypeCopy.Name = string.Format(ResourcesClientOperation.Copy_Of_Operation, SelectedOperationTypeB.Value.Name);
             operationTypeCopy.IsActive = SelectedOperationTypeB.Value.IsActive;
             // IsDeleted is copied, so copying a deleted type would produce a deleted copy; the
             // listed types are never deleted.
