@@ -64,6 +64,16 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
         public int? OfficeFk { get; set; }
         public virtual Office Office { get; set; }
 
+        /// <summary>
+        /// The offices an administrator works in: the office of the person row (as the system filter
+        /// reads them), none without one.
+        /// </summary>
+        [NotMapped]
+        public IEnumerable<Office> Offices
+        {
+            get { return Office == null ? Enumerable.Empty<Office>() : new[] { Office }; }
+        }
+
         /// <summary>The folder structure of the client's document folders.</summary>
         public int? FolderTemplateFk { get; set; }
 

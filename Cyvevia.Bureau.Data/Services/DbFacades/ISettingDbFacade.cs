@@ -11,6 +11,9 @@ namespace Cyvevia.Bureau.Data.Services.DbFacades
         /// <summary>The setting's value, or null when the key is not set.</summary>
         string Get(IBureauDbContext context, string key);
 
+        /// <summary>The setting's value, or defaultValue when the key is not set.</summary>
+        string SafeGet(IBureauDbContext context, string key, string defaultValue);
+
         /// <summary>Stores the value under the key, adding the row when missing, and saves.</summary>
         void Set(IBureauDbContext context, string key, string value);
     }

@@ -20,6 +20,11 @@ namespace Cyvevia.Bureau.Data.Services.DbFacades.Impl
             return Use(context, c => c.Settings.Where(x => x.Key == key).Select(x => x.Value).FirstOrDefault());
         }
 
+        public string SafeGet(IBureauDbContext context, string key, string defaultValue)
+        {
+            return Get(context, key) ?? defaultValue;
+        }
+
         public void Set(IBureauDbContext context, string key, string value)
         {
             Use(context, c =>

@@ -52,7 +52,7 @@ namespace DevExpress.Xpf.Grid
             }
         }
 
-        public ObservableCollection<GridColumn> Columns { get; private set; }
+        public ObservableCollection<GridColumn> Columns { get; }
 
         public IList SelectedItems { get; private set; }
 
