@@ -1,4 +1,10 @@
 using Cyvevia.Base.Modules.AppFramework.Model.Services;
+using Cyvevia.Bureau.TimeViewIntegration.Helpers;
+using Cyvevia.Bureau.TimeViewIntegration.Helpers.Impl;
+using Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades;
+using Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl;
+using Cyvevia.Bureau.TimeViewIntegration.Source;
+using Cyvevia.Bureau.TimeViewIntegration.Source.Impl;
 using Unity;
 
 namespace Cyvevia.Bureau.TimeViewIntegration
@@ -11,6 +17,17 @@ namespace Cyvevia.Bureau.TimeViewIntegration
     {
         public static UnityManager Mgr = new UnityManager(container =>
         {
+            // A new proxy (and facades) per resolve: each job signs in on its own.
+            container.RegisterType<ITimeViewIntegrationProxy, TimeViewIntegrationProxy>();
+            container.RegisterType<ITimeViewOfficeIntegrationFacade, TimeViewOfficeIntegrationFacade>();
+            container.RegisterType<ITimeViewAdminIntegrationFacade, TimeViewAdminIntegrationFacade>();
+            container.RegisterType<ITimeViewClientIntegrationFacade, TimeViewClientIntegrationFacade>();
+            container.RegisterType<ITimeViewClientOperationIntegrationFacade, TimeViewClientOperationIntegrationFacade>();
+            container.RegisterType<ITimeViewOperationTypeIntegrationFacade, TimeViewOperationTypeIntegrationFacade>();
+            container.RegisterType<ITimeViewStartupValuesIntegrationFacade, TimeViewStartupValuesIntegrationFacade>();
+            container.RegisterType<ITimeViewTimeRegistrationFacade, TimeViewTimeRegistrationFacade>();
+            container.RegisterType<IInternalOperationLocalizationFactory, InternalOperationLocalizationFactory>();
+            container.RegisterType<IInternalOperationBase, SwedishInternalOperation>();
         });
     }
 }

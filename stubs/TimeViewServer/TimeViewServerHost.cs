@@ -42,16 +42,10 @@ namespace TimeViewServer
             };
         }
 
+        /// <summary>Stops serving at once, dropping the connections of clients still open.</summary>
         public void Dispose()
         {
-            try
-            {
-                host.Close();
-            }
-            catch (CommunicationException)
-            {
-                host.Abort();
-            }
+            host.Abort();
         }
 
         private static int FindFreePort()
