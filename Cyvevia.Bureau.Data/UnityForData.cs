@@ -26,6 +26,12 @@ namespace Cyvevia.Bureau.Data
             container.RegisterType<IEntityFactory, EntityFactory>();
             container.RegisterType<ILoadEntityService, LoadEntityService>();
             container.RegisterType<Services.ObjectStateManager.IObjectStateManagerService, Services.ObjectStateManager.Impl.ObjectStateManagerService>();
+            container.RegisterType<IDbQueryFacade, DbQueryFacade>();
+            container.RegisterType<IDocumentFolderDbFacade, DocumentFolderDbFacade>();
+            container.RegisterType<IFiscalYearDbFacade, FiscalYearDbFacade>();
+            container.RegisterType<Services.Documents.IDocumentFolderFacade, Services.Documents.Impl.DocumentFolderFacade>();
+            container.RegisterType<Services.DbFacades.Infrastructure.IDocumentDataFacade, Services.DbFacades.Infrastructure.Impl.DocumentDataFacade>();
+            container.RegisterType<Services.DbFacades.Infrastructure.IClientDataFacade, Services.DbFacades.Infrastructure.Impl.ClientDataFacade>();
         });
     }
 }

@@ -4,6 +4,7 @@ namespace Cyvevia.Bureau.Base.Enums
     public enum AuthorizationGroupsEnum
     {
         OperationType,
-        Menu
+        Menu,
+        Administrator
     }
 }

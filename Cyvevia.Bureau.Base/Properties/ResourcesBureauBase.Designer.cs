@@ -45,6 +45,78 @@ namespace Cyvevia.Bureau.Base.Properties {
         /// <summary>
         ///   Looks up a localized string similar to Administrate bureau time.
         /// </summary>
+        /// <summary>
+        ///   Looks up a localized string similar to Choose recipients.
+        /// </summary>
+        public static string Choose_Recipents {
+            get {
+                return ResourceManager.GetString("Choose_Recipents", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Do you want to save the changes of {0}?.
+        /// </summary>
+        public static string Do_You_Want_To_Save_Changes_Of {
+            get {
+                return ResourceManager.GetString("Do_You_Want_To_Save_Changes_Of", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Unsaved changes.
+        /// </summary>
+        public static string Unsaved_Changes {
+            get {
+                return ResourceManager.GetString("Unsaved_Changes", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to {0} can not be saved. Close it anyway?.
+        /// </summary>
+        public static string Can_Not_Be_Saved_Close_Anyway {
+            get {
+                return ResourceManager.GetString("Can_Not_Be_Saved_Close_Anyway", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The folder name is empty.
+        /// </summary>
+        public static string Folder_Name_Is_Empty {
+            get {
+                return ResourceManager.GetString("Folder_Name_Is_Empty", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The folder name has characters that are not allowed.
+        /// </summary>
+        public static string Folder_Name_Has_Invalid_Characters {
+            get {
+                return ResourceManager.GetString("Folder_Name_Has_Invalid_Characters", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The folder name is not allowed.
+        /// </summary>
+        public static string Folder_Name_Is_Not_Allowed {
+            get {
+                return ResourceManager.GetString("Folder_Name_Is_Not_Allowed", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to A folder with this name already exists.
+        /// </summary>
+        public static string Folder_Already_Exists {
+            get {
+                return ResourceManager.GetString("Folder_Already_Exists", resourceCulture);
+            }
+        }
+        
         public static string Auth_Administrate_BureauTIme {
             get {
                 return ResourceManager.GetString("Auth_Administrate_BureauTIme", resourceCulture);

@@ -11,5 +11,7 @@ namespace Cyvevia.Bureau.Data.Constants
         public const string TimeViewVacationPeriod = "TimeViewVacationPeriod";
         public const string TimeViewExtraLeavePeriod = "TimeViewExtraLeavePeriod";
         public const string TimeRegExportDate = "TimeRegExportDate";
+        /// <summary>"True" folds a mass mail into one row of an administrator's communication list.</summary>
+        public const string ShowMassMailAsOneCommunicationRowForAdmin = "ShowMassMailAsOneCommunicationRowForAdmin";
     }
 }

@@ -88,6 +88,12 @@ namespace Cyvevia.Bureau.Data.Contexts
 
         public DbSet<Region> Regions { get; set; }
 
+        public DbSet<CommunicationType> CommunicationTypes { get; set; }
+
+        public DbSet<ItemTag> ItemTags { get; set; }
+
+        public DbSet<Agreement> Agreements { get; set; }
+
         public DbSet<FiscalYear> FiscalYears { get; set; }
 
         public IEnumerable<TElement> SqlQuery<TElement>(string sql, params object[] parameters)

@@ -74,6 +74,12 @@ namespace Cyvevia.Bureau.Data.Contexts
 
         DbSet<Region> Regions { get; }
 
+        DbSet<CommunicationType> CommunicationTypes { get; }
+
+        DbSet<ItemTag> ItemTags { get; }
+
+        DbSet<Agreement> Agreements { get; }
+
         DbSet<FiscalYear> FiscalYears { get; }
 
         int SaveChanges();

@@ -85,6 +85,12 @@ namespace TestSupport
 
         public DbSet<Region> Regions { get; } = new InMemoryDbSet<Region>();
 
+        public DbSet<CommunicationType> CommunicationTypes { get; } = new InMemoryDbSet<CommunicationType>();
+
+        public DbSet<ItemTag> ItemTags { get; } = new InMemoryDbSet<ItemTag>();
+
+        public DbSet<Agreement> Agreements { get; } = new InMemoryDbSet<Agreement>();
+
         public DbSet<FiscalYear> FiscalYears { get; } = new InMemoryDbSet<FiscalYear>();
 
         public List<object> SqlQueryRows { get; } = new List<object>();

@@ -1,6 +1,6 @@
 using Cyvevia.Bureau.Modules.AdministratorModule.Source.ViewModels;
 using Cyvevia.Bureau.Modules.AdministratorModule.Source.ViewModels.Impl;
-using Microsoft.Practices.Unity;
+using Unity;
 using Cyvevia.Bureau.Base.Services.Impl;
 using Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.BasicInfoTab.ViewModel;
 using Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.ListDefinition;
@@ -78,6 +78,7 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Setup
 
             SetupListDefinition(uc);
             UnityForClientGroup.Mgr.Decorate(uc);
+            ProgramPathsModule.Source.Module.UnityForProgramPaths.Mgr.Decorate(uc);
 
             // View Models            
             uc.RegisterType<IAdminListVM, AdminListVM>();
@@ -105,6 +106,9 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Setup
             uc.RegisterType<IShowDetailTabTask, ShowDetailTabTask>();
             uc.RegisterType<IOpenTabFromIdTask, OpenTabFromIdTask>();
             uc.RegisterType<IDeleteAdminActivityTask, DeleteAdminActivityTask>();
+            uc.RegisterType<ActivitiesModule.Source.Model.Tasks.IOpenActivityDialogTask, ActivitiesModule.Source.Model.Tasks.Impl.OpenActivityDialogTask>();
+            uc.RegisterType<ActivitiesModule.Source.Model.Tasks.ISetActivityViewedStateTask, ActivitiesModule.Source.Model.Tasks.Impl.SetActivityViewedStateTask>();
+            uc.RegisterType<DocumentManagerModule.Source.OutlookInteraction.Model.IExportActivityTask, DocumentManagerModule.Source.OutlookInteraction.Model.Impl.ExportActivityTask>();
             //Register RegionsAdministrationVM        
             uc.RegisterType<IRegionsAdministrationVM, RegionsAdministrationVM>();
 
@@ -117,6 +121,8 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Setup
             
             // Data
             uc.RegisterType<IAdminDataFacade, AdminDataFacade>();
+            uc.RegisterType<IAdminDataFacade, AdminDataFacade>(RegistrationNames.WorkspaceContext);
+            uc.RegisterType<IAdministratorModuleServices, AdministratorModuleServices>(new Unity.Lifetime.ContainerControlledLifetimeManager());
             uc.RegisterType<Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.BasicInfoTab.ViewModel.Impl.IExternalProviderCredentialVM, Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.BasicInfoTab.ViewModel.Impl.ExternalProviderCredentialVM>();
 
             uc.RegisterType<IAdminDocumentsTabVM, AdminDocumentsTabVM>();

@@ -15,5 +15,8 @@ namespace Cyvevia.Bureau.Base.Services.SetupConfiguration
 
         /// <summary>Asked with the new value before it is set; returning true cancels the change.</summary>
         Func<T, bool> Before { get; set; }
+
+        /// <summary>Tells the views bound to Value to read it again (after a change inside it).</summary>
+        void RefreshAllBindings();
     }
 }

@@ -27,5 +27,17 @@ namespace Cyvevia.Bureau.Base.Services.SetupConfiguration
 
         /// <summary>A command that takes its parameter; with no canExecute it can always run.</summary>
         ICommand CreateCommand<T>(Action<T> execute, Func<T, bool> canExecute = null);
+
+        /// <summary>A read-only value computed by the getter each time it is read.</summary>
+        IBoundGetter<T> Create<T>(Func<T> getter);
+
+        /// <summary>A bound collection over the given collection itself (not a copy).</summary>
+        IBoundCollection<T> CreateCollection<T>(System.Collections.ObjectModel.ObservableCollection<T> items);
+
+        /// <summary>A bound property holding a T resolved from the container.</summary>
+        IBoundProperty<T> CreateFromContainer<T>();
+
+        /// <summary>A command that runs under the wait cursor.</summary>
+        ICommand CreateWaitCursorCommand(Action execute, Func<bool> canExecute = null);
     }
 }

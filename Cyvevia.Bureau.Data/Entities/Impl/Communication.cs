@@ -13,6 +13,7 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
         {
             Documents_Communications = new HashSet<Documents_Communication>();
             CommunicationPerson = new HashSet<CommunicationPerson>();
+            ItemTags = new HashSet<ItemTag>();
         }
 
         public int Id { get; set; }
@@ -38,5 +39,7 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
         public virtual ICollection<Documents_Communication> Documents_Communications { get; set; }
 
         public virtual ICollection<CommunicationPerson> CommunicationPerson { get; set; }
+
+        public virtual ICollection<ItemTag> ItemTags { get; set; }
     }
 }

@@ -10,6 +10,8 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
 
         public bool IsHeadquartered { get; set; }
 
+        public int? RegionFk { get; set; }
+
         public int? BureauInformationFk { get; set; }
 
         public virtual BureauInformation BureauInformation { get; set; }

@@ -10,6 +10,12 @@ namespace Cyvevia.Bureau.Base.Services.SetupConfiguration.Impl
             Value = new ObservableCollection<T>(items);
         }
 
+        /// <summary>Holds the given collection itself, so changes to it show in Value.</summary>
+        public BoundCollection(ObservableCollection<T> items)
+        {
+            Value = items;
+        }
+
         public ObservableCollection<T> Value { get; }
     }
 }

@@ -19,6 +19,11 @@ namespace Cyvevia.Bureau.Base.Services.SetupConfiguration.Impl
 
         public Func<T, bool> Before { get; set; }
 
+        public void RefreshAllBindings()
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(Value)));
+        }
+
         public T Value
         {
             get { return value; }

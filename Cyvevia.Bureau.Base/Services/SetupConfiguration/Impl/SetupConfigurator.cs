@@ -47,5 +47,25 @@ namespace Cyvevia.Bureau.Base.Services.SetupConfiguration.Impl
         {
             return new DelegateCommand<T>(execute, canExecute);
         }
+
+        public IBoundGetter<T> Create<T>(Func<T> getter)
+        {
+            return new BoundGetter<T>(getter);
+        }
+
+        public IBoundCollection<T> CreateCollection<T>(System.Collections.ObjectModel.ObservableCollection<T> items)
+        {
+            return new BoundCollection<T>(items);
+        }
+
+        public IBoundProperty<T> CreateFromContainer<T>()
+        {
+            return new BoundProperty<T>(Container.Resolve<T>());
+        }
+
+        public ICommand CreateWaitCursorCommand(Action execute, Func<bool> canExecute = null)
+        {
+            return new DelegateCommand(() => Cyvevia.Base.Services.WaitCursor.Use(execute), canExecute);
+        }
     }
 }

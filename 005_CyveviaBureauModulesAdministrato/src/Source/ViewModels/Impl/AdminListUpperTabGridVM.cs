@@ -2,16 +2,12 @@ using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Grid;
 using log4net;
 using log4net.Core;
-using Microsoft.Practices.Unity;
+using Unity;
 using Cyvevia.Base.Services;
-using Cyvevia.Base.Services.DialogService.DialogProvider;
-using Cyvevia.Base.Services.SettingsServices;
-using Cyvevia.Base.Wpf.Commands;
+using static Cyvevia.Base.Services.DialogService.DialogProvider;
 using Cyvevia.Bureau.Base;
 using Cyvevia.Bureau.Base.Controls.Dx.Impl;
-using Cyvevia.Bureau.Base.Controls.TabControl.Model.Entities;
 using Cyvevia.Bureau.Base.Modules.CommunicationModule.ViewModels;
-using Cyvevia.Bureau.Base.Modules.ListDefinitionsModule.Model.Interfaces;
 using Cyvevia.Bureau.Base.Modules.PersonListManagerModule.ViewModels;
 using Cyvevia.Bureau.Base.Properties;
 using Cyvevia.Bureau.Base.Services.GridLists;
@@ -19,28 +15,19 @@ using Cyvevia.Bureau.Base.Services.GridLists.Columns;
 using Cyvevia.Bureau.Base.Services.GridLists.ColumnChooser.Model.Entities.Impl;
 using Cyvevia.Bureau.Base.Services.GridListsForSubjects.TabBasics;
 using Cyvevia.Bureau.Base.Services.GridListsForSubjects.TabBasics.Impl;
-using Cyvevia.Bureau.Base.Services.GridListsForSubjects.TabBasics.ListSplitter;
 using Cyvevia.Bureau.Base.Services.Outlook.Model;
-using Cyvevia.Bureau.Base.Services.Selector;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
-using Cyvevia.Bureau.Base.ViewModels;
 using Cyvevia.Bureau.Data;
 using Cyvevia.Bureau.Data.Entities;
 using Cyvevia.Bureau.Data.Enums;
 using Cyvevia.Bureau.Modules.AdministratorModule.Setup;
 using Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Dx;
 using Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.ListDefinition;
-using Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Queries;
 using Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Tasks;
-using Cyvevia.Bureau.Modules.AdministratorModule.Source.Model._NotAdaptedOrUsed.ChangeClientGroupModule.Model.Entities;
 using Cyvevia.Bureau.Modules.AdministratorModule.Source.Model._NotAdaptedOrUsed.ChangeClientGroupModule.Model.Enums;
 using Cyvevia.Bureau.Modules.AdministratorModule.Source.Model._NotAdaptedOrUsed.ChangeClientGroupModule.Model.Tasks;
 using Cyvevia.Bureau.Modules.AdministratorModule.Source.Model._NotAdaptedOrUsed.ChangeClientGroupModule.ViewModels;
-using Cyvevia.Bureau.Modules.DocumentManagerModule.Model.Entities;
-using Cyvevia.Bureau.Modules.DocumentManagerModule.Properties;
-using Cyvevia.Bureau.Modules.DocumentManagerModule.Source.ExportObject.Model;
-using Cyvevia.Bureau.Modules.DocumentManagerModule.Source.ViewModels.DocumentsDialog.ViewModels;
-using Cyvevia.Bureau.Modules.ProgramPathsModule.ViewModels;
+using Cyvevia.Bureau.Modules.ProgramPathsModule.Source.ViewModels;
 using WK.Analytics;
 using System;
 using System.Collections.Generic;
@@ -88,7 +75,7 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.ViewModels.Impl
             showDetailTabTask = configurator.Resolve<IShowDetailTabTask>();
             listDefinitionManager = configurator.Resolve<IAdminListDefinitionManager>();
 
-            if (!ShowSendMailToManyVisibiltyB.Value)
+            if (ShowSendMailToManyVisibiltyB.Value)
             {
                 SendEmailToManyCommand = configurator.CreateCommand<GroupChangeType>(SendEmailToMany, SendEmailToManyCanExecute);
             }

@@ -6,7 +6,6 @@ using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration.Impl;
 using Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Tasks;
 using Cyvevia.Bureau.Modules.AdministratorModule.Source.ViewModels;
-using Cyvevia.Utils.AspectOriented.Aspects;
 using System.Linq;
 using System.Windows.Input;
 

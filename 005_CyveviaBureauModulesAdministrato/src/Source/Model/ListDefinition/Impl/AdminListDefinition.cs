@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 
-using Microsoft.Practices.Unity;
+using Unity;
 
 using Cyvevia.Base.Services;
 using Cyvevia.Bureau.Base.Services.GridLists.Columns;

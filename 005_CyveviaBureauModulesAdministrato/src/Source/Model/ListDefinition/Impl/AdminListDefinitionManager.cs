@@ -1,7 +1,7 @@
 using System.Collections.ObjectModel;
 using System.Data;
 
-using Microsoft.Practices.Unity;
+using Unity;
 
 using Cyvevia.Bureau.Base.Services.GridLists.ColumnChooser.Model.Entities.Impl;
 using Cyvevia.Bureau.Base.Services.GridLists.Columns;

@@ -2,7 +2,6 @@ using Cyvevia.Bureau.Base.Modules.ListDefinitionsModule.Model.Enums;
 using Cyvevia.Bureau.Base.Services.GridListsForSubjects.TabBasics;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Modules.AdministratorModule.Source.ViewModels;
-using Cyvevia.Utils.AspectOriented.Aspects;
 using System;
 
 

@@ -1,14 +1,12 @@
 using DevExpress.Xpf.Core;
-using Microsoft.Practices.Unity;
+using Unity;
 using Cyvevia.Bureau.Base.Modules.ListDefinitionsModule.Model.Enums;
 using Cyvevia.Bureau.Base.Services.GridListsForSubjects.TabBasics;
 using Cyvevia.Bureau.Base.Tasks;
 using Cyvevia.Bureau.Data;
 using Cyvevia.Bureau.Data.Entities;
-using Cyvevia.Bureau.Data.UnitOfWork;
 using Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.BasicInfoTab.ViewModel;
 using Cyvevia.Bureau.Modules.AdministratorModule.Source.ViewModels;
-using Cyvevia.Utils.AspectOriented.Aspects;
 using System;
 using System.Linq;
 

@@ -1,6 +1,4 @@
-using Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.ListTab.ViewModels;
 using Cyvevia.Bureau.Modules.AdministratorModule.Source.ViewModels;
-using Cyvevia.Utils.AspectOriented.Aspects;
 
 namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Tasks.Impl
 {

@@ -1,6 +1,5 @@
-using Microsoft.Practices.Unity;
+using Unity;
 using Cyvevia.Bureau.Modules.AdministratorModule.Source.ViewModels;
-using Cyvevia.Utils.AspectOriented.Aspects;
 using System;
 
 namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Tasks.Impl

@@ -8,7 +8,7 @@ using System.Windows.Input;
 using System.Windows.Threading;
 using Cyvevia.Base.Services;
 using Cyvevia.Base.Services.DialogService;
-using Cyvevia.Base.Services.DialogService.DialogProvider.MessageBox;
+using static Cyvevia.Base.Services.DialogService.DialogProvider.MessageBox;
 using Cyvevia.Bureau.Base.Services.Impl;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration.Impl;

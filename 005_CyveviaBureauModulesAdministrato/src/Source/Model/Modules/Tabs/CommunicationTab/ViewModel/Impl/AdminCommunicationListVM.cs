@@ -5,15 +5,14 @@ using System.ComponentModel;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Input;
-using Cyvevia.Base.Services.DialogService.DialogProvider;
+using Cyvevia.Base.Services.DialogService;
+using static Cyvevia.Base.Services.DialogService.DialogProvider;
 using Cyvevia.Bureau.Base;
-using Cyvevia.Bureau.Base.AppInfrastructure.Enums;
 using Cyvevia.Bureau.Base.Modules.CommunicationModule.Model;
 using Cyvevia.Bureau.Base.Modules.CommunicationModule.Model.Impl;
 using Cyvevia.Bureau.Base.Modules.CommunicationModule.Model.Tasks;
 using Cyvevia.Bureau.Base.Modules.CommunicationModule.ViewModels;
 using Cyvevia.Bureau.Base.Modules.CommunicationModule.Views;
-using Cyvevia.Bureau.Base.Services.DbContextDispose;
 using Cyvevia.Bureau.Base.Services.GridListsForSubjects.Helpers.Interfaces;
 using Cyvevia.Bureau.Base.Services.GridListsForSubjects.TabBasics;
 using Cyvevia.Bureau.Base.Services.Impl;
@@ -26,7 +25,7 @@ using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Data.Enums;
 using Cyvevia.Bureau.Data.Services.DbFacades.Infrastructure;
 using Cyvevia.Bureau.Modules.AdministratorModule.Properties;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.CommunicationTab.ViewModel.Impl
 {

@@ -1,4 +1,4 @@
-using Microsoft.Practices.Unity;
+using Unity;
 using Cyvevia.Bureau.Base.Modules.CommunicationModule.ViewModels;
 using Cyvevia.Bureau.Base.Services.GridListsForSubjects.TabBasics.Impl;
 using Cyvevia.Bureau.Data.Entities.Impl;
@@ -49,7 +49,7 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.C
         /// <summary>
         /// Explicit interface member that reads and writes the inherited Subject.
         /// </summary>
-        Person Data.Entities.ISubjectHolder.Subject
+        Person global::Cyvevia.Bureau.Data.Entities.ISubjectHolder.Subject
         {
             get { return Subject; }
             set { Subject = value; }

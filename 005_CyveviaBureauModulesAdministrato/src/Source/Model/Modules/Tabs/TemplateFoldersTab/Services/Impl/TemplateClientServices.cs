@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using Cyvevia.Bureau.Base.Enums;
 using Cyvevia.Bureau.Base.Services.Authorization;
 using Cyvevia.Bureau.Modules.AdministratorModule.Properties;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.TemplateFoldersTab.Services.Impl
 {

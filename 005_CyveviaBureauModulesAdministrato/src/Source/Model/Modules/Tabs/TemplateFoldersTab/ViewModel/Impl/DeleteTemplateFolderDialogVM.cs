@@ -1,9 +1,8 @@
 using System;
 using Cyvevia.Bureau.Base.Services.Impl;
-using Cyvevia.Bureau.Base.Services.MultiLingual_Control;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using System.Windows.Input;
-using Cyvevia.Base.Services.DialogService.DialogProvider;
+using static Cyvevia.Base.Services.DialogService.DialogProvider;
 using Cyvevia.Bureau.Modules.AdministratorModule.Properties;
 using System.Windows;
 

@@ -6,8 +6,8 @@ using System.Windows;
 using System.Windows.Input;
 
 using Cyvevia.Base.Services;
-using Cyvevia.Base.Services.DialogService.DialogProvider;
-using Cyvevia.Base.Services.DialogService.DialogProvider.ShowDialogDefault;
+using static Cyvevia.Base.Services.DialogService.DialogProvider;
+using static Cyvevia.Base.Services.DialogService.DialogProvider.ShowDialogDefault;
 
 using Cyvevia.Bureau.Base.Services.Impl;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;

@@ -2,7 +2,7 @@ using System;
 using Cyvevia.Bureau.Base.Services.Impl;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using System.Windows.Input;
-using Cyvevia.Base.Services.DialogService.DialogProvider;
+using static Cyvevia.Base.Services.DialogService.DialogProvider;
 using System.Windows;
 using Cyvevia.Bureau.Modules.AdministratorModule.Properties;
 using Cyvevia.Bureau.Base.Modules.DocumentModule.Model.Tasks;

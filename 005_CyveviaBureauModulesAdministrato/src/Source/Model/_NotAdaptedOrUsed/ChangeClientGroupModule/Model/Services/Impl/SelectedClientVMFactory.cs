@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using Microsoft.Practices.Unity;
+using Unity;
 using Cyvevia.Bureau.Base.Services;
 using Cyvevia.Bureau.Data.Contexts;
 using Cyvevia.Bureau.Modules.AdministratorModule.Source.Model._NotAdaptedOrUsed.ChangeClientGroupModule.ViewModels;
@@ -18,14 +18,14 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model._NotAdaptedOrU
         }
 
         /// <summary>
-        /// Loads every row of Clients, not just a chosen subset; ToList inside ParseQuery runs the
+        /// Loads every administrator, not just a chosen subset; ToList inside ParseQuery runs the
         /// query before the context is disposed.
         /// </summary>
         public void GetAllIdsInDatabase(IList<ISelectedClientVM> clientVMs)
         {
             using (var context = container.Resolve<IBureauDbContext>())
             {
-                ParseQuery(context.Clients, clientVMs);
+                ParseQuery(context.Administrators, clientVMs);
             }
         }
 

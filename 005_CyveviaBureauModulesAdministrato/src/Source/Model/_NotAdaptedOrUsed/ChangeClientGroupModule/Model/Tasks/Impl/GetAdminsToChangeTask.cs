@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using Microsoft.Practices.Unity;
+using Unity;
 using Cyvevia.Bureau.Base.Controls.Dx.Impl;
 using Cyvevia.Bureau.Base.Services;
 using DevExpress.Xpf.Grid;
@@ -28,6 +28,10 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model._NotAdaptedOrU
             var clientVMs = new List<ISelectedClientVM>();
             switch (type)
             {
+                case GroupChangeType.All:
+                    WaitCursor.Use(() => factory.GetAllIdsInDatabase(clientVMs), null);
+                    break;
+
                 case GroupChangeType.CurrentListContent:
                     // The wait cursor covers both reading the grid and querying the database.
                     WaitCursor.Use(() => factory.Parse(clientVMs, GetIdForAllInList(view.Grid)), null);

@@ -8,7 +8,7 @@ using Cyvevia.Bureau.Data.Enums;
 using Cyvevia.Bureau.Modules.AdministratorModule.Properties;
 using Cyvevia.Bureau.Modules.AdministratorModule.Source.Model._NotAdaptedOrUsed.ChangeClientGroupModule.Model.Enums;
 using Cyvevia.Bureau.Modules.AdministratorModule.Source.Model._NotAdaptedOrUsed.ChangeClientGroupModule.ViewModels.Editors;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model._NotAdaptedOrUsed.ChangeClientGroupModule.Model.Tasks.Impl
 {
@@ -107,11 +107,9 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model._NotAdaptedOrU
                 idleEditors.Add(GetPersonEditor<IJointStockCompanyEditorVM>(
                                     ResourcesAdministrator.Stock_B_Quote_Value,
                                     (p, o) => p.RatioB = o.ToNullable<Decimal>()));
-                // This uses the A-share votes label and setter again, so in the Swedish setting
-                // there are two editors that write NumberOfAStockVotes and none for B-share votes.
                 idleEditors.Add(GetPersonEditor<IJointStockCompanyEditorVM>(
-                                    ResourcesAdministrator.Stock_A_Votes,
-                                    (p, o) => p.NumberOfAStockVotes = o.ToNullable<Decimal>()));
+                                    ResourcesAdministrator.Stock_B_Votes,
+                                    (p, o) => p.NumberOfBStockVotes = o.ToNullable<Decimal>()));
             }
 
 
@@ -230,7 +228,7 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model._NotAdaptedOrU
         /// </summary>
         private Boolean IsJuridical(Person p)
         {
-            return p.ClientMainTypeEnum != ClientMainTypeEnum.Physical;
+            return p.ClientMainTypeEnum != ClientMainTypeEnum.NaturalEntity;
         }
 
         #region Private Methods

@@ -7,7 +7,7 @@ using Cyvevia.Base.Services.DialogService;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Modules.AdministratorModule.Properties;
 using Cyvevia.Bureau.Modules.AdministratorModule.Source.Model._NotAdaptedOrUsed.ChangeClientGroupModule.ViewModels.Editors;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model._NotAdaptedOrUsed.ChangeClientGroupModule.Model.Tasks.Impl
 {
@@ -153,7 +153,7 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model._NotAdaptedOrU
         /// </summary>
         private IEnumerable<ICustomFieldEditorVM> GetCustomFieldsFromDb()
         {
-            using (var context = container.Resolve<Data.Contexts.IBureauDbContext>())
+            using (var context = container.Resolve<global::Cyvevia.Bureau.Data.Contexts.IBureauDbContext>())
             {
                 return context
                     .CustomFieldDefinitions
@@ -167,7 +167,7 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model._NotAdaptedOrU
                         // Reading definition.Values after the query relies on the context still
                         // being open, which holds only inside this using block.
                         editor.ComboBoxItems = definition.Values.Select(x => x.Value).ToList();
-                        editor.Type = (Data.Enums.CustomFieldTypeEnum)definition.CustomFieldTypeFk;
+                        editor.Type = (global::Cyvevia.Bureau.Data.Enums.CustomFieldTypeEnum)definition.CustomFieldTypeFk;
                         editor.TextB.Value = definition.Name;
                         return editor;
                     })

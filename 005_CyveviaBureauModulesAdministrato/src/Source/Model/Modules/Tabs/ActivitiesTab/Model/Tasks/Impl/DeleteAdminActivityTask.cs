@@ -1,7 +1,7 @@
 using System;
 
 using Cyvevia.Base.Services.DialogService;
-using Cyvevia.Base.Services.DialogService.DialogProvider;
+using static Cyvevia.Base.Services.DialogService.DialogProvider;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Data.Services.DbFacades.Infrastructure;
 using Cyvevia.Bureau.Modules.AdministratorModule.Properties;

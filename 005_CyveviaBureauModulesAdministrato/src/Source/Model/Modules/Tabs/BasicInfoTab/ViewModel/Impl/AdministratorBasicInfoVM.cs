@@ -1,0 +1,62 @@
+using System.Collections.ObjectModel;
+using System.Linq;
+using Cyvevia.Bureau.Base;
+using Cyvevia.Bureau.Base.Services.Impl;
+using Cyvevia.Bureau.Base.Services.SetupConfiguration;
+using Cyvevia.Bureau.Data.Entities.Impl;
+using Cyvevia.Bureau.Data.Services.DbFacades.Infrastructure;
+using Cyvevia.Bureau.Modules.AdministratorModule.Setup;
+using Unity;
+
+namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.BasicInfoTab.ViewModel.Impl
+{
+    /// <summary>
+    /// Edits the administrator's basic fields. Choosing another office sets the administrator's
+    /// office; it may be changed only with the change-office right.
+    /// </summary>
+    public class AdministratorBasicInfoVM : ViewModelBase, IAdministratorBasicInfoVM
+    {
+        private Person subject;
+
+        public AdministratorBasicInfoVM(ISetupConfigurator configurator, IAppServices appServices)
+        {
+            OfficesB = configurator.Create(new ObservableCollection<Office>());
+            SelectedOfficeB = configurator.Create<Office>();
+            IsAuthorizedToChangeOfficeB = configurator.Create(
+                appServices.CheckAuthorization(Constants.ConstantsForAdministratorModule.AuthChangeOffice));
+            var facade = configurator.Container.Resolve<IAdminDataFacade>(UnityForAdministrator.RegistrationNames.WorkspaceContext);
+            OfficesB.Value = new ObservableCollection<Office>(facade.GetOffices());
+            SelectedOfficeB.After = office =>
+            {
+                if (Subject != null)
+                {
+                    Subject.OfficeFk = office == null ? (int?)null : office.Id;
+                    Subject.Office = office;
+                }
+            };
+        }
+
+        public IBoundProperty<ObservableCollection<Office>> OfficesB { get; private set; }
+
+        public IBoundProperty<Office> SelectedOfficeB { get; private set; }
+
+        public IBoundProperty<bool> IsAuthorizedToChangeOfficeB { get; private set; }
+
+        public Person Subject
+        {
+            get { return subject; }
+            set
+            {
+                subject = value;
+                SelectedOfficeB.Value = subject == null ? null : OfficesB.Value.FirstOrDefault(x => x.Id == subject.OfficeFk);
+                RaisePropertyChanged("Subject");
+                RaisePropertyChanged("AllPropertiesValid");
+            }
+        }
+
+        public bool AllPropertiesValid
+        {
+            get { return Subject != null && Subject.IsValid() && !string.IsNullOrWhiteSpace(Subject.Signature); }
+        }
+    }
+}

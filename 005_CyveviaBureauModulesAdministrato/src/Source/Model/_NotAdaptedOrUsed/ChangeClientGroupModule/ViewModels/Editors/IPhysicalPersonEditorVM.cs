@@ -1,0 +1,6 @@
+namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model._NotAdaptedOrUsed.ChangeClientGroupModule.ViewModels.Editors
+{
+    public interface IPhysicalPersonEditorVM : IPersonEditorVM
+    {
+    }
+}

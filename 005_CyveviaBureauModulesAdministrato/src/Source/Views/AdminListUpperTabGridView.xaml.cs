@@ -1,0 +1,12 @@
+using System.Windows.Controls;
+
+namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Views
+{
+    public partial class AdminListUpperTabGridView : UserControl
+    {
+        public AdminListUpperTabGridView()
+        {
+            InitializeComponent();
+        }
+    }
+}

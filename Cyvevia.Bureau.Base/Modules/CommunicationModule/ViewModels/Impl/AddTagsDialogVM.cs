@@ -1,0 +1,42 @@
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using System.Windows.Input;
+using Cyvevia.Bureau.Base.Services.Impl;
+using Cyvevia.Bureau.Base.Services.SetupConfiguration;
+using Cyvevia.Bureau.Data.Contexts;
+using Cyvevia.Bureau.Data.Entities.Impl;
+
+namespace Cyvevia.Bureau.Base.Modules.CommunicationModule.ViewModels.Impl
+{
+    /// <summary>The tags to choose from (all tags in the database), the chosen ones and the address type.</summary>
+    public class AddTagsDialogVM : ViewModelBase, IAddTagsDialogVM
+    {
+        public AddTagsDialogVM(ISetupConfigurator configurator)
+        {
+            using (var context = configurator.Resolve<IBureauDbContext>())
+            {
+                AvailableTags = new ObservableCollection<ItemTag>(context.ItemTags.OrderBy(x => x.Name).ToList());
+            }
+            SelectedTags = new ObservableCollection<ItemTag>();
+            AddTagCommand = configurator.CreateCommand<ItemTag>(x => { if (x != null && !SelectedTags.Contains(x)) SelectedTags.Add(x); });
+            RemoveTagCommand = configurator.CreateCommand<ItemTag>(x => SelectedTags.Remove(x));
+            SelectedEMailType = EMailType.EmailPrivate;
+        }
+
+        public ObservableCollection<ItemTag> AvailableTags { get; private set; }
+
+        public ObservableCollection<ItemTag> SelectedTags { get; private set; }
+
+        public ICommand AddTagCommand { get; private set; }
+
+        public ICommand RemoveTagCommand { get; private set; }
+
+        public EMailType SelectedEMailType { get; set; }
+
+        public List<int> SelectedTagIds
+        {
+            get { return SelectedTags.Select(x => x.Id).ToList(); }
+        }
+    }
+}
