@@ -9,9 +9,6 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
         /// <summary>The client whose fiscal year it is.</summary>
         public int? ClientFk { get; set; }
 
-        /// <summary>The client whose fiscal year it is.</summary>
-        public int? ClientFk { get; set; }
-
         public System.DateTime StartDate { get; set; }
 
         public System.DateTime EndDate { get; set; }
