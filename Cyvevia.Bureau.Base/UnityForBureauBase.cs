@@ -10,6 +10,7 @@ namespace Cyvevia.Bureau.Base
         public static UnityManager Mgr = new UnityManager(container =>
         {
             container.RegisterType<ISetupConfigurator, SetupConfigurator>();
+            container.RegisterType<Tasks.IReadBureauConfigFileTask, Tasks.Impl.ReadBureauConfigFileTask>();
             container.RegisterType<Modules.GuidModule.Services.IEntityGuidService, Modules.GuidModule.Services.Impl.EntityGuidService>();
             container.RegisterType<Modules.CacheModule.ViewModels.ICachedItemsControlVM, Modules.CacheModule.ViewModels.Impl.CachedItemsControlVM>();
             container.RegisterType<Modules.CacheModule.Model.IOperationAssignmentTypeCache, Modules.CacheModule.Model.Impl.OperationAssignmentTypeCache>();

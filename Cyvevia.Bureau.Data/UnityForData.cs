@@ -32,6 +32,8 @@ namespace Cyvevia.Bureau.Data
             container.RegisterType<Services.Documents.IDocumentFolderFacade, Services.Documents.Impl.DocumentFolderFacade>();
             container.RegisterType<Services.DbFacades.Infrastructure.IDocumentDataFacade, Services.DbFacades.Infrastructure.Impl.DocumentDataFacade>();
             container.RegisterType<Services.DbFacades.Infrastructure.IClientDataFacade, Services.DbFacades.Infrastructure.Impl.ClientDataFacade>();
+            container.RegisterType<Tasks.Registry.IReadWkRegisterKeysAndValuesTask, Tasks.Registry.Impl.ReadWkRegisterKeysAndValuesTask>();
+            container.RegisterType<Tasks.Registry.IGetConnectionStringFromRegistryTask, Tasks.Registry.Impl.GetConnectionStringFromRegistryTask>();
         });
     }
 }
