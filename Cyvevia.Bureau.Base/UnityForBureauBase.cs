@@ -10,6 +10,8 @@ namespace Cyvevia.Bureau.Base
         public static UnityManager Mgr = new UnityManager(container =>
         {
             container.RegisterType<ISetupConfigurator, SetupConfigurator>();
+            container.RegisterType<Controls.ViewModels.INjComboVMFactory, Controls.ViewModels.Impl.NjComboVMFactory>();
+            container.RegisterType<Tasks.IGetDefaultActivityPriorityTask, Tasks.Impl.GetDefaultActivityPriorityTask>();
             container.RegisterType<Tasks.IReadBureauConfigFileTask, Tasks.Impl.ReadBureauConfigFileTask>();
             container.RegisterType<Modules.GuidModule.Services.IEntityGuidService, Modules.GuidModule.Services.Impl.EntityGuidService>();
             container.RegisterType<Modules.CacheModule.ViewModels.ICachedItemsControlVM, Modules.CacheModule.ViewModels.Impl.CachedItemsControlVM>();
@@ -31,6 +33,9 @@ namespace Cyvevia.Bureau.Base
             container.RegisterType<Services.GridListsForSubjects.Helpers.Interfaces.ITagFilter, Services.GridListsForSubjects.Helpers.Impl.TagFilter>();
             container.RegisterType<Modules.CommunicationModule.ViewModels.ICommunicationDialogVM, Modules.CommunicationModule.ViewModels.Impl.CommunicationDialogVM>();
             container.RegisterType<Modules.CommunicationModule.ViewModels.IAddTagsDialogVM, Modules.CommunicationModule.ViewModels.Impl.AddTagsDialogVM>();
+            container.RegisterType<Modules.DocumentModule.ViewModels.IDocumentManagerHelper, Modules.DocumentModule.ViewModels.Impl.DocumentManagerHelper>();
+            container.RegisterType<Services.DuplicateFile.Services.IDuplicateFileService, Services.DuplicateFile.Services.Impl.DuplicateFileService>();
+            container.RegisterType<Services.DuplicateFile.Services.IRenamedFilesDialogService, Services.DuplicateFile.Services.Impl.RenamedFilesDialogService>();
         });
     }
 }

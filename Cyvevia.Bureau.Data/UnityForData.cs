@@ -32,6 +32,10 @@ namespace Cyvevia.Bureau.Data
             container.RegisterType<Services.Documents.IDocumentFolderFacade, Services.Documents.Impl.DocumentFolderFacade>();
             container.RegisterType<Services.DbFacades.Infrastructure.IDocumentDataFacade, Services.DbFacades.Infrastructure.Impl.DocumentDataFacade>();
             container.RegisterType<Services.DbFacades.Infrastructure.IClientDataFacade, Services.DbFacades.Infrastructure.Impl.ClientDataFacade>();
+            container.RegisterType<Services.Authorization.IAuthorizationKeysService, Services.Authorization.Impl.AuthorizationKeysService>();
+            container.RegisterType<Services.SystemFilter.ISystemFilterDataProvider, Services.SystemFilter.Impl.SystemFilterDataProvider>();
+            container.RegisterType<Services.Documents.IDocumentFacade, Services.Documents.Impl.DocumentFacade>();
+            container.RegisterType<Services.DbFacades.Infrastructure.IActivityDataFacade, Services.DbFacades.Infrastructure.Impl.ActivityDataFacade>();
             container.RegisterType<Tasks.Registry.IReadWkRegisterKeysAndValuesTask, Tasks.Registry.Impl.ReadWkRegisterKeysAndValuesTask>();
             container.RegisterType<Tasks.Registry.IGetConnectionStringFromRegistryTask, Tasks.Registry.Impl.GetConnectionStringFromRegistryTask>();
         });

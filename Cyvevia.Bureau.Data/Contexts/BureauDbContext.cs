@@ -96,6 +96,18 @@ namespace Cyvevia.Bureau.Data.Contexts
 
         public DbSet<FiscalYear> FiscalYears { get; set; }
 
+        public IQueryable<Person> Clients => People.Where(x => x.IsActiveClient);
+
+        public DbSet<ClientOfficial> ClientOfficials { get; set; }
+
+        public DbSet<ProgramPath> ProgramPaths { get; set; }
+
+        public DbSet<ActivityAdministrator> ActivityAdministrators { get; set; }
+
+        public DbSet<ActivityStatus> ActivityStatuses { get; set; }
+
+        public DbSet<ActivityPriority> ActivityPriorities { get; set; }
+
         public IEnumerable<TElement> SqlQuery<TElement>(string sql, params object[] parameters)
         {
             return Database.SqlQuery<TElement>(sql, parameters).ToList();

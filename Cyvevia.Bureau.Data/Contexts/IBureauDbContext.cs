@@ -82,6 +82,19 @@ namespace Cyvevia.Bureau.Data.Contexts
 
         DbSet<FiscalYear> FiscalYears { get; }
 
+        /// <summary>The people who are active clients.</summary>
+        IQueryable<Person> Clients { get; }
+
+        DbSet<ClientOfficial> ClientOfficials { get; }
+
+        DbSet<ProgramPath> ProgramPaths { get; }
+
+        DbSet<ActivityAdministrator> ActivityAdministrators { get; }
+
+        DbSet<ActivityStatus> ActivityStatuses { get; }
+
+        DbSet<ActivityPriority> ActivityPriorities { get; }
+
         int SaveChanges();
 
         /// <summary>

@@ -6,6 +6,8 @@ namespace Cyvevia.Bureau.Data.Enums
         ComboBoxRespite,
         ComboBoxCategory,
         ComboBoxAdministrator,
-        ComboBoxFiscalYear
+        ComboBoxFiscalYear,
+        ActivityStatus,
+        ActivityPriority
     }
 }

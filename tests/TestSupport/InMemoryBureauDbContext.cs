@@ -93,6 +93,18 @@ namespace TestSupport
 
         public DbSet<FiscalYear> FiscalYears { get; } = new InMemoryDbSet<FiscalYear>();
 
+        public IQueryable<Person> Clients => People.Where(x => x.IsActiveClient);
+
+        public DbSet<ClientOfficial> ClientOfficials { get; } = new InMemoryDbSet<ClientOfficial>();
+
+        public DbSet<ProgramPath> ProgramPaths { get; } = new InMemoryDbSet<ProgramPath>();
+
+        public DbSet<ActivityAdministrator> ActivityAdministrators { get; } = new InMemoryDbSet<ActivityAdministrator>();
+
+        public DbSet<ActivityStatus> ActivityStatuses { get; } = new InMemoryDbSet<ActivityStatus>();
+
+        public DbSet<ActivityPriority> ActivityPriorities { get; } = new InMemoryDbSet<ActivityPriority>();
+
         public List<object> SqlQueryRows { get; } = new List<object>();
 
         public int SaveChangesCount { get; private set; }

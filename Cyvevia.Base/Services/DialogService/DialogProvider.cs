@@ -83,6 +83,11 @@ namespace Cyvevia.Base.Services.DialogService
                     Show(text, null, DialogServiceIconEnum.Info);
                 }
 
+                public static void Show(string text, string caption)
+                {
+                    Show(text, caption, DialogServiceIconEnum.Info);
+                }
+
                 public static void Show(string text, string caption, DialogServiceIconEnum icon, bool autoClose = false)
                 {
                     MessageService.Show(text, caption, MessageButtons.Ok, MessageAnswer.Ok, icon, autoClose);
@@ -91,6 +96,12 @@ namespace Cyvevia.Base.Services.DialogService
 
             public static class YesNo
             {
+                /// <summary>Asks the question; true when the user answers Yes.</summary>
+                public static bool UserPressedYes(string text, string caption)
+                {
+                    return Show(text, caption, YesNoDialogResult.Yes) == YesNoDialogResult.Yes;
+                }
+
                 public static YesNoDialogResult Show(string text, string caption, YesNoDialogResult defaultResult)
                 {
                     return Show(text, caption, defaultResult, DialogServiceIconEnum.Question);

@@ -18,5 +18,11 @@ namespace Cyvevia.Bureau.Base.Services.SetupConfiguration
 
         /// <summary>Tells the views bound to Value to read it again (after a change inside it).</summary>
         void RefreshAllBindings();
+
+        /// <summary>Whether Value differs from the type's default (null, 0, DateTime.MinValue).</summary>
+        bool HasValue { get; }
+
+        /// <summary>Checks the value for the views (IDataErrorInfo): the error text, or null when valid.</summary>
+        Func<T, string> ValidationFunc { get; set; }
     }
 }

@@ -4,7 +4,7 @@ using System.ComponentModel;
 
 namespace Cyvevia.Bureau.Base.Services.SetupConfiguration.Impl
 {
-    public class BoundProperty<T> : IBoundProperty<T>
+    public class BoundProperty<T> : IBoundProperty<T>, IDataErrorInfo
     {
         private T value;
 
@@ -18,6 +18,23 @@ namespace Cyvevia.Bureau.Base.Services.SetupConfiguration.Impl
         public Action<T> After { get; set; }
 
         public Func<T, bool> Before { get; set; }
+
+        public bool HasValue
+        {
+            get { return !EqualityComparer<T>.Default.Equals(value, default(T)); }
+        }
+
+        public Func<T, string> ValidationFunc { get; set; }
+
+        string IDataErrorInfo.Error
+        {
+            get { return ValidationFunc?.Invoke(value); }
+        }
+
+        string IDataErrorInfo.this[string columnName]
+        {
+            get { return columnName == nameof(Value) ? ValidationFunc?.Invoke(value) : null; }
+        }
 
         public void RefreshAllBindings()
         {

@@ -7,5 +7,11 @@ namespace Cyvevia.Bureau.Data.Services.DbFacades.Infrastructure
     {
         /// <summary>Removes the activity from the database at once.</summary>
         void DeleteActivity(Activity activity);
+
+        /// <summary>
+        /// Makes the activity's administrator links match its AdminIds in the facade's context: links
+        /// of removed administrators are deleted, new ones are added (viewed now for adminId).
+        /// </summary>
+        void UpdateActivityAdministratorsCollection(Activity activity, int adminId);
     }
 }
