@@ -32,5 +32,11 @@ namespace Cyvevia.Bureau.Base
 
         /// <summary>Lets the user choose the person's tax office.</summary>
         void ShowTaxOfficeDialog(Cyvevia.Bureau.Data.Entities.Impl.Person person);
+
+        /// <summary>
+        /// The widest scanning filter the user's rights allow (the scanning module's rights:
+        /// all, my offices, office; none of them gives the user's own files).
+        /// </summary>
+        Cyvevia.Bureau.Data.Enums.DocumentSavingFilter GetHighestAuthorizedDocumentSavingFilter();
     }
 }

@@ -13,5 +13,8 @@ namespace Cyvevia.Bureau.Data.Constants
         public const string TimeRegExportDate = "TimeRegExportDate";
         /// <summary>"True" folds a mass mail into one row of an administrator's communication list.</summary>
         public const string ShowMassMailAsOneCommunicationRowForAdmin = "ShowMassMailAsOneCommunicationRowForAdmin";
+        public const string IsMyOfficesActive = "IsMyOfficesActive";
+        /// <summary>The folder a scanner drops its files into (the scanning screen lists it).</summary>
+        public const string TransitFolderPath = "TransitFolderPath";
     }
 }
