@@ -14,6 +14,7 @@ using Cyvevia.Bureau.Data.Services.Impl;
 using Cyvevia.Bureau.Integration.Common.Enums;
 using Cyvevia.Bureau.TimeViewIntegration.Helpers;
 using Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades;
+using Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl;
 using Cyvevia.Bureau.TimeViewIntegration.Source;
 using Microsoft.Practices.ObjectBuilder2;
 using Unity;
