@@ -6,6 +6,7 @@ using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Data.Services.DbFacades.Infrastructure;
 using Cyvevia.Bureau.Modules.ClientOperationModule.Setup;
 using Cyvevia.Bureau.Modules.ClientOperationModule.Source.Model.Controls.OperationsControl.Model.Tasks;
+using Cyvevia.Bureau.Modules.ClientOperationModule.Source.Model.Controls.OperationsControl.ViewModels;
 using Cyvevia.Bureau.Modules.ClientOperationModule.Source.Model.Services;
 using Cyvevia.Bureau.Modules.ClientOperationModule.Source.Model.Tasks;
 using Cyvevia.Bureau.Modules.ClientOperationModule.Source.ViewModels;
@@ -24,12 +25,13 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Tests
         [Fact]
         public void Setup_registers_what_the_module_resolves()
         {
-            // The WPF view models (and the services class holding the WPF view) cannot load under Mono.
-            var wpf = new[] { typeof(IClientOperationModuleServices), typeof(IAdminOperationTypesViewModel) };
+            // The view models with WPF members (and the services class holding the WPF view) cannot
+            // load under Mono.
+            var wpf = new[] { typeof(IClientOperationModuleServices), typeof(IAdminOperationTypesViewModel), typeof(IClientOperationsViewModel), typeof(IOperationRowVM) };
             var registered = Container.Registrations
                 .Where(x => x.MappedToType.Assembly == typeof(UnityForOperation).Assembly && !wpf.Contains(x.RegisteredType)).ToList();
 
-            Assert.Equal(21, registered.Count);
+            Assert.Equal(22, registered.Count);
             foreach (var registration in registered)
             {
                 Assert.IsAssignableFrom(registration.RegisteredType, Container.Resolve(registration.RegisteredType));

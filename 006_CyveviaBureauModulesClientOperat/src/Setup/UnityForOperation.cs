@@ -60,6 +60,9 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Setup
             uc.RegisterType<INjCommandSelectorViewModel, NjCommandSelectorViewModel>();
             uc.RegisterType<ICommandTypeSelectorVM, CommandTypeSelectorVM>();
             uc.RegisterType<INameDocumentTypeName, NameDocumentTypeName>();
+            uc.RegisterType<IClientOperationsViewModel, ClientOperationsViewModel>();
+            uc.RegisterType<IOperationsVM, OperationsVM>();
+            uc.RegisterType<IOperationRowVM, OperationRowVM>();
         }
     }
 }

@@ -18,5 +18,8 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
 
         [ForeignKey("CheckPointTypeFk")]
         public virtual CheckPointType CheckPointType { get; set; }
+
+        /// <summary>Whether the check point applies to this operation (it can be turned off per operation).</summary>
+        public bool IsActive { get; set; } = true;
     }
 }

@@ -29,7 +29,7 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Source.Model.Services.Imp
             operationType.IsActive = true;
             operationType.IsSystemDefined = false;
             operationType.CanUserChangeCommand = true;
-            operationType.OperationPeriodTypeFk = (int)Bureau.Data.Enums.OperationPeriodType.PeriodOrFiscalYear;
+            operationType.OperationPeriodTypeFk = (int)global::Cyvevia.Bureau.Data.Enums.OperationPeriodType.PeriodOrFiscalYear;
             operationType.Order = dataContext.ClientOperationTypes.Select(x => (int?)x.Order).Max().GetValueOrDefault() + 1;
             return operationType;
         }

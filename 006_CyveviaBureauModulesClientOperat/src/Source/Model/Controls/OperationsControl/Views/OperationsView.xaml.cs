@@ -1,0 +1,12 @@
+using System.Windows.Controls;
+
+namespace Cyvevia.Bureau.Modules.ClientOperationModule.Source.Model.Controls.OperationsControl.Views
+{
+    public partial class OperationsView : UserControl
+    {
+        public OperationsView()
+        {
+            InitializeComponent();
+        }
+    }
+}
