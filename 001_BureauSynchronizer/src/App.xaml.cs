@@ -1,5 +1,5 @@
 using Cyvevia.Base.Services;
-using Microsoft.Practices.Unity;
+using Unity;
 using log4net;
 using System;
 using System.IO;

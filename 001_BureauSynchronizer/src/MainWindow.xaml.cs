@@ -1,5 +1,5 @@
 using BureauSynchronizer.ViewModels;
-using Microsoft.Practices.Unity;
+using Unity;
 using System.Windows;
 
 namespace BureauSynchronizer

@@ -11,7 +11,7 @@ using Cyvevia.Bureau.Modules.ClientOperationModule.Setup;
 using Cyvevia.Bureau.Modules.DocumentManagerModule.Source.Module;
 using Cyvevia.Bureau.Modules.TimeReportingModule.Setup;
 using Cyvevia.Bureau.TimeViewIntegration;
-using Microsoft.Practices.Unity;
+using Unity;
 using TimeViewImporter;
 
 namespace BureauSynchronizer
@@ -43,6 +43,7 @@ namespace BureauSynchronizer
         private static void PrepareBureauSynchronization(IUnityContainer container)
         {
             container.RegisterType<IBureauSynchronizationVm, BureauSynchronizationVm>();
+            container.RegisterType<Cyvevia.Bureau.Base.IAppServices, Services.Impl.SynchronizerAppServices>();
         }
 
         private static void PrepareSynchronizationModules(IUnityContainer container)
