@@ -28,6 +28,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration
             container.RegisterType<ITimeViewTimeRegistrationFacade, TimeViewTimeRegistrationFacade>();
             container.RegisterType<IInternalOperationLocalizationFactory, InternalOperationLocalizationFactory>();
             container.RegisterType<IInternalOperationBase, SwedishInternalOperation>();
+            container.RegisterType<Integration.Data.DataFacades.IIntegrationDataFacade, Integration.Data.DataFacades.Impl.IntegrationDataFacade>();
         });
     }
 }

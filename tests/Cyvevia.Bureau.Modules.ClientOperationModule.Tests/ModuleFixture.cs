@@ -48,7 +48,7 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Tests
             DialogProvider.MessageService = new MessageService(this);
         }
 
-        public void Dispose()
+        public virtual void Dispose()
         {
             DialogProvider.MessageService = null;
         }

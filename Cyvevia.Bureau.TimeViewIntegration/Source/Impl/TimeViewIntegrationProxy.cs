@@ -8,6 +8,7 @@ using PRILANO.TimeView.Integration.ElriTra.ServiceProxy;
 using Unity;
 
 [assembly: InternalsVisibleTo("Cyvevia.Bureau.TimeViewIntegration.Tests")]
+[assembly: InternalsVisibleTo("Cyvevia.Bureau.Modules.ClientOperationModule.Tests")]
 
 namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
 {
