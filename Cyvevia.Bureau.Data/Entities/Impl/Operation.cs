@@ -8,10 +8,12 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
     {
         public int ClientFk { get; set; }
 
+        [System.ComponentModel.DataAnnotations.Schema.ForeignKey("ClientFk")]
         public virtual Person Client { get; set; }
 
         public int OperationTypeFk { get; set; }
 
+        [System.ComponentModel.DataAnnotations.Schema.ForeignKey("OperationTypeFk")]
         public virtual OperationType OperationType { get; set; }
 
         public bool IsTemplate { get; set; }
@@ -23,6 +25,7 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
 
         public int? FiscalYearFk { get; set; }
 
+        [System.ComponentModel.DataAnnotations.Schema.ForeignKey("FiscalYearFk")]
         public virtual FiscalYear FiscalYear { get; set; }
     }
 }

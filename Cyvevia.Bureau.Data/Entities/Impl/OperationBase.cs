@@ -13,6 +13,7 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
         /// <summary>The administrator responsible for the item.</summary>
         public int? AdministratorFk { get; set; }
 
+        [System.ComponentModel.DataAnnotations.Schema.ForeignKey("AdministratorFk")]
         public virtual Person Administrator { get; set; }
 
         public virtual System.Collections.Generic.ICollection<CoWorker> CoWorkers { get; set; } = new System.Collections.Generic.List<CoWorker>();
