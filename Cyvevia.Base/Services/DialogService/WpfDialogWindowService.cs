@@ -47,7 +47,10 @@ namespace Cyvevia.Base.Services.DialogService
                     if (closable.PerformOnClose != null) closable.PerformOnClose();
                 };
             }
-            return window.ShowDialog();
+            var result = window.ShowDialog();
+            // A dialog view model tells its answer in ReturnedOnClose (true for OK), which is what
+            // the callers of ShowDialog take the result for.
+            return closable?.ReturnedOnClose as bool? ?? result;
         }
     }
 }
