@@ -1,0 +1,201 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using Cyvevia.Base.Services.DialogService;
+using Cyvevia.Bureau.Base.Modules.CommunicationModule.ViewModels;
+using Cyvevia.Bureau.Base.Services.GridLists.Services;
+using Cyvevia.Bureau.Base.Tasks;
+using Cyvevia.Bureau.Data.Entities.Impl;
+using Cyvevia.Bureau.Data.Enums;
+using Cyvevia.Bureau.Data.Services.DbFacades.Infrastructure;
+using Cyvevia.Bureau.Modules.AdministratorModule.Setup;
+using Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.ListDefinition;
+using Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Regions.ViewModels;
+using Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.ActivitiesTab.Model.Tasks;
+using Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.BasicInfoTab.ViewModel.Impl;
+using Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.TemplateFoldersTab.Services;
+using Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.TemplateFoldersTab.ViewModel;
+using Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.TemplateFoldersTab.ViewModel.Impl;
+using Cyvevia.Bureau.Modules.AdministratorModule.Source.Model._NotAdaptedOrUsed.ChangeClientGroupModule.Model.Services;
+using Cyvevia.Bureau.Modules.AdministratorModule.Source.Model._NotAdaptedOrUsed.ChangeClientGroupModule.ViewModels;
+using Unity;
+using Xunit;
+
+namespace Cyvevia.Bureau.Modules.AdministratorModule.Tests
+{
+    /// <summary>
+    /// One test per job of the module, through its classes as UnityForAdministrator joins them
+    /// (the WPF screens themselves cannot run under Mono).
+    /// </summary>
+    public class JobTests : IDisposable
+    {
+        private readonly AdminModule module = new AdminModule();
+
+        public void Dispose()
+        {
+            module.Dispose();
+        }
+
+        // The list SQL: AdminListDataSource's filters (GetData itself also names the WPF
+        // dispatcher for its error box, so it cannot be compiled under Mono) after the
+        // custom-field columns of the administrators.
+        [Theory]
+        [InlineData(SystemFilterEnum.None, ListViewSubTypeEnum.ActiveAdministrators, " WHERE (x.IsActiveAdministrator = 'True')")]
+        [InlineData(SystemFilterEnum.None, ListViewSubTypeEnum.InactiveAdministrators, " WHERE (x.IsActiveAdministrator = 'False')")]
+        [InlineData(SystemFilterEnum.MyOffice, ListViewSubTypeEnum.ActiveAdministrators, " WHERE (x.IsActiveAdministrator = 'True') AND (x.OfficeFk = 7)")]
+        [InlineData(SystemFilterEnum.MyCustomers, ListViewSubTypeEnum.InactiveAdministrators, " WHERE (x.IsActiveAdministrator = 'False') AND (x.OfficeFk = 7)")]
+        [InlineData(SystemFilterEnum.MyCompany, ListViewSubTypeEnum.ActiveAdministrators, " WHERE (x.IsActiveAdministrator = 'True') AND (x.OfficeFk in (7))")]
+        public void Admin_list_sql_follows_the_system_filter(SystemFilterEnum filter, ListViewSubTypeEnum subType, string where)
+        {
+            module.SystemFilter = filter;
+            module.OfficeId = 7;
+            module.Db.CustomFieldDefinitions.Add(new CustomFieldDefinition { Id = 3, Name = "Hobby", ValidForAdministrators = true });
+            module.Db.CustomFieldDefinitions.Add(new CustomFieldDefinition { Id = 4, Name = "Shoe size", ValidForClients = true });
+            var builder = module.Resolve<ICustomFieldSqlBuilder>();
+            var dataSource = module.Resolve<IAdminListDataSource>();
+
+            var sb = new StringBuilder();
+            builder.AppendSelectStatements(sb, builder.GetAdminDefinitions());
+            dataSource.GetType().GetMethod("AppendFilters", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dataSource, new object[] { sb, subType });
+
+            Assert.Equal(", (SELECT cf.Value FROM CustomFields AS cf WHERE cf.PersonFk = x.Id AND cf.CustomFieldDefinitionFk = 3) AS [CustomField_3] \r\n"
+                + where + "\r\n", sb.ToString().Replace(Environment.NewLine, "\r\n"));
+        }
+
+        [Fact]
+        public void Admin_list_columns_keep_the_key_hidden_and_show_the_initial_columns()
+        {
+            var columns = module.Resolve<IAdminListDefinitionManager>().ColumnsSource;
+
+            Assert.True(columns.Single(x => x.FieldName == "Id").IsHiddenAlways);
+            Assert.Equal(new[] { "FirstName", "FullName", "LastName", "Office", "Signature" },
+                columns.Where(x => x.IsShownInitially).Select(x => x.FieldName).OrderBy(x => x));
+            Assert.Equal(columns.Select(x => x.Header).OrderBy(x => x), columns.Select(x => x.Header));
+        }
+
+        [Fact]
+        public void Delete_activity_asks_and_deletes_only_on_yes()
+        {
+            var activity = new Activity { Id = 5, AdministratorFk = 1 };
+            module.Db.Activities.Add(activity);
+            var task = module.Resolve<IDeleteAdminActivityTask>();
+            var facade = module.Resolve<IActivityDataFacade>();
+
+            module.Answers.Enqueue(MessageAnswer.No);
+            Assert.False(task.Do(facade, activity));
+            Assert.Contains(activity, module.Db.Activities);
+
+            module.Answers.Enqueue(MessageAnswer.Yes);
+            Assert.True(task.Do(facade, activity));
+            Assert.DoesNotContain(activity, module.Db.Activities);
+            Assert.Equal(2, module.Messages.Count);
+        }
+
+        // GroupChangeType.All (GetAdminsToChangeTask hands it to GetAllIdsInDatabase; the task's
+        // grid cases need the WPF grid): every administrator, and no client.
+        [Fact]
+        public void Bulk_mail_to_all_goes_to_every_administrator()
+        {
+            module.Db.People.Add(new Person { Id = 2, FirstName = "Bo", LastName = "Berg", Email = "bo@x.example", IsAdministrator = true });
+            module.Db.People.Add(new Person { Id = 3, FirstName = "Cy", LastName = "Client", Email = "cy@x.example" });
+            var admins = new List<ISelectedClientVM>();
+
+            module.Resolve<ISelectedClientVMFactory>().GetAllIdsInDatabase(admins);
+
+            Assert.Equal(new[] { 1, 2 }, admins.Select(x => x.ClientIdB.Value).OrderBy(x => x));
+            Assert.Equal("bo@x.example", admins.Single(x => x.ClientIdB.Value == 2).EmailB.Value);
+            Assert.Equal("Berg, Bo", admins.Single(x => x.ClientIdB.Value == 2).NameB.Value);
+        }
+
+        [Fact]
+        public void Admin_data_facade_serves_the_other_modules()
+        {
+            module.Db.Offices.Add(new Office { Id = 7, Name = "North" });
+            module.Db.Offices.Add(new Office { Id = 8, Name = "Head", IsHeadquartered = true });
+            module.Db.People.Add(new Person { Id = 2, AdministratorFullName = "Bo Berg", IsAdministrator = true, IsActiveAdministrator = false });
+            module.User.AdministratorFullName = "Ann Admin";
+
+            using (var facade = module.Resolve<IAdminDataFacade>())
+            {
+                Assert.Equal(new[] { "Ann Admin", "Bo Berg" }, facade.GetAllAdmins().Select(x => x.AdministratorFullName));
+                Assert.Equal(new[] { 1 }, facade.GetActiveAdministrators().Select(x => x.Id));
+                Assert.Equal(8, facade.GetIsHeadquarteredOffice().Id);
+                Assert.Equal("North", facade.GetOfficeById(7).Name);
+            }
+            Assert.NotNull(module.Container.Resolve<IAdminDataFacade>(UnityForAdministrator.RegistrationNames.WorkspaceContext));
+        }
+
+        [Fact]
+        public void Communication_list_merges_both_sides_newest_first_and_folds_mass_mail()
+        {
+            module.Db.Settings.Add(new Setting { Key = "ShowMassMailAsOneCommunicationRowForAdmin", Value = "True" });
+            var sent = new DateTime(2024, 3, 1);
+            Func<int, DateTime, string, Communication> mail = (id, date, title) =>
+                new Communication { Id = id, Date = date, UpdatedDate = date, Title = title, Text = "t", IsSent = true };
+            module.User.Communications.Add(mail(1, new DateTime(2024, 1, 1), "Old"));
+            module.User.Communications.Add(mail(2, sent, "News"));
+            module.User.Communications.Add(mail(3, sent, "News"));
+            module.User.Communications1.Add(mail(2, sent, "News"));
+            module.User.Communications1.Add(mail(4, new DateTime(2024, 2, 1), "Mine"));
+            // The grid-layout task works on the WPF grid: none here.
+            module.Container.RegisterFactory<Cyvevia.Bureau.Base.Modules.CommunicationModule.Model.Tasks.ISaveCommunicationGridStateTask>(c => null);
+            var list = module.Resolve<IAdminCommunicationListVM>();
+
+            list.Subject = module.User;
+            list.LoadCommunicationList();
+
+            var rows = ((Source.Model.Modules.Tabs.CommunicationTab.ViewModel.Impl.AdminCommunicationListVM)list).CommunicationModelList;
+            Assert.Equal(new[] { "News", "Old", "Mine" }, rows.Select(x => x.CommunicationObject.Title));
+            Assert.True(rows.First().IsMassMail);
+            Assert.Empty(module.Messages);
+        }
+
+        [Fact]
+        public void Office_choice_needs_a_main_office_among_the_chosen()
+        {
+            var north = new Office { Id = 7, Name = "North" };
+            var south = new Office { Id = 9, Name = "South" };
+            var vm = new OfficeMultiSelectListVM(module.Resolve<Cyvevia.Bureau.Base.Services.SetupConfiguration.ISetupConfigurator>());
+            vm.AllOfficies = new[] { north, south };
+
+            vm.MyOfficies = new[] { north, south };
+            Assert.False(vm.OkCommand.CanExecute(null));
+
+            vm.MainOffice = south;
+            Assert.True(vm.OkCommand.CanExecute(null));
+            Assert.Equal(south, vm.MainOffice);
+            Assert.Equal(new[] { north, south }, vm.MyOfficies);
+        }
+
+        [Fact]
+        public void Regions_keep_the_headquarters_and_refuse_duplicate_names()
+        {
+            module.Db.Offices.Add(new Office { Id = 8, Name = "Head", IsHeadquartered = true });
+            var vm = module.Resolve<IRegionsAdministrationVM>();
+
+            vm.CurrentOfficeB.Value = vm.OfficeListB.Value.Single();
+            vm.DeleteOfficeCommand.Execute(null);
+            Assert.Single(module.Db.Offices);
+
+            vm.CreateNewRegionCommand.Execute(null);
+            vm.CreateNewRegionCommand.Execute(null);
+            var saves = module.Db.SaveChangesCount;
+            ((Source.Model.Modules.Regions.ViewModels.Impl.RegionsAdministrationVM)vm).Save();
+            Assert.Equal(saves, module.Db.SaveChangesCount);
+            Assert.Equal(2, module.Messages.Count);
+        }
+
+        [Fact]
+        public void Template_right_and_password_hash()
+        {
+            Assert.Equal("BEEA090A-8F1E-492A-A868-17971D16AA05",
+                module.Resolve<ITemplateClientServices>().GetAuthorizations().Single().Key);
+
+            Assert.Equal("9F86D081884C7D659A2FEAA0C55AD015A3BF4F1B2B0B822CD15D6C15B0F00A08",
+                module.Resolve<IGetHashedStringTask>().Do("test"));
+        }
+    }
+}
