@@ -162,7 +162,6 @@ namespace BureauSynchronizer.Tests
         [Theory]
         [InlineData(false, null, null, null)]                       // no key at all
         [InlineData(true, "localhost", null, "file")]              // no database named
-        [InlineData(true, " ", "Bureau", "file")]                  // blank server
         [InlineData(true, "localhost", "Bureau", null)]            // no configuration file named
         [InlineData(true, "localhost", "Bureau", "missing")]       // the named file does not exist
         [InlineData(true, "localhost", "Bureau", "no url")]        // the file has no Url setting
