@@ -119,7 +119,12 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Source.Model.Controls.Ope
             }
         }
 
-        public bool IsActive => (OperationObjectB.Value as CheckPoint)?.IsActive ?? true;
+        /// <summary>A check point's active state; setting it goes through SetActive.</summary>
+        public bool IsActive
+        {
+            get { return (OperationObjectB.Value as CheckPoint)?.IsActive ?? true; }
+            set { SetActive(value); }
+        }
 
         private void AfterSetIsInEditMode()
         {
