@@ -1,5 +1,8 @@
-using Microsoft.Practices.Unity;
+using Unity;
+using Unity.Lifetime;
 using Cyvevia.Bureau.Base.Services.Impl;
+using Studio.Base.DocumentSavingModule.Setup.Services;
+using Studio.Base.DocumentSavingModule.Setup.Services.Impl;
 using Studio.Base.DocumentSavingModule.Source.Services;
 using Studio.Base.DocumentSavingModule.Source.Services.Impl;
 using Studio.Base.DocumentSavingModule.Source.ViewModels;
@@ -17,6 +20,9 @@ namespace Studio.Base.DocumentSavingModule.Setup.Unity
             uc.RegisterType<ITransitFolderMonitorService, TransitFolderMonitorService>(new ContainerControlledLifetimeManager());
             // View model and storage service get a new instance on each resolve.
             uc.RegisterType<IStorageService, StorageService>();
+            uc.RegisterType<IDocumentSavingDataService, DocumentSavingDataService>();
+            // One handler for the container, so the screen it builds once is the one shown again.
+            uc.RegisterType<IDocumentsSavingHandlerService, DocumentsSavingHandlerService>(new ContainerControlledLifetimeManager());
         });
     }
 }

@@ -28,8 +28,8 @@ namespace Studio.Base.DocumentSavingModule.Source.Model
         /// <summary>
         /// Expected name form is tags split by "]_" or "}_", e.g. "O[12]_U[abc]_scan.pdf" gives
         /// office 12, signature "abc", name "scan", extension ".pdf". A name with no separator, a
-        /// part shorter than two characters or any exception is treated as untagged, using the
-        /// whole name.
+        /// part shorter than two characters, no name after its tags or any exception is treated as
+        /// untagged, using the whole name.
         /// </summary>
         private TransitFolderFileModel ParseFileName(string fileName)
         {
@@ -90,7 +90,8 @@ namespace Studio.Base.DocumentSavingModule.Source.Model
                 return GetUntaggedTransitFolderFile(transitFolderFileModel, fileName);
             }
 
-            return transitFolderFileModel;
+            return transitFolderFileModel.FileName != null ? transitFolderFileModel
+                : GetUntaggedTransitFolderFile(new TransitFolderFileModel {ActualFileName = fileName}, fileName);
         }
 
         private TransitFolderFileModel GetUntaggedTransitFolderFile(TransitFolderFileModel transitFolderFileModel,

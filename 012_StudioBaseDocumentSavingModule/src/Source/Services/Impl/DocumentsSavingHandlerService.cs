@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Microsoft.Practices.Unity;
+using Unity;
 using Cyvevia.Bureau.Base.Enums;
 using Cyvevia.Bureau.Base.Services.Authorization;
 using Cyvevia.Bureau.Data.Constants;
@@ -39,6 +39,9 @@ namespace Studio.Base.DocumentSavingModule.Source.Services.Impl
             if (_documentsSavingView == null)
             {
                 _documentsSavingViewModel = _container.Resolve<IDocumentsSavingViewModel>();
+                // The client picker (PersonSearchControl) searches as the logged-in user.
+                Cyvevia.Bureau.Controls.Providers.PersonSearchSettings.LoggedInUserId = _container.Resolve<Cyvevia.Bureau.Base.IAppServices>().LoggedInUserId;
+                Cyvevia.Bureau.Controls.Providers.PersonSearchSettings.IsMultiOfficesActivated = Cyvevia.Bureau.Modules.VersionManagerModule.Source.Services.Impl.BureauGeneralVersionSettings.IsMyOfficesActive;
                 _documentsSavingView = new DocumentsSavingView
                 {
                     DataContext = _documentsSavingViewModel

@@ -1,4 +1,4 @@
-using Microsoft.Practices.Unity;
+using Unity;
 using Cyvevia.Bureau.Base.Services.DuplicateFile.Services;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using Studio.Base.DocumentSavingModule.Setup.Enums;

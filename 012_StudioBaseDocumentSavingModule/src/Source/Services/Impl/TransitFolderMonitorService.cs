@@ -82,7 +82,7 @@ namespace Studio.Base.DocumentSavingModule.Source.Services.Impl
 
         /// <summary>
         /// Runs the count off the calling thread with the app's culture set. On error the failure
-        /// is only logged and the task never completes, so callers awaiting it will wait forever.
+        /// is logged and the task ends faulted with it.
         /// </summary>
         public System.Threading.Tasks.Task<int> GetAmountOfNewFilesAsync()
         {
@@ -99,6 +99,7 @@ namespace Studio.Base.DocumentSavingModule.Source.Services.Impl
                 catch (Exception ex)
                 {
                     Log.Error("Cannot get count of new files", ex);
+                    tcs.SetException(ex);
                 }
             });
             return tcs.Task;

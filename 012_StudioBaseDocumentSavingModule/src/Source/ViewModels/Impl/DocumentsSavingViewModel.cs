@@ -18,7 +18,7 @@ using Cyvevia.Bureau.Data.Services.Documents;
 using Cyvevia.Bureau.Data.Services.SystemFilter;
 using Cyvevia.Bureau.Modules.DocumentManagerModule.Source.ViewModels;
 using Cyvevia.Bureau.Modules.VersionManagerModule.Source.Services.Impl;
-using Microsoft.Practices.Unity;
+using Unity;
 using Studio.Base.DocumentSavingModule.Setup;
 using Studio.Base.DocumentSavingModule.Setup.Enums;
 using Studio.Base.DocumentSavingModule.Setup.Services;
@@ -79,7 +79,6 @@ namespace Studio.Base.DocumentSavingModule.Source.ViewModels.Impl
             // Setting Filter applies the filter and updates statistics at once, so
             // StatisticViewModel must already exist here.
             this.Filter = GetDefaultDocumentSavingFilter;
-            this.documentSavingDataService.SetLastCheckedDateTime(DateTime.Now);
 
             DocumentFolderTreeViewVMB = ((IBasicSetupConfigurator)configurator).Create<IDocumentFolderTreeViewVM>();
             RefreshTreeView();

@@ -79,7 +79,7 @@ namespace Studio.Base.DocumentSavingModule.Source.ViewModels.Impl
                     // When an office id is set but no office was resolved, the cell shows the
                     // missing-office text with the id instead of staying empty.
                     if (office != null) return office.Name;
-                    else return $"{ResourceDocumentSavingModule.OfficeMissing} (id={Model.TransitFolderFile.OfficeFk})";
+                    else return string.Format(ResourceDocumentSavingModule.OfficeMissing, Model.TransitFolderFile.OfficeFk);
                 }
 
                 return string.Empty;

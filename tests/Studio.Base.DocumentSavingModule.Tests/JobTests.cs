@@ -1,0 +1,139 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Cyvevia.Bureau.Data.Entities.Impl;
+using Cyvevia.Bureau.Data.Enums;
+using Cyvevia.Bureau.Base.Modules.DocumentModule.ViewModels;
+using Cyvevia.Bureau.Base.Services.DuplicateFile.Services;
+using Cyvevia.Bureau.Base.Services.SetupConfiguration;
+using Cyvevia.Bureau.Data.Services.DbFacades;
+using Cyvevia.Bureau.Data.Services.Documents;
+using Cyvevia.Bureau.Data.Services.SystemFilter;
+using Cyvevia.Bureau.Modules.DocumentManagerModule.Source.ViewModels;
+using Studio.Base.DocumentSavingModule.Source.ViewModels;
+using Unity;
+using Studio.Base.DocumentSavingModule.Setup.Enums;
+using Studio.Base.DocumentSavingModule.Setup.Services;
+using Studio.Base.DocumentSavingModule.Source.Model;
+using Studio.Base.DocumentSavingModule.Source.Services;
+using Xunit;
+
+namespace Studio.Base.DocumentSavingModule.Tests
+{
+    /// <summary>The module's jobs that run without WPF, through its services as the container joins them.</summary>
+    public class JobTests : IDisposable
+    {
+        private readonly Scanning s = new Scanning();
+
+        public void Dispose() => s.Dispose();
+
+        /// <summary>The scanning screen itself is WPF (not under Mono): what it resolves is registered.</summary>
+        [Fact]
+        public void TheHostsContainerRegistersWhatTheScanningScreenResolves()
+        {
+            var resolved = new[]
+            {
+                typeof(IDocumentsSavingHandlerService), typeof(ISettingDbFacade), typeof(IDocumentsSavingViewModel),
+                typeof(ISetupConfigurator), typeof(IDocumentManagerHelper), typeof(ITransitFolderMonitorService),
+                typeof(IDocumentSavingDataService), typeof(IStorageService), typeof(IDocumentFacade), typeof(ISystemFilterDataProvider),
+                typeof(IDocumentFolderTreeViewVM), typeof(IDocumentFolderFacade), typeof(IDuplicateFileService), typeof(IRenamedFilesDialogService)
+            };
+
+            Assert.Empty(resolved.Where(x => !s.Container.IsRegistered(x)));
+        }
+
+        [Fact]
+        public void ListsTheTransitFolderMakingItWhenMissingAndMarksNewFiles()
+        {
+            var monitor = s.Resolve<ITransitFolderMonitorService>();
+            Assert.Empty(monitor.GetFiles(DateTime.MinValue));
+            Assert.True(Directory.Exists(s.TransitFolder));
+
+            var data = s.Resolve<IDocumentSavingDataService>();
+            data.SetLastCheckedDateTime(DateTime.Now.AddHours(-1));
+            File.SetLastWriteTime(s.Drop("old.txt"), new DateTime(2020, 1, 1));
+            File.SetCreationTime(Path.Combine(s.TransitFolder, "old.txt"), new DateTime(2020, 1, 1));
+            s.Drop("O[1]_U[abc]_scan.pdf");
+            s.Drop(".hidden.pdf");
+
+            var files = monitor.GetFiles(data.GetLastCheckedDateTime()).OrderBy(x => x.TransitFolderFile.ActualFileName).ToList();
+
+            Assert.Equal(new[] { "O[1]_U[abc]_scan.pdf", "old.txt" }, files.Select(x => x.TransitFolderFile.ActualFileName));
+            var scan = files[0].TransitFolderFile;
+            Assert.Equal((1, "abc", "scan", ".pdf"), (scan.OfficeFk.Value, scan.UserSignature, scan.FileName, scan.Extension));
+            Assert.Equal(new[] { true, false }, files.Select(x => x.IsNewFile));
+        }
+
+        [Theory]
+        [InlineData(DocumentSavingFilter.User, 1)]
+        [InlineData(DocumentSavingFilter.MainOffice, 2)]
+        [InlineData(DocumentSavingFilter.MyOffices, 2)]
+        [InlineData(DocumentSavingFilter.Any, 4)]
+        public void CountsTheFilesOfTheUsersWidestFilter(DocumentSavingFilter filter, int expected)
+        {
+            s.HighestFilter = filter;
+            foreach (var name in new[] { "O[1]_U[ABC]_a.pdf", "O[1]_U[xyz]_b.pdf", "O[2]_c.pdf", "d.pdf" }) s.Drop(name);
+            var monitor = s.Resolve<ITransitFolderMonitorService>();
+
+            Assert.Equal(expected, monitor.GetAmountOfNewFiles());
+            Assert.Equal(expected, monitor.GetAmountOfNewFilesAsync().Result);
+        }
+
+        [Fact]
+        public void DeletesATransitFile()
+        {
+            var path = s.Drop("U[abc]_x.pdf");
+            var monitor = s.Resolve<ITransitFolderMonitorService>();
+
+            monitor.DeleteFile(monitor.GetFiles(DateTime.MinValue).Single());
+
+            Assert.False(File.Exists(path));
+        }
+
+        [Fact]
+        public void SavesIntoTheClientsFolderUnderAFreeNameAndRecordsIt()
+        {
+            var client = new Person { Id = 5 };
+            var node = new DocumentNode { Id = 10, ClientFk = 5, Path = "5\\Scans" };
+            s.Db.Documents.Add(new Document { Id = 1, FileName = "SCAN.pdf", ClientFk = 5, DocumentNodeFk = 10 });
+            var source = s.Drop("O[1]_U[abc]_scan.pdf");
+            var file = s.Resolve<ITransitFolderMonitorService>().GetFiles(DateTime.MinValue).Single();
+
+            var result = s.Resolve<IStorageService>().SaveToStorage(file, client, node);
+
+            Assert.Equal(SaveFileStateEnum.FileSaveSuccess, result);
+            Assert.Equal(("scan (1)", "scan"), (file.FileNameInDb, file.EditedFileName));
+            var stored = Path.Combine(s.Root, "docs", "5", "Scans", "scan (1).pdf");
+            Assert.Equal("O[1]_U[abc]_scan.pdf", File.ReadAllText(stored));
+            Assert.False(File.Exists(source));
+            Assert.Contains(s.Db.Documents, x => x.FileName == "scan (1).pdf" && x.ClientFk == 5 && x.DocumentNodeFk == 10);
+        }
+
+        [Fact]
+        public void SaveFailsWhenTheTransitFileIsGone()
+        {
+            s.Drop("gone.pdf");
+            var file = s.Resolve<ITransitFolderMonitorService>().GetFiles(DateTime.MinValue).Single();
+            File.Delete(Path.Combine(s.TransitFolder, "gone.pdf"));
+
+            var result = s.Resolve<IStorageService>().SaveToStorage(file, new Person { Id = 5 }, new DocumentNode { Id = 10, Path = "5" });
+
+            Assert.Equal(SaveFileStateEnum.FileSaveFailed, result);
+            Assert.Empty(s.Db.Documents);
+        }
+
+        [Fact]
+        public void AFileOpenElsewhereCountsAsInUse()
+        {
+            var path = s.Drop("busy.pdf");
+            var facade = s.Resolve<IDocumentFacade>();
+
+            Assert.False(facade.IsFileInUseBadMethodWithReadWriteAccess(path));
+            using (new FileStream(path, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+            {
+                Assert.True(facade.IsFileInUseBadMethodWithReadWriteAccess(path));
+            }
+        }
+    }
+}
