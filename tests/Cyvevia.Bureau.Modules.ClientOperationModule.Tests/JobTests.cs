@@ -84,8 +84,9 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Tests
             var facade = Facade();
             // As AdminCheckPointTypesViewModel opens the edit dialog for a new check point.
             var edit = Container.Resolve<IAdminCheckPointTypesEditVM>();
-            var added = 0;
-            edit.AddNewCheckPointToList += (s, e) => added++;
+            var events = new List<string>();
+            edit.AddNewCheckPointToList += (s, e) => events.Add("listed");
+            edit.OkClickedEvent += (s, e) => events.Add("confirmed");
             edit.DataFacade = facade;
             edit.OriginalCheckPointTypeObjectB.Value = facade.CreateCheckPointType(type);
             edit.IsNewCheckPoint = true;
@@ -97,7 +98,7 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Tests
             facade.Save();
             facade.AddCheckPointTypeToPerson(type, checkPointType);
 
-            Assert.Equal(1, added);
+            Assert.Equal(new[] { "listed", "confirmed" }, events);
             Assert.Equal("Signed", checkPointType.Name);
             Assert.Contains(checkPointType, type.CheckPointTypes);
             Assert.Contains(checkPointType, Db.CheckPointTypes);

@@ -73,7 +73,7 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Tests
             Assert.Equal(removed, sender == null ? 0 : 1);
             if (removed == 1)
             {
-                Assert.Same(checkPointType, sender);
+                Assert.Same(row, sender);
             }
         }
 

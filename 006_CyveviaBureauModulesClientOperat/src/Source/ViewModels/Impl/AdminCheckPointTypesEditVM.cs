@@ -20,7 +20,7 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Source.ViewModels.Impl
     /// <summary>
     /// The check-point type dialog. Edits go to a copy (EditCheckPointTypeObjectB); OK checks the
     /// name, copies the edits to the original, adds a new type to its operation type and the
-    /// context, and raises AddNewCheckPointToList (new) or OkClickedEvent (edited). Cancel and
+    /// context, and raises AddNewCheckPointToList (new) and then OkClickedEvent. Cancel and
     /// closing without OK raise CancelEvent.
     /// </summary>
     public class AdminCheckPointTypesEditVM : ViewModelBase, IAdminCheckPointTypesEditVM
@@ -202,10 +202,9 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Source.ViewModels.Impl
                 DataFacade.AddCheckPointType(original);
                 AddNewCheckPointToList?.Invoke(this, EventArgs.Empty);
             }
-            else
-            {
-                OkClickedEvent?.Invoke(this, EventArgs.Empty);
-            }
+
+            // For a new check point this comes after it is listed, so the listener saves it.
+            OkClickedEvent?.Invoke(this, EventArgs.Empty);
 
             ScrollCheckPointIntoView?.Invoke(this, EventArgs.Empty);
             CloseMe();

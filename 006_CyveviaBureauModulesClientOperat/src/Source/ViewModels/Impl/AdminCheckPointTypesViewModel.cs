@@ -209,9 +209,9 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Source.ViewModels.Impl
             {
                 if (RemoveCheckPointEvent != null)
                 {
-                    // Unlike the other forwarded events, the sender here is the checkpoint entity,
-                    // not this view model, so listeners can identify what to remove.
-                    RemoveCheckPointEvent(CheckPointTypeObjectB.Value, new EventArgs());
+                    // As with the other forwarded events, the sender is this view model, which the
+                    // listener takes off its list.
+                    RemoveCheckPointEvent(this, new EventArgs());
                 }
             }
         }
