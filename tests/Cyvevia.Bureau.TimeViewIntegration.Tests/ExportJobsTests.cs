@@ -107,7 +107,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Tests
             string reportHtml;
             Assert.False(ExportBureau(out reportHtml));
 
-            Assert.Contains("Bo Berg", reportHtml);
+            Assert.Single(System.Text.RegularExpressions.Regex.Matches(reportHtml, "Bo Berg"));
             Assert.DoesNotContain("Anna Andersson", reportHtml);
             Assert.Null(setup.Setting(SettingKeys.IsTimeViewBeingUsed));
         }

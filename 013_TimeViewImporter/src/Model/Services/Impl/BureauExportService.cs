@@ -156,51 +156,51 @@ namespace TimeViewImporter.Model.Services.Impl
             SetTimeTrackedAsFalseOnInactiveClients();
 
             bool reuslt = ExportOffices(out reportLine);
-            reportHtml = reportHtml + reportLine;
+            reportHtml = reportHtml + reportLine; reportLine = string.Empty;
             UIHelper.AllowUIToUpdate();
 
             reuslt = reuslt && ExportAccessGroups(out reportLine);
-            reportHtml = reportHtml + reportLine;
+            reportHtml = reportHtml + reportLine; reportLine = string.Empty;
             UIHelper.AllowUIToUpdate();
 
             // Reactivation must come before ExportAdmins, so that admins tied to time-tracked
             // clients or operations are exported as active.
             reuslt = reuslt && SetInactiveAdminConnectedToTimeRegClientOrOperationAsActive(out reportLine);
-            reportHtml = reportHtml + reportLine;
+            reportHtml = reportHtml + reportLine; reportLine = string.Empty;
             UIHelper.AllowUIToUpdate();
 
             reuslt = reuslt && ExportAdmins(out reportLine);
-            reportHtml = reportHtml + reportLine;
+            reportHtml = reportHtml + reportLine; reportLine = string.Empty;
             UIHelper.AllowUIToUpdate();
 
             reuslt = reuslt && UpdateInActiveAdmins(out reportLine);
-            reportHtml = reportHtml + reportLine;
+            reportHtml = reportHtml + reportLine; reportLine = string.Empty;
             UIHelper.AllowUIToUpdate();
 
             // This depends on the headquarters flag saved above. It resends that office's name to
             // the internal customer entry.
             reuslt = reuslt && UpdateOfficeHeadQuater(out reportLine);
-            reportHtml = reportHtml + reportLine;
+            reportHtml = reportHtml + reportLine; reportLine = string.Empty;
             UIHelper.AllowUIToUpdate();
 
             reuslt = reuslt && ExportClients(out reportLine);
-            reportHtml = reportHtml + reportLine;
+            reportHtml = reportHtml + reportLine; reportLine = string.Empty;
             UIHelper.AllowUIToUpdate();
 
             reuslt = reuslt && ExportOperationTypes(out reportLine);
-            reportHtml = reportHtml + reportLine;
+            reportHtml = reportHtml + reportLine; reportLine = string.Empty;
             UIHelper.AllowUIToUpdate();
 
             reuslt = reuslt && ExportClientOperations(out reportLine);
-            reportHtml = reportHtml + reportLine;
+            reportHtml = reportHtml + reportLine; reportLine = string.Empty;
             UIHelper.AllowUIToUpdate();
 
             reuslt = reuslt && ExportInternalClientOperations(out reportLine);
-            reportHtml = reportHtml + reportLine;
+            reportHtml = reportHtml + reportLine; reportLine = string.Empty;
             UIHelper.AllowUIToUpdate();
 
             reuslt = reuslt && SetAdminsAclForInternalTasks(out reportLine);
-            reportHtml = reportHtml + reportLine;
+            reportHtml = reportHtml + reportLine; reportLine = string.Empty;
             UIHelper.AllowUIToUpdate();
 
             // This step runs only when the feature toggle is set. When it is off, the current
@@ -208,12 +208,12 @@ namespace TimeViewImporter.Model.Services.Impl
             if (PerformSetFirstInvoiceNumber)
             {
                 reuslt = reuslt && SetFirstInvoiceNumber(invoiceNumber, out reportLine);
-                reportHtml = reportHtml + reportLine;
+                reportHtml = reportHtml + reportLine; reportLine = string.Empty;
             }
             UIHelper.AllowUIToUpdate();
 
             reuslt = reuslt && UpdateTasksReportTemplates(out reportLine);
-            reportHtml = reportHtml + reportLine;
+            reportHtml = reportHtml + reportLine; reportLine = string.Empty;
             UIHelper.AllowUIToUpdate();
 
             // switch server to time view
