@@ -153,6 +153,39 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Tests
             Assert.Empty(module.Messages);
         }
 
+        // The preview / detail tab of an administrator: its inner tabs share the details' facade,
+        // which is also the one registered under WorkspaceContext; saving renames in the database.
+        [Fact]
+        public void Administrator_details_show_the_person_in_every_tab_and_save()
+        {
+            module.Container.RegisterFactory<Cyvevia.Bureau.Base.Modules.CommunicationModule.Model.Tasks.ISaveCommunicationGridStateTask>(c => null);
+            // The documents tab sets WPF visibilities on the document manager's views: a plain tab here.
+            module.Container.RegisterType<Source.Model.Modules.Tabs.DocumentsTab.ViewModels.IAdminDocumentsTabVM, PlainDocumentsTab>();
+            var details = (Source.ViewModels.Impl.AdminListUpperTabAdminDetailsVM)module.Resolve<Source.ViewModels.IAdminListUpperTabAdminDetailsVM>();
+
+            details.ShowPersonById(1);
+
+            Assert.Equal(6, details.InnerTabs.Count);
+            Assert.All(details.InnerTabs, x => Assert.Same(module.User, x.Subject));
+            var communication = (Source.Model.Modules.Tabs.CommunicationTab.ViewModel.IAdminCommunicationTabVM)details.InnerTabs[3];
+            Assert.Same(details.Facade, ((Source.Model.Modules.Tabs.CommunicationTab.ViewModel.Impl.AdminCommunicationListVM)communication.CommunicationListVM).AdminDataFacade);
+
+            module.User.Signature = "AA";
+            var saves = module.Db.SaveChangesCount;
+            details.Save();
+            Assert.Equal(saves + 1, module.Db.SaveChangesCount);
+
+            details.ShowPersonById(99);
+            Assert.Null(details.Subject);
+        }
+
+        private class PlainDocumentsTab : Cyvevia.Bureau.Base.Services.GridListsForSubjects.TabBasics.Impl.InnerTabTabBaseVM,
+            Source.Model.Modules.Tabs.DocumentsTab.ViewModels.IAdminDocumentsTabVM
+        {
+            public Cyvevia.Bureau.Base.Services.SetupConfiguration.IBoundProperty<DocumentManagerModule.Source.ViewModels.IDocumentFolderTreeViewVM> DocumentFolderTreeViewVMB { get; set; }
+            public Cyvevia.Bureau.Base.Services.SetupConfiguration.IBoundProperty<DocumentManagerModule.Source.ViewModels.IDocumentManagerVM> DocumentManagerVMB { get; set; }
+        }
+
         [Fact]
         public void Office_choice_needs_a_main_office_among_the_chosen()
         {

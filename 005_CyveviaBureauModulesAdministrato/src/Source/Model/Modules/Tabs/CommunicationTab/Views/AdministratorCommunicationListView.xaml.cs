@@ -15,7 +15,7 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.C
     public partial class AdministratorCommunicationListView : UserControl
     {
         AdminCommunicationListVM vm;
-        private readonly ListViewTypeEnum listViewTypeEnum = ListViewTypeEnum.ClientCommunicationList;
+        private readonly ListViewTypeEnum listViewTypeEnum = ListViewTypeEnum.AdminCommunicationVM;
         private ILayoutChangeMonitor layoutChangeMonitor;
 
         public AdministratorCommunicationListView()

@@ -187,7 +187,7 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.C
 
     private void CopyCommunication()
     {
-      if (SelectedCommunicationItem.CommunicationObject != null)
+      if (SelectedCommunicationItem?.CommunicationObject != null)
       {
         var copy = container.Resolve<ICopyOrMoveCommunicationTask>();
         // Copying uses the shared workspace context, while the move call is passed no context.
@@ -200,7 +200,7 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.C
 
     private void MoveCommunication()
     {
-      if (SelectedCommunicationItem.CommunicationObject != null)
+      if (SelectedCommunicationItem?.CommunicationObject != null)
       {
         var move = container.Resolve<ICopyOrMoveCommunicationTask>();
         var result =

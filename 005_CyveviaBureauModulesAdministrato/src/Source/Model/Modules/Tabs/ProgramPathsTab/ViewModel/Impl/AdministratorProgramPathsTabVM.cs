@@ -1,14 +1,20 @@
 using Cyvevia.Bureau.Base.Services.GridListsForSubjects.TabBasics.Impl;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
+using Cyvevia.Bureau.Data.Services.DbFacades.Infrastructure;
+using Cyvevia.Bureau.Modules.AdministratorModule.Setup;
 using Cyvevia.Bureau.Modules.ProgramPathsModule.Source.ViewModels;
+using Unity;
 
 namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.ProgramPathsTab.ViewModel.Impl
 {
     /// <summary>Shows the administrator's program paths in the program paths module's list.</summary>
     public class AdministratorProgramPathsTabVM : InnerTabTabBaseVM, IAdministratorProgramPathsTabVM
     {
+        private readonly ISetupConfigurator configurator;
+
         public AdministratorProgramPathsTabVM(ISetupConfigurator configurator)
         {
+            this.configurator = configurator;
             AdminProgramPathsVMB = configurator.CreateFromContainer<IAdminProgramPathsVM>();
         }
 
@@ -18,6 +24,9 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.P
         {
             base.OnSubjectChanged();
             if (Subject == null) return;
+            // The list works in the context of the administrator's details (their workspace facade).
+            AdminProgramPathsVMB.Value.DataContext = configurator.Container
+                .Resolve<IAdminDataFacade>(UnityForAdministrator.RegistrationNames.WorkspaceContext).Context;
             AdminProgramPathsVMB.Value.Administrator = Subject;
             AdminProgramPathsVMB.Value.Refresh();
         }
