@@ -1,0 +1,179 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
+using Cyvevia.Bureau.Base;
+using Cyvevia.Bureau.Data;
+using Cyvevia.Bureau.Data.Contexts;
+using Cyvevia.Bureau.Data.Entities.Impl;
+using Cyvevia.Bureau.Modules.ActivitiesModule.Source.Model.Tasks;
+using Cyvevia.Bureau.Modules.ActivitiesModule.Source.Model.Tasks.Impl;
+using Cyvevia.Bureau.Modules.ActivitiesModule.Source.ViewModels.Impl;
+using TestSupport;
+using Unity;
+using Xunit;
+
+namespace Cyvevia.Bureau.Modules.ActivitiesModule.Tests
+{
+    /// <summary>
+    /// The activity dialog's view model, filled the way OpenActivityDialogTask fills it (the dialog
+    /// itself is WPF), with the registrations the administrator module adds.
+    /// </summary>
+    public class ActivityTests
+    {
+        private const int AdminId = 7;
+        private readonly InMemoryBureauDbContext db = new InMemoryBureauDbContext();
+        private readonly IUnityContainer container = new UnityContainer();
+        private readonly Person client = new Person { Id = 10, FirstName = "Anna", LastName = "Berg", IsActiveClient = true };
+
+        public ActivityTests()
+        {
+            UnityForData.Mgr.Decorate(container);
+            UnityForBureauBase.Mgr.Decorate(container);
+            container.RegisterType<IOpenActivityDialogTask, OpenActivityDialogTask>();
+            container.RegisterType<ISetActivityViewedStateTask, SetActivityViewedStateTask>();
+            container.RegisterInstance<IBureauDbContext>(db);
+            container.RegisterInstance((IAppServices)new AppServicesProxy().GetTransparentProxy());
+            db.People.Add(client);
+            db.People.Add(new Person { Id = AdminId, FirstName = "Lars", LastName = "Lund", IsAdministrator = true });
+            db.ActivityPriorities.Add(new ActivityPriority { Id = 2 });
+        }
+
+        private ActivityItemVM NewActivityVM()
+        {
+            var vm = container.Resolve<ActivityItemVM>();
+            vm.Context = db;
+            vm.Client = client;
+            vm.StartDateB.Value = new DateTime(2026, 3, 2);
+            vm.SetAdmins(new[] { AdminId });
+            vm.SetSelectedClient(client.Id);
+            return vm;
+        }
+
+        private ActivityItemVM EditVM(Activity activity)
+        {
+            var vm = container.Resolve<ActivityItemVM>();
+            vm.Context = db;
+            activity.AdminIds = activity.ActivityAdministrator.Select(x => x.AdministratorFk).ToList();
+            vm.ActivityItemObjectB.Value = activity;
+            vm.StartDateB.Value = activity.StartDate;
+            vm.EndDateB.Value = activity.EndDate;
+            vm.StatusFkB.Value = activity.StatusFk;
+            vm.SubjectB.Value = activity.Subject;
+            vm.SetAdmins(activity.AdminIds);
+            vm.SetSelectedClient(activity.ClientFk);
+            vm.TempStatusId = activity.StatusFk;
+            return vm;
+        }
+
+        private Activity StoredActivity(int statusFk = 1)
+        {
+            var activity = new Activity
+            {
+                Id = 5, ClientFk = client.Id, Subject = "Call", StatusFk = statusFk, PriorityFk = 2,
+                StartDate = new DateTime(2026, 3, 2), EndDate = new DateTime(2026, 3, 4)
+            };
+            var link = new ActivityAdministrator { Activity = activity, ActivityFk = 5, AdministratorFk = AdminId };
+            activity.ActivityAdministrator.Add(link);
+            db.Activities.Add(activity);
+            db.ActivityAdministrators.Add(link);
+            return activity;
+        }
+
+        [Fact]
+        public void NewActivity_FinishedOnOk_IsAddedToTheClientWithTheAdministrator()
+        {
+            var vm = NewActivityVM();
+            vm.SubjectB.Value = "Call the bank";
+            vm.IsActivityFinished = true;
+            Assert.True(vm.OkCommand.CanExecute(null));
+            vm.OkCommand.Execute(null);
+
+            var activity = Assert.Single(client.Activities);
+            Assert.Equal("Call the bank", activity.Subject);
+            Assert.Equal(client.Id, activity.ClientFk);
+            Assert.Equal(3, activity.StatusFk);
+            Assert.Equal(2, activity.PriorityFk);
+            var link = Assert.Single(activity.ActivityAdministrator);
+            Assert.Equal(AdminId, link.AdministratorFk);
+            Assert.NotNull(link.ViewedAt);
+            Assert.True(vm.OkClicked);
+        }
+
+        [Fact]
+        public void NewActivity_WithoutSubject_CannotBeSaved()
+        {
+            var vm = NewActivityVM();
+            Assert.False(vm.OkCommand.CanExecute(null));
+            Assert.Equal("Must have a header", ((System.ComponentModel.IDataErrorInfo)vm.SubjectB)["Value"]);
+        }
+
+        [Fact]
+        public void EditActivity_TickingFinished_StoresStatusAndCompletionOnOk()
+        {
+            var activity = StoredActivity();
+            var vm = EditVM(activity);
+            Assert.False(vm.OkCommand.CanExecute(null));
+            vm.IsActivityFinished = true;
+            vm.OkCommand.Execute(null);
+
+            Assert.Equal(3, activity.StatusFk);
+            Assert.NotNull(activity.CompletedOn);
+        }
+
+        [Fact]
+        public void EditActivity_UntickingFinished_RestoresTheEarlierStatus()
+        {
+            var activity = StoredActivity();
+            var vm = EditVM(activity);
+            vm.IsActivityFinished = true;
+            vm.IsActivityFinished = false;
+            vm.OkCommand.Execute(null);
+
+            Assert.Equal(1, activity.StatusFk);
+            Assert.Null(activity.CompletedOn);
+        }
+
+        [Fact]
+        public void MovingTheStart_MovesTheEndAlong_AndAnEndBeforeTheStartIsRefused()
+        {
+            var vm = EditVM(StoredActivity());
+            vm.StartDateB.Value = new DateTime(2026, 3, 5);
+            Assert.Equal(new DateTime(2026, 3, 7), vm.EndDateB.Value);
+
+            vm.EndDateB.Value = new DateTime(2026, 3, 1);
+            Assert.Equal(new DateTime(2026, 3, 7), vm.EndDateB.Value);
+            Assert.True(vm.OkCommand.CanExecute(null));
+        }
+
+        [Fact]
+        public void OpeningAStoredActivity_MarksItViewedByTheActiveAdministrator()
+        {
+            var activity = StoredActivity();
+            EditVM(activity);
+
+            Assert.NotNull(activity.ActivityAdministrator.Single().ViewedAt);
+            Assert.True(db.SaveChangesCount > 0);
+            Assert.False(container.Resolve<ISetActivityViewedStateTask>().Do(99, true));
+        }
+
+        /// <summary>The shell's services with administrator 7 signed in (every other member answers its default).</summary>
+        private class AppServicesProxy : RealProxy
+        {
+            public AppServicesProxy()
+                : base(typeof(IAppServices))
+            {
+            }
+
+            public override IMessage Invoke(IMessage msg)
+            {
+                var call = (IMethodCallMessage)msg;
+                var returnType = ((MethodInfo)call.MethodBase).ReturnType;
+                object result = call.MethodName.EndsWith("AdministratorId") || call.MethodName == "get_LoggedInUserId" ? (object)AdminId
+                    : returnType.IsValueType && returnType != typeof(void) ? Activator.CreateInstance(returnType) : null;
+                return new ReturnMessage(result, null, 0, call.LogicalCallContext, call);
+            }
+        }
+    }
+}
