@@ -33,6 +33,7 @@ namespace Cyvevia.Bureau.Base
             container.RegisterType<Services.GridListsForSubjects.Helpers.Interfaces.ITagFilter, Services.GridListsForSubjects.Helpers.Impl.TagFilter>();
             container.RegisterType<Modules.CommunicationModule.ViewModels.ICommunicationDialogVM, Modules.CommunicationModule.ViewModels.Impl.CommunicationDialogVM>();
             container.RegisterType<Modules.CommunicationModule.ViewModels.IAddTagsDialogVM, Modules.CommunicationModule.ViewModels.Impl.AddTagsDialogVM>();
+            container.RegisterType<Modules.CommunicationModule.Model.Tasks.ICopyOrMoveCommunicationTask, Modules.CommunicationModule.Model.Tasks.Impl.CopyOrMoveCommunicationTask>();
             container.RegisterType<Modules.DocumentModule.ViewModels.IDocumentManagerHelper, Modules.DocumentModule.ViewModels.Impl.DocumentManagerHelper>();
             container.RegisterType<Services.DuplicateFile.Services.IDuplicateFileService, Services.DuplicateFile.Services.Impl.DuplicateFileService>();
             container.RegisterType<Services.DuplicateFile.Services.IRenamedFilesDialogService, Services.DuplicateFile.Services.Impl.RenamedFilesDialogService>();

@@ -16,6 +16,7 @@ namespace Cyvevia.Bureau.Modules.DocumentManagerModule.Source.Module
         {
             container.RegisterType<IDocumentFolderTreeViewVM, DocumentFolderTreeViewVM>();
             container.RegisterType<IMoveDocumentNodeTask, MoveDocumentNodeTask>();
+            container.RegisterType<IDocumentManagerVM, DocumentManagerVM>();
             container.RegisterType<IExportActivityTask, ExportActivityTask>();
         });
     }
