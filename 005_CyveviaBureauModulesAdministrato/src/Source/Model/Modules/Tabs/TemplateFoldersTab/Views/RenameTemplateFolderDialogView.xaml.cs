@@ -8,5 +8,11 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.T
         {
             InitializeComponent();
         }
+
+        private void txtNewFolderName_Loaded(object sender, System.Windows.RoutedEventArgs e)
+        {
+            txtNewFolderName.Focus();
+            txtNewFolderName.SelectAll();
+        }
     }
 }

@@ -26,6 +26,12 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.B
                 appServices.CheckAuthorization(Constants.ConstantsForAdministratorModule.AuthChangeOffice));
             var facade = configurator.Container.Resolve<IAdminDataFacade>(UnityForAdministrator.RegistrationNames.WorkspaceContext);
             OfficesB.Value = new ObservableCollection<Office>(facade.GetOffices());
+            MyOfficeListVM = configurator.Container.Resolve<MyOfficeVM>();
+            MyOfficeListVM.PropertyChanged += (s, e) =>
+            {
+                if (e.PropertyName == "MyMainOffice" && MyOfficeListVM.IsDataChanged)
+                    SelectedOfficeB.Value = OfficesB.Value.FirstOrDefault(x => MyOfficeListVM.MyMainOffice != null && x.Id == MyOfficeListVM.MyMainOffice.Id);
+            };
             SelectedOfficeB.After = office =>
             {
                 if (Subject != null)
@@ -42,6 +48,9 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.B
 
         public IBoundProperty<bool> IsAuthorizedToChangeOfficeB { get; private set; }
 
+        /// <summary>The administrator's offices and main office, chosen in the office dialog.</summary>
+        public MyOfficeVM MyOfficeListVM { get; private set; }
+
         public Person Subject
         {
             get { return subject; }
@@ -49,6 +58,9 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.B
             {
                 subject = value;
                 SelectedOfficeB.Value = subject == null ? null : OfficesB.Value.FirstOrDefault(x => x.Id == subject.OfficeFk);
+                MyOfficeListVM.IsDataChanged = false;
+                MyOfficeListVM.MyOffices = SelectedOfficeB.Value == null ? new Office[0] : new[] { SelectedOfficeB.Value };
+                MyOfficeListVM.MyMainOffice = SelectedOfficeB.Value;
                 RaisePropertyChanged("Subject");
                 RaisePropertyChanged("AllPropertiesValid");
             }

@@ -1,3 +1,4 @@
+using System.Linq;
 using Cyvevia.Bureau.Base.Services.GridListsForSubjects.TabBasics.Impl;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Data.Services.DbFacades.Infrastructure;
@@ -28,7 +29,18 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.P
             AdminProgramPathsVMB.Value.DataContext = configurator.Container
                 .Resolve<IAdminDataFacade>(UnityForAdministrator.RegistrationNames.WorkspaceContext).Context;
             AdminProgramPathsVMB.Value.Administrator = Subject;
+            // Adding and changing programs is for a logged-in user of the administrator access level.
+            var userId = configurator.Resolve<Cyvevia.Bureau.Base.IAppServices>().LoggedInUserId;
+            AdminProgramPathsVMB.Value.IsSystemAdminB.Value = AdminProgramPathsVMB.Value.DataContext.People
+                .Any(x => x.Id == userId && x.AccessLevelTypesFk == (int)Cyvevia.Base.DataTypes.AccessLevelTypesEnum.Administrator);
+            GetProgramsListFromRegistryAndAddToDatabase();
             AdminProgramPathsVMB.Value.Refresh();
+        }
+
+        /// <summary>Stores the programs installed on this computer that the database lacks.</summary>
+        private void GetProgramsListFromRegistryAndAddToDatabase()
+        {
+            configurator.Resolve<ProgramPathsModule.Source.Model.Tasks.ISaveNjProgramsFromRegistryToDatabaseTask>().Do();
         }
     }
 }
