@@ -136,6 +136,20 @@ namespace Cyvevia.Bureau.Modules.ActivitiesModule.Tests
         }
 
         [Fact]
+        public void EditActivity_ChangingTheAdministrators_ReplacesTheirLinksOnOk()
+        {
+            var activity = StoredActivity();
+            db.People.Add(new Person { Id = 8, FirstName = "Eva", LastName = "Ek", IsAdministrator = true });
+            var vm = EditVM(activity);
+            vm.SelectedAdmin = db.People.Single(x => x.Id == 8);
+            vm.RemoveAdminCommand.Execute(db.People.Single(x => x.Id == AdminId));
+            vm.OkCommand.Execute(null);
+
+            Assert.Equal(8, activity.ActivityAdministrator.Single().AdministratorFk);
+            Assert.Empty(db.ActivityAdministrators);
+        }
+
+        [Fact]
         public void MovingTheStart_MovesTheEndAlong_AndAnEndBeforeTheStartIsRefused()
         {
             var vm = EditVM(StoredActivity());
