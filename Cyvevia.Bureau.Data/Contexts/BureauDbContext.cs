@@ -94,6 +94,8 @@ namespace Cyvevia.Bureau.Data.Contexts
 
         public DbSet<Agreement> Agreements { get; set; }
 
+        public DbSet<ExternalCredential> ExternalCredentials { get; set; }
+
         public DbSet<FiscalYear> FiscalYears { get; set; }
 
         public IQueryable<Person> Clients => People.Where(x => x.IsActiveClient);

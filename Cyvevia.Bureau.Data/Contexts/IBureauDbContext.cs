@@ -80,6 +80,8 @@ namespace Cyvevia.Bureau.Data.Contexts
 
         DbSet<Agreement> Agreements { get; }
 
+        DbSet<ExternalCredential> ExternalCredentials { get; }
+
         DbSet<FiscalYear> FiscalYears { get; }
 
         /// <summary>The people who are active clients.</summary>

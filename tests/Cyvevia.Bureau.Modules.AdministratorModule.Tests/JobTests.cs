@@ -222,6 +222,23 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Tests
         }
 
         [Fact]
+        public void External_credentials_are_kept_encrypted()
+        {
+            var entered = module.Resolve<Source.Model.Modules.Tabs.BasicInfoTab.ViewModel.Impl.IExternalProviderCredentialVM>();
+            entered.Username = "ann";
+            entered.Password = "s3cret";
+            var stored = entered.GetEncryptedPassword();
+
+            var shown = module.Resolve<Source.Model.Modules.Tabs.BasicInfoTab.ViewModel.Impl.IExternalProviderCredentialVM>();
+            shown.SetEncryptedUsername(entered.GetEncryptedUsername());
+            shown.SetEncryptedPassword(stored);
+
+            Assert.DoesNotContain("s3cret", stored);
+            Assert.Equal("ann", shown.Username);
+            Assert.Equal("s3cret", shown.Password);
+        }
+
+        [Fact]
         public void Template_right_and_password_hash()
         {
             Assert.Equal("BEEA090A-8F1E-492A-A868-17971D16AA05",

@@ -91,6 +91,8 @@ namespace TestSupport
 
         public DbSet<Agreement> Agreements { get; } = new InMemoryDbSet<Agreement>();
 
+        public DbSet<ExternalCredential> ExternalCredentials { get; } = new InMemoryDbSet<ExternalCredential>();
+
         public DbSet<FiscalYear> FiscalYears { get; } = new InMemoryDbSet<FiscalYear>();
 
         public IQueryable<Person> Clients => People.Where(x => x.IsActiveClient);

@@ -51,6 +51,12 @@ namespace Cyvevia.Bureau.Data.Services.DbFacades.Infrastructure
         /// <summary>The communications registered on the administrator or made by them, newest first.</summary>
         IEnumerable<Communication> GetAdministratorCommunications(int administratorId);
 
+        /// <summary>The person's stored credentials at the provider, or null.</summary>
+        ExternalCredential GetExternalCredentail(int personId, string provider);
+
+        /// <summary>Stores new credentials (saved with Save).</summary>
+        void AddExternalCredentail(ExternalCredential credential);
+
         IEnumerable<FolderTemplate> GetFolderTemplates();
 
         void AddFolderTemplate(FolderTemplate folderTemplate);

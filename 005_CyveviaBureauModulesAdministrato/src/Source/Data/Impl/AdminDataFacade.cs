@@ -174,6 +174,20 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Data.Impl
 
         #endregion
 
+        #region External credentials
+
+        public ExternalCredential GetExternalCredentail(int personId, string provider)
+        {
+            return context.ExternalCredentials.FirstOrDefault(x => x.PersonFk == personId && x.Provider == provider);
+        }
+
+        public void AddExternalCredentail(ExternalCredential credential)
+        {
+            context.ExternalCredentials.Add(credential);
+        }
+
+        #endregion
+
         #region Folder structures
 
         public IEnumerable<FolderTemplate> GetFolderTemplates()
