@@ -2,69 +2,147 @@ using System;
 using System.Linq;
 using System.Windows;
 using BureauSynchronizer;
-using Cyvevia.Bureau.Base;
+using Cyvevia.Base.DataTypes;
+using Cyvevia.Bureau.Base.Tasks;
+using Cyvevia.Bureau.Controls.Providers;
+using Cyvevia.Bureau.Controls.Providers.Unity;
 using Cyvevia.Bureau.Data.Contexts;
+using Cyvevia.Bureau.Data.Entities.Impl;
+using Cyvevia.Bureau.Data.Services.DbFacades.Infrastructure;
+using Cyvevia.Bureau.Data.Tasks.Registry;
 using Cyvevia.Bureau.Integration.Common.Model;
 using Cyvevia.Bureau.Modules.ActivitiesModule.Source.Model.Tasks;
+using Cyvevia.Bureau.Modules.AdministratorModule.Setup;
+using Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.TemplateFoldersTab.Services;
+using Cyvevia.Bureau.Modules.AuthorizationModule.Source.Modules.LoginModule.Model;
+using Cyvevia.Bureau.Modules.ClientOperationModule.Setup;
+using Cyvevia.Bureau.Modules.ClientOperationModule.Source.Model.Controls.OperationsControl.ViewModels.Impl;
+using Cyvevia.Bureau.Modules.ClientOperationModule.Source.ViewModels;
+using Cyvevia.Bureau.Modules.ClientOperationModule.Source.Views;
 using Cyvevia.Bureau.Modules.ProgramPathsModule.Source.ViewModels;
 using Cyvevia.Bureau.Modules.ProgramPathsModule.Source.Views;
+using Studio.Base.DocumentSavingModule.Setup.Unity;
 using Studio.Base.DocumentSavingModule.Source.Services;
 using Unity;
 
 namespace ModuleHost
 {
     /// <summary>
-    /// ModuleHost programpaths|activity|documentsaving administratorId [clientId]: builds the
-    /// synchronizer's container, signs the administrator in (the missing shell's part: the id stands
-    /// for the login), opens the module's screen on the bureau database and saves what was confirmed.
-    /// documentsaving is the scanning screen, whose client picker is the person search (002, 003).
+    /// The shell's part for the module screens that BureauSynchronizer never opens: builds the
+    /// synchronizer's container (with the setup classes it does not decorate), logs the
+    /// administrator in as the synchronizer does, and shows the default view of the module named on
+    /// the command line, through the module's own entry.
     /// </summary>
     public static class Program
     {
+        private const string Usage = "ModuleHost administrators | operationtypes | clientoperations <clientId> | programpaths | activity <clientId> | documentsaving | foldertemplates";
+
+        private static readonly string[] Modules = { "administrators", "operationtypes", "clientoperations", "programpaths", "activity", "documentsaving", "foldertemplates" };
+
         [STAThread]
         public static int Main(string[] args)
         {
-            if (args.Length < 2 || (args[0] == "activity" && args.Length < 3))
+            // Until the module's window runs, the login dialog's closing must not end the program.
+            var app = new Application { ShutdownMode = ShutdownMode.OnExplicitShutdown };
+            var module = args.Length > 0 ? args[0].ToLower() : string.Empty;
+            var clientId = 0;
+            if (!Modules.Contains(module)
+                || ((module == "clientoperations" || module == "activity") && (args.Length < 2 || !int.TryParse(args[1], out clientId))))
             {
-                Console.Error.WriteLine("usage: ModuleHost programpaths|activity|documentsaving administratorId [clientId]");
+                MessageBox.Show(Usage);
                 return 1;
             }
 
             var container = UnityForBureauSynchronizer.Mgr.Decorate(new UnityContainer());
-            Studio.Base.DocumentSavingModule.Setup.Unity.UnityForDocumentsSaving.Mgr.Decorate(container);
-            container.Resolve<IIntegrationAuthorizedUser>().LoggedInPersonId = int.Parse(args[1]);
-            var appServices = container.Resolve<IAppServices>();
+            UnityForControls.Mgr.Decorate(container);
+            UnityForDocumentsSaving.Mgr.Decorate(container);
 
-            var app = new Application();
-            using (var context = container.Resolve<IBureauDbContext>())
+            // The database and bureau configuration, read as the synchronizer's main window reads them.
+            container.Resolve<IReadBureauConfigFileTask>().Do(container.Resolve<IReadWkRegisterKeysAndValuesTask>(),
+                container.Resolve<IGetConnectionStringFromRegistryTask>(), out string url);
+
+            var admin = LogIn(container);
+            if (admin == null)
             {
-                var admin = context.People.Single(x => x.Id == appServices.LoggedInUserId);
-                switch (args[0])
-                {
-                    case "programpaths":
-                        var vm = container.Resolve<IAdminProgramPathsVM>();
-                        vm.DataContext = context;
-                        vm.IsSystemAdminB.Value = true;
-                        vm.Administrator = admin;
-                        vm.Refresh();
-                        app.Run(new Window { Title = "Program paths", Content = new AdminProgramPathsView { DataContext = vm } });
+                return 1;
+            }
+
+            switch (module)
+            {
+                case "administrators":
+                    return Show(app, module, container.Resolve<IAdministratorModuleServices>().ReturnDefaultView());
+                case "operationtypes":
+                    return Show(app, module, container.Resolve<IClientOperationModuleServices>().ReturnDefaultAdminOperationsView());
+                case "clientoperations":
+                    var operationsVm = container.Resolve<IClientOperationsViewModel>();
+                    operationsVm.DataFacade = container.Resolve<IClientDataFacade>();
+                    // The client is read in the screen's own context, where its operations are added.
+                    operationsVm.Client = ((OperationsVM)operationsVm.OperationsVm).OperationDataFacade.Context.People.Find(clientId);
+                    return Show(app, module, new ClientOperationsView { DataContext = operationsVm });
+                case "programpaths":
+                    using (var context = container.Resolve<IBureauDbContext>())
+                    {
+                        var programPathsVm = container.Resolve<IAdminProgramPathsVM>();
+                        programPathsVm.DataContext = context;
+                        programPathsVm.IsSystemAdminB.Value = admin.AccessLevelTypesFk == (int)AccessLevelTypesEnum.Administrator;
+                        programPathsVm.Administrator = context.People.Find(admin.Id);
+                        programPathsVm.Refresh();
+                        var result = Show(app, module, new AdminProgramPathsView { DataContext = programPathsVm });
+                        // The screen's dialogs only stage their changes: the opener saves them.
                         context.SaveChanges();
-                        break;
-                    case "activity":
-                        var clientId = int.Parse(args[2]);
-                        if (container.Resolve<IOpenActivityDialogTask>().Do(context, context.People.Single(x => x.Id == clientId)))
+                        return result;
+                    }
+                case "activity":
+                    using (var context = container.Resolve<IBureauDbContext>())
+                    {
+                        if (container.Resolve<IOpenActivityDialogTask>().Do(context, context.People.Find(clientId)))
                         {
                             context.SaveChanges();
                         }
-                        break;
-                    default:
-                        var view = container.Resolve<IDocumentsSavingHandlerService>().ReturnDefaultView();
-                        app.Run(new Window { Title = "Document saving", Content = view });
-                        break;
-                }
+                        return 0;
+                    }
+                case "documentsaving":
+                    return Show(app, module, container.Resolve<IDocumentsSavingHandlerService>().ReturnDefaultView());
+                default:
+                    return Show(app, module, container.Resolve<ITemplateFolderServices>().OpenAdminFolderTemplates());
+            }
+        }
+
+        /// <summary>
+        /// The login dialog, then the signature and hashed password checked against the
+        /// administrators, as BureauSynchronizer's "Synka TimeView" does; the administrator found is
+        /// the logged-in user of the program's IAppServices and of the person search.
+        /// </summary>
+        private static Person LogIn(IUnityContainer container)
+        {
+            var loginManagerService = container.Resolve<ILoginManagerService>();
+            if (!loginManagerService.LoginShowDialog(true, false))
+            {
+                return null;
             }
 
-            return 0;
+            string hashedPassword = container.Resolve<IGetHashedStringTask>().Do(loginManagerService.Password);
+            Person person;
+            using (var context = container.Resolve<IBureauDbContext>())
+            {
+                person = context.Administrators.SingleOrDefault(x => x.Signature == loginManagerService.UserName
+                                                                  && x.Password == hashedPassword);
+            }
+            if (person == null)
+            {
+                MessageBox.Show("No administrator has that signature and password.");
+                return null;
+            }
+
+            container.Resolve<IIntegrationAuthorizedUser>().LoggedInPersonId = person.Id;
+            PersonSearchSettings.LoggedInUserId = person.Id;
+            return person;
+        }
+
+        private static int Show(Application app, string title, object view)
+        {
+            app.ShutdownMode = ShutdownMode.OnMainWindowClose;
+            return app.Run(new Window { Title = title, Content = view });
         }
     }
 }
