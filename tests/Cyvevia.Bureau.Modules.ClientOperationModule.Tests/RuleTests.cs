@@ -192,6 +192,18 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Tests
             Assert.Empty(Db.CheckPointTypes);
         }
 
+        [Fact]
+        public void The_type_list_shows_new_types_before_they_are_saved()
+        {
+            Type(1, "Payroll");
+            var facade = Facade();
+
+            var created = facade.CreateOperationType();
+
+            Assert.Contains(created, facade.GetOperationTypesWithCheckPointTypes());
+            Assert.Equal(2, facade.GetOperationTypesWithCheckPointTypes().Count());
+        }
+
         [Theory]
         [InlineData("", false)]
         [InlineData("personell ", false)]
