@@ -59,7 +59,7 @@ namespace ModuleHost
 
             // The database and bureau configuration, read as the synchronizer's main window reads them.
             container.Resolve<IReadBureauConfigFileTask>().Do(container.Resolve<IReadWkRegisterKeysAndValuesTask>(),
-                container.Resolve<IGetConnectionStringFromRegistryTask>(), out string url);
+                container.Resolve<IGetConnectionStringFromRegistryTask>(), out _);
 
             var admin = LogIn(container);
             if (admin == null)
