@@ -94,6 +94,24 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Tests
             Assert.Equal(2, module.Messages.Count);
         }
 
+        [Fact]
+        public void Activities_tab_lists_the_administrators_activities_newest_first()
+        {
+            var shared = new Activity { Id = 1, StartDate = new DateTime(2024, 5, 1), Subject = "Shared" };
+            shared.ActivityAdministrator.Add(new ActivityAdministrator { ActivityFk = 1, AdministratorFk = 1 });
+            module.Db.Activities.Add(shared);
+            module.Db.Activities.Add(new Activity { Id = 2, AdministratorFk = 1, StartDate = new DateTime(2024, 6, 1), Subject = "Own" });
+            module.Db.Activities.Add(new Activity { Id = 3, AdministratorFk = 2, StartDate = new DateTime(2024, 7, 1), Subject = "Other" });
+            var tab = module.Resolve<Source.Model.Modules.Tabs.ActivitiesTab.ViewModel.IAdministratorActivitiesTabVM>();
+
+            tab.Subject = module.User;
+            tab.SelectedActivityItem = tab.ActivityItemVMListB.Value.First();
+            module.Answers.Enqueue(MessageAnswer.Yes);
+            tab.DeleteActivityCommand.Execute(null);
+
+            Assert.Equal(new[] { "Shared" }, tab.ActivityItemVMListB.Value.Select(x => x.Subject));
+        }
+
         // GroupChangeType.All (GetAdminsToChangeTask hands it to GetAllIdsInDatabase; the task's
         // grid cases need the WPF grid): every administrator, and no client.
         [Fact]

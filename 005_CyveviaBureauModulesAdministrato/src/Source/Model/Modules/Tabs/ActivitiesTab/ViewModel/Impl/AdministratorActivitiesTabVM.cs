@@ -7,6 +7,7 @@ using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Data.Contexts;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Data.Services.DbFacades.Infrastructure;
+using Cyvevia.Bureau.Modules.ActivitiesModule.Source.Model.Tasks;
 using Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.ActivitiesTab.Model.Tasks;
 
 namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.ActivitiesTab.ViewModel.Impl
@@ -28,6 +29,8 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.A
             ActivityFacade = configurator.Resolve<IActivityDataFacade>();
             ActivityItemVMListB = configurator.Create(new ObservableCollection<Activity>());
             DeleteActivityCommand = configurator.CreateCommand(DeleteActivity, () => SelectedActivityItem != null);
+            CreateActivityCommand = configurator.CreateCommand(CreateActivity, () => Subject != null);
+            EditActivityCommand = configurator.CreateCommand(EditActivity, () => SelectedActivityItem != null);
             OpenClientCmd = configurator.CreateCommand<int>(appServices.OpenClientDetailTab);
         }
 
@@ -38,6 +41,10 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.A
         public ICommand DeleteActivityCommand { get; private set; }
 
         public ICommand OpenClientCmd { get; private set; }
+
+        public ICommand CreateActivityCommand { get; private set; }
+
+        public ICommand EditActivityCommand { get; private set; }
 
         public Activity SelectedActivityItem
         {
@@ -66,7 +73,27 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.A
             using (var context = configurator.Resolve<IBureauDbContext>())
             {
                 ActivityItemVMListB.Value = new ObservableCollection<Activity>(
-                    context.Activities.Where(x => x.AdministratorFk == id).OrderByDescending(x => x.Date).ToList());
+                    context.Activities.Where(x => x.AdministratorFk == id || x.ActivityAdministrator.Any(a => a.AdministratorFk == id))
+                        .OrderByDescending(x => x.StartDate).ToList());
+            }
+        }
+
+        /// <summary>A new activity in the activity dialog (the activities module's), for the logged-in administrator.</summary>
+        private void CreateActivity()
+        {
+            using (var context = configurator.Resolve<IBureauDbContext>())
+            {
+                if (configurator.Resolve<IOpenActivityDialogTask>().Do(context, null)) Refresh();
+            }
+        }
+
+        private void EditActivity()
+        {
+            using (var context = configurator.Resolve<IBureauDbContext>())
+            {
+                var id = SelectedActivityItem.Id;
+                var activity = context.Activities.FirstOrDefault(x => x.Id == id);
+                if (activity != null && configurator.Resolve<IOpenActivityDialogTask>().Do(context, activity, true)) Refresh();
             }
         }
 
