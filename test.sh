@@ -12,7 +12,7 @@ for proj in tests/*.Tests/*.csproj; do
   [ -e "$proj" ] || continue
   name=$(basename "$proj" .csproj)
   dll="$(dirname "$proj")/bin/Release/net48/$name.dll"
-  out=$(xvfb-run -a mono "$runner" "$dll" -noshadow -parallel none 2>&1)
+  out=$(timeout 1200 xvfb-run -a mono "$runner" "$dll" -noshadow -parallel none 2>&1)
   echo "$out"
   line=$(echo "$out" | grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+" | tail -n 1)
   if [ -z "$line" ]; then failed=$((failed + 1)); continue; fi

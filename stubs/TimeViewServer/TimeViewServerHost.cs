@@ -42,10 +42,13 @@ namespace TimeViewServer
             };
         }
 
-        /// <summary>Stops serving at once, dropping the connections of clients still open.</summary>
+        /// <summary>
+        /// Stops serving. Close, not Abort: Mono's Abort stops the TCP listener while the host still
+        /// counts as open, and its accept callback then fails on a thread of its own.
+        /// </summary>
         public void Dispose()
         {
-            host.Abort();
+            host.Close(TimeSpan.FromSeconds(5));
         }
 
         private static int FindFreePort()
