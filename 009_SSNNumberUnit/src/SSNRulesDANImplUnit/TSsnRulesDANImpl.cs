@@ -15,12 +15,12 @@ namespace SSNRulesDANImplUnit
 	/// test (weights 4,3,2,7,6,5,4,3,2,1; sum divisible by 11). All numbers are personal.
 	/// </summary>
 	[TUnitName("SSNRulesDANImplUnit")]
-	public class TSsnRulesDANImpl : ISsnRules
+	public class TSsnRulesDANImpl : TSsnOneRuleImpl
 	{
 		private static readonly int[] Weights = { 4, 3, 2, 7, 6, 5, 4, 3, 2, 1 };
 
 		/// <summary>The number written "DDMMÅÅ-SSSS" when valid, or null.</summary>
-		private static string ValidNumber(string Ssn)
+		protected override string ValidNumber(string Ssn)
 		{
 			string s = SysUtils.StringReplace(Ssn, " ", "", TReplaceFlags.rfReplaceAll);
 			if (s.Length == 11 && s[6] == '-')
@@ -72,33 +72,15 @@ namespace SSNRulesDANImplUnit
 			}
 		}
 
-		public bool IsItAnySsn(ref ShortString SsnStr, ref int Rule)
+		public override bool IsSsnGenderMale(ShortString SsnStr, int Rule)
 		{
-			string number = ValidNumber(DelphiSystem.PStrPas(SsnStr.Data));
-			if (number == null)
-			{
-				SsnStr.Data[0] = (byte)0;
-				return false;
-			}
-			DelphiSystem.AnsiStrToPStr(ref SsnStr.Data, 255, number);
-			Rule = 1;
-			return true;
-		}
-
-		public bool IsSsnCompany(ShortString SsnStr, int Rule)
-		{
-			return false;
-		}
-
-		public bool IsSsnGenderMale(ShortString SsnStr, int Rule)
-		{
-			string number = ValidNumber(DelphiSystem.PStrPas(SsnStr.Data));
+			string number = ValidNumber(SsnStr);
 			return number != null && (number[10] - '0') % 2 == 1;
 		}
 
-		public bool GetBirthday(ShortString SsnStr, int Rule, ref TCyveviaDate BirthDay)
+		public override bool GetBirthday(ShortString SsnStr, int Rule, ref TCyveviaDate BirthDay)
 		{
-			string number = ValidNumber(DelphiSystem.PStrPas(SsnStr.Data));
+			string number = ValidNumber(SsnStr);
 			if (number == null)
 			{
 				BirthDay.SetDate(0, 0, 0);
@@ -110,25 +92,7 @@ namespace SSNRulesDANImplUnit
 			return true;
 		}
 
-		/// <summary>There is one rule, so a number converts only to itself.</summary>
-		public ShortString ConvertSsnToRule(int FromRule, ShortString SsnStr, int ToRule)
-		{
-			ShortString result = new ShortString("");
-			if (FromRule == 1 && ToRule == 1)
-			{
-				DelphiSystem.PStrAsg(ref result.Data, SsnStr.Data);
-			}
-			return result;
-		}
-
-		public bool GetCompanyType(ShortString SsnStr, int Rule, out int CompanyTypeInt)
-		{
-			bool result = ValidNumber(DelphiSystem.PStrPas(SsnStr.Data)) != null;
-			CompanyTypeInt = (byte)(result ? TCompanyType.ctPerson : TCompanyType.ctError);
-			return result;
-		}
-
-		public uint GetLocale()
+		public override uint GetLocale()
 		{
 			return 1030;
 		}

@@ -12,10 +12,10 @@ namespace SSNRulesNLDImplUnit
 	/// holds no birth date or gender; all numbers are personal.
 	/// </summary>
 	[TUnitName("SSNRulesNLDImplUnit")]
-	public class TSsnRulesNLDImpl : ISsnRules
+	public class TSsnRulesNLDImpl : TSsnOneRuleImpl
 	{
 		/// <summary>The 9 digits of a valid number, or null.</summary>
-		private static string ValidNumber(string Ssn)
+		protected override string ValidNumber(string Ssn)
 		{
 			string s = Ssn.Replace(" ", "").Replace(".", "");
 			if (s.Length != 9)
@@ -34,54 +34,7 @@ namespace SSNRulesNLDImplUnit
 			return sum != 0 && sum % 11 == 0 ? s : null;
 		}
 
-		public bool IsItAnySsn(ref ShortString SsnStr, ref int Rule)
-		{
-			string number = ValidNumber(DelphiSystem.PStrPas(SsnStr.Data));
-			if (number == null)
-			{
-				SsnStr.Data[0] = (byte)0;
-				return false;
-			}
-			DelphiSystem.AnsiStrToPStr(ref SsnStr.Data, 255, number);
-			Rule = 1;
-			return true;
-		}
-
-		public bool IsSsnCompany(ShortString SsnStr, int Rule)
-		{
-			return false;
-		}
-
-		public bool IsSsnGenderMale(ShortString SsnStr, int Rule)
-		{
-			return false;
-		}
-
-		public bool GetBirthday(ShortString SsnStr, int Rule, ref TCyveviaDate BirthDay)
-		{
-			BirthDay.SetDate(0, 0, 0);
-			return false;
-		}
-
-		/// <summary>There is one rule, so a number converts only to itself.</summary>
-		public ShortString ConvertSsnToRule(int FromRule, ShortString SsnStr, int ToRule)
-		{
-			ShortString result = new ShortString("");
-			if (FromRule == 1 && ToRule == 1)
-			{
-				DelphiSystem.PStrAsg(ref result.Data, SsnStr.Data);
-			}
-			return result;
-		}
-
-		public bool GetCompanyType(ShortString SsnStr, int Rule, out int CompanyTypeInt)
-		{
-			bool result = ValidNumber(DelphiSystem.PStrPas(SsnStr.Data)) != null;
-			CompanyTypeInt = (byte)(result ? TCompanyType.ctPerson : TCompanyType.ctError);
-			return result;
-		}
-
-		public uint GetLocale()
+		public override uint GetLocale()
 		{
 			return 1043;
 		}

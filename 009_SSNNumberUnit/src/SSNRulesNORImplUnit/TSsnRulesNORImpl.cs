@@ -15,13 +15,13 @@ namespace SSNRulesNORImplUnit
 	/// gives the century. All numbers are personal (no organisation numbers).
 	/// </summary>
 	[TUnitName("SSNRulesNORImplUnit")]
-	public class TSsnRulesNORImpl : ISsnRules
+	public class TSsnRulesNORImpl : TSsnOneRuleImpl
 	{
 		private static readonly int[] Weights1 = { 3, 7, 6, 1, 8, 9, 4, 5, 2 };
 		private static readonly int[] Weights2 = { 5, 4, 3, 2, 7, 6, 5, 4, 3, 2 };
 
 		/// <summary>The 11 digits of a valid number, or null.</summary>
-		private static string ValidDigits(string Ssn)
+		protected override string ValidNumber(string Ssn)
 		{
 			string s = SysUtils.StringReplace(Ssn, " ", "", TReplaceFlags.rfReplaceAll);
 			if (s.Length == 12 && (s[6] == '-'))
@@ -104,33 +104,15 @@ namespace SSNRulesNORImplUnit
 			return true;
 		}
 
-		public bool IsItAnySsn(ref ShortString SsnStr, ref int Rule)
+		public override bool IsSsnGenderMale(ShortString SsnStr, int Rule)
 		{
-			string digits = ValidDigits(DelphiSystem.PStrPas(SsnStr.Data));
-			if (digits == null)
-			{
-				SsnStr.Data[0] = (byte)0;
-				return false;
-			}
-			DelphiSystem.AnsiStrToPStr(ref SsnStr.Data, 255, digits);
-			Rule = 1;
-			return true;
-		}
-
-		public bool IsSsnCompany(ShortString SsnStr, int Rule)
-		{
-			return false;
-		}
-
-		public bool IsSsnGenderMale(ShortString SsnStr, int Rule)
-		{
-			string digits = ValidDigits(DelphiSystem.PStrPas(SsnStr.Data));
+			string digits = ValidNumber(SsnStr);
 			return digits != null && (digits[8] - '0') % 2 == 1;
 		}
 
-		public bool GetBirthday(ShortString SsnStr, int Rule, ref TCyveviaDate BirthDay)
+		public override bool GetBirthday(ShortString SsnStr, int Rule, ref TCyveviaDate BirthDay)
 		{
-			string digits = ValidDigits(DelphiSystem.PStrPas(SsnStr.Data));
+			string digits = ValidNumber(SsnStr);
 			int year, month, day;
 			if (digits == null || !BirthDate(digits, out year, out month, out day))
 			{
@@ -141,25 +123,7 @@ namespace SSNRulesNORImplUnit
 			return true;
 		}
 
-		/// <summary>There is one rule, so a number converts only to itself.</summary>
-		public ShortString ConvertSsnToRule(int FromRule, ShortString SsnStr, int ToRule)
-		{
-			ShortString result = new ShortString("");
-			if (FromRule == 1 && ToRule == 1)
-			{
-				DelphiSystem.PStrAsg(ref result.Data, SsnStr.Data);
-			}
-			return result;
-		}
-
-		public bool GetCompanyType(ShortString SsnStr, int Rule, out int CompanyTypeInt)
-		{
-			bool result = ValidDigits(DelphiSystem.PStrPas(SsnStr.Data)) != null;
-			CompanyTypeInt = (byte)(result ? TCompanyType.ctPerson : TCompanyType.ctError);
-			return result;
-		}
-
-		public uint GetLocale()
+		public override uint GetLocale()
 		{
 			return 1044;
 		}
