@@ -35,25 +35,30 @@ namespace Cyvevia.Base.Commands.Impl
         }
     }
 
-    /// <summary>A command whose action takes the command parameter (cast to T; another type gives default(T)).</summary>
+    /// <summary>
+    /// A command whose execute and can-execute take the command parameter (cast to T; a parameter
+    /// of another type is passed as default(T)); with no canExecute it can always run.
+    /// </summary>
     public class DelegateCommand<T> : ICommand
     {
         private readonly Action<T> execute;
+        private readonly Func<T, bool> canExecute;
 
-        public DelegateCommand(Action<T> execute)
+        public DelegateCommand(Action<T> execute, Func<T, bool> canExecute = null)
         {
             this.execute = execute;
+            this.canExecute = canExecute;
         }
 
         public event EventHandler CanExecuteChanged
         {
-            add { }
-            remove { }
+            add { CommandManager.RequerySuggested += value; }
+            remove { CommandManager.RequerySuggested -= value; }
         }
 
         public bool CanExecute(object parameter)
         {
-            return true;
+            return canExecute == null || canExecute(parameter is T value ? value : default(T));
         }
 
         public void Execute(object parameter)

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Input;
+using Cyvevia.Base.Commands.Impl;
 using Unity;
 
 namespace Cyvevia.Bureau.Base.Services.SetupConfiguration.Impl
