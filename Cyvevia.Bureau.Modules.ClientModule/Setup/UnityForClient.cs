@@ -1,18 +1,13 @@
 using Cyvevia.Base.Modules.AppFramework.Model.Services;
-using Cyvevia.Bureau.Data.Services.DbFacades.Infrastructure;
-using Cyvevia.Bureau.Data.Services.DbFacades.Infrastructure.Impl;
-using Unity;
 
 namespace Cyvevia.Bureau.Modules.ClientModule.Setup
 {
     /// <summary>
-    /// Registrations of the client module: its data facade over the clients.
+    /// Registrations of the client module. None of its own classes is in the first commit; the
+    /// client data facade that the other parts resolve is registered by UnityForData, beside it.
     /// </summary>
     public static class UnityForClient
     {
-        public static UnityManager Mgr = new UnityManager(container =>
-        {
-            container.RegisterType<IClientDataFacade, ClientDataFacade>();
-        });
+        public static UnityManager Mgr = new UnityManager(container => { });
     }
 }
