@@ -40,6 +40,8 @@ namespace Cyvevia.Bureau.Data.Contexts
 
         public DbSet<OperationType> ClientOperationTypes { get; set; }
 
+        public DbSet<OperationPeriodType> OperationPeriodTypes { get; set; }
+
         public DbSet<CheckPointType> CheckPointTypes { get; set; }
 
         public DbSet<CheckPointEvent> CheckPointEvent { get; set; }

@@ -29,6 +29,8 @@ namespace Cyvevia.Bureau.Data.Contexts
 
         DbSet<OperationType> ClientOperationTypes { get; }
 
+        DbSet<OperationPeriodType> OperationPeriodTypes { get; }
+
         DbSet<CheckPointType> CheckPointTypes { get; }
 
         DbSet<CheckPointEvent> CheckPointEvent { get; }

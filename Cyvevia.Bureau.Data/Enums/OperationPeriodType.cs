@@ -1,6 +1,6 @@
 namespace Cyvevia.Bureau.Data.Enums
 {
-    /// <summary>Ids of the OperationPeriodType rows.</summary>
+    /// <summary>Ids of the OperationPeriodType rows the code names (the bureau may hold more).</summary>
     public enum OperationPeriodType
     {
         Monthly = 1,

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
+using Cyvevia.Bureau.Base.Controls.ViewModels.Impl;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Data.Services.DbFacades.Infrastructure;
 using Cyvevia.Bureau.Modules.ClientOperationModule.Setup;
@@ -188,15 +189,23 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Tests
         }
 
         [Fact]
-        public void Administrator_selection_starts_at_the_original_administrator_and_ok_returns_true()
+        public void Administrator_selection_starts_at_the_original_administrator_and_ok_returns_the_picked_active_one()
         {
             Admin(5);
-            var vm = Container.Resolve<IAdminSelectionViewModel>();
+            Admin(6);
+            Admin(7, active: false);
+            var vm = (AdminSelectionViewModel)Container.Resolve<IAdminSelectionViewModel>();
             vm.PopulateAdmins(5);
+            var original = vm.SelectedAdministratorFk;
+            var offered = ((NjComboVM)vm.ActiveAdministrators).Items.Cast<Person>().ToList();
 
+            // As the view's combo sets it.
+            vm.SelectedAdminB.Value = offered.Single(x => x.Id == 6);
             vm.OkCommand.Execute(null);
 
-            Assert.Equal(5, vm.SelectedAdministratorFk);
+            Assert.Equal(5, original);
+            Assert.Equal(new[] { 5, 6 }, offered.Select(x => x.Id));
+            Assert.Equal(6, vm.SelectedAdministratorFk);
             Assert.Equal(true, vm.ReturnedOnClose);
         }
 

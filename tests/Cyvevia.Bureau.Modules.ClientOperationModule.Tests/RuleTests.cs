@@ -4,6 +4,7 @@ using System.Linq;
 using Cyvevia.Base.Services.DialogService;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Data.Services.DbFacades.Infrastructure;
+using Cyvevia.Bureau.Modules.ClientOperationModule.Source.Model.Tasks;
 using Cyvevia.Bureau.Modules.ClientOperationModule.Source.ViewModels;
 using Cyvevia.Bureau.Modules.ClientOperationModule.Source.ViewModels.Impl;
 using Unity;
@@ -256,6 +257,63 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Tests
             Assert.False(vm.OkCommand.CanExecute(null));
             Assert.False(vm.SaveChanges());
             Assert.Null(type.Command);
+        }
+
+        [Fact]
+        public void The_period_choices_are_the_bureau_s_period_types()
+        {
+            var names = new[] { "Monthly", "Quarterly", "Period or fiscal year", "Yearly", "Weekly" };
+            for (var id = 1; id <= names.Length; id++)
+            {
+                Db.OperationPeriodTypes.Add(new OperationPeriodType { Id = id, Name = names[id - 1] });
+            }
+
+            Assert.Equal(names, Facade().GetOperationPeriodTypes().Select(x => x.Name));
+        }
+
+        [Fact]
+        public void An_added_operation_is_a_template_whose_responsible_its_co_workers_exclude()
+        {
+            Admin(5);
+            var client = new Person { Id = 20, IsActiveClient = true };
+            Db.People.Add(client);
+            var type = Type(1, "Payroll");
+            CheckPointType(type, 1, "Signed");
+            var year = new FiscalYear { Id = 2026, ClientFk = 20 };
+            var facade = Facade();
+            var task = Container.Resolve<IGetUnselectablesTask>();
+
+            var operation = facade.AddOperation(client, type, year, 5);
+            facade.Save();
+
+            Assert.True(operation.IsTemplate);
+            Assert.Equal("Admin 5", operation.Administrator.AdministratorFullName);
+            Assert.Equal(new[] { 5 }, task.Do(operation));
+            Assert.Equal(new[] { 5 }, task.Do(Db.OperationBases.OfType<CheckPoint>().Single()));
+        }
+
+        [Fact]
+        public void Deleting_a_template_operation_removes_the_operations_made_from_it_for_each_period()
+        {
+            var client = new Person { Id = 20, IsActiveClient = true };
+            var type = Type(1, "VAT");
+            var template = Operation(10, type);
+            template.IsTemplate = true;
+            var operations = new[] { template, Operation(11, type), Operation(12, type), Operation(30, type) };
+            foreach (var operation in operations)
+            {
+                operation.Client = client;
+                operation.ClientFk = 20;
+            }
+            foreach (var instance in operations.Skip(1).Take(2))
+            {
+                instance.OperationTemplate = template;
+                instance.OperationTemplateFk = 10;
+                Db.OperationBases.Add(new CheckPoint { Id = instance.Id + 10, Operation = instance, OperationFk = instance.Id });
+            }
+
+            Assert.True(Facade().DeleteOperation(client, template, null));
+            Assert.Equal(new[] { 30 }, Db.OperationBases.Select(x => x.Id));
         }
     }
 }

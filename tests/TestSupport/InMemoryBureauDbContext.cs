@@ -29,6 +29,8 @@ namespace TestSupport
 
         public DbSet<OperationType> ClientOperationTypes { get; } = new InMemoryDbSet<OperationType>();
 
+        public DbSet<OperationPeriodType> OperationPeriodTypes { get; } = new InMemoryDbSet<OperationPeriodType>();
+
         public DbSet<CheckPointType> CheckPointTypes { get; } = new InMemoryDbSet<CheckPointType>();
 
         public DbSet<CheckPointEvent> CheckPointEvent { get; } = new InMemoryDbSet<CheckPointEvent>();

@@ -168,6 +168,11 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Data
             return Context.ClientOperationTypes.Include("OperationPeriodType").ToList();
         }
 
+        public IEnumerable<OperationPeriodType> GetOperationPeriodTypes()
+        {
+            return Context.OperationPeriodTypes.OrderBy(x => x.Id).ToList();
+        }
+
         public bool OperationTypeExists(int id)
         {
             return operationDbFacade.OperationTypeExists(Context, id);

@@ -6,7 +6,7 @@ using Unity;
 
 namespace Cyvevia.Bureau.Base.Controls.ViewModels.Impl
 {
-    /// <summary>Reads the rows of the asked reference table, in id order.</summary>
+    /// <summary>Reads the rows of the asked reference table, in id order (the active administrators by name).</summary>
     public class NjComboVMFactory : INjComboVMFactory
     {
         private readonly IUnityContainer container;
@@ -26,6 +26,8 @@ namespace Cyvevia.Bureau.Base.Controls.ViewModels.Impl
                         return new NjComboVM(context.ActivityStatuses.OrderBy(x => x.Id).ToList());
                     case ComboBoxType.ActivityPriority:
                         return new NjComboVM(context.ActivityPriorities.OrderBy(x => x.Id).ToList());
+                    case ComboBoxType.ComboBoxAdministrator:
+                        return new NjComboVM(context.Administrators.Where(x => x.IsActiveAdministrator).OrderBy(x => x.AdministratorFullName).ToList());
                     default:
                         throw new ArgumentOutOfRangeException(nameof(type));
                 }

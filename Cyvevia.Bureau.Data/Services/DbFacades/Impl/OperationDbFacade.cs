@@ -20,7 +20,10 @@ namespace Cyvevia.Bureau.Data.Services.DbFacades.Impl
             this.container = container;
         }
 
-        /// <summary>Adds the operation with one check point per active check-point type of its type.</summary>
+        /// <summary>
+        /// Adds the operation, a top operation and so a template (as the readers of its responsible
+        /// take it), with one check point per active check-point type of its type.
+        /// </summary>
         public Operation AddOperation(IBureauDbContext context, Person client, OperationType operationType, FiscalYear fiscalYear, int? operationAdministratorId)
         {
             var operation = new Operation
@@ -31,7 +34,9 @@ namespace Cyvevia.Bureau.Data.Services.DbFacades.Impl
                 OperationTypeFk = operationType.Id,
                 FiscalYear = fiscalYear,
                 FiscalYearFk = fiscalYear?.Id,
+                IsTemplate = true,
                 AdministratorFk = operationAdministratorId,
+                Administrator = operationAdministratorId == null ? null : context.People.Find(operationAdministratorId),
                 GuidIdentifier = System.Guid.NewGuid().ToString()
             };
             context.OperationBases.Add(operation);

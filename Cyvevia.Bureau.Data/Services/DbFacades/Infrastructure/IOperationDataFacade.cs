@@ -51,6 +51,8 @@ namespace Cyvevia.Bureau.Data.Services.DbFacades.Infrastructure
 
         IEnumerable<OperationType> GetOperationTypesWithPeriodTypes();
 
+        IEnumerable<OperationPeriodType> GetOperationPeriodTypes();
+
         bool OperationTypeExists(int id);
 
         void DeleteOperationType(OperationType operationType, ObservableCollection<OperationType> operationTypeList);

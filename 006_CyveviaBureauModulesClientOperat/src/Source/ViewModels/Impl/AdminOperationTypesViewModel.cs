@@ -416,6 +416,9 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Source.ViewModels.Impl
             return false;
         }
 
+        /// <summary>The bureau's period types, for the period combo.</summary>
+        public IEnumerable<OperationPeriodType> OperationPeriodTypes => DataFacade.GetOperationPeriodTypes();
+
         public int OperationPeriodTypeFk
         {
             get

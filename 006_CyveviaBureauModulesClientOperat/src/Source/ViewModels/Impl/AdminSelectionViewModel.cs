@@ -45,6 +45,7 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Source.ViewModels.Impl
             this.SelectedAdminB.Value.Id = dataContextService.LoggedInUserId;
 
             this.NeedsInheritanceB = this.configurator.Create<bool>(false);
+            this.ActiveAdministrators = configurator.Resolve<INjComboVMFactory>().GetComboBoxVM(Cyvevia.Bureau.Data.Enums.ComboBoxType.ComboBoxAdministrator);
             this.Client = new Person();
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using Cyvevia.Bureau.Base.Services.Impl;
@@ -36,6 +37,9 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Source.Model.Controls.Ope
         public IClientDataFacade DataFacade { get; set; }
         public Action RemoveRowCallback { get; set; }
 
+        /// <summary>The rows' administrator choices: none (a check point then has its operation's) and the active administrators.</summary>
+        public List<Person> ActiveAdministratorsForClient { get; private set; } = new List<Person>();
+
         /// <summary>The facade whose context the rows' entities belong to.</summary>
         public IOperationDataFacade OperationDataFacade
         {
@@ -66,6 +70,8 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Source.Model.Controls.Ope
                 return;
             }
 
+            ActiveAdministratorsForClient = new Person[] { null }.Concat(OperationDataFacade.Context.Administrators
+                .Where(x => x.IsActiveAdministrator).OrderBy(x => x.AdministratorFullName)).ToList();
             var fiscalYearId = CurrentFiscalYear?.Id;
             var operations = OperationDataFacade.GetOperationsQueryable()
                 .Where(x => x.ClientFk == Client.Id && x.OperationTemplateFk == null && (ShowAllYears || x.FiscalYearFk == fiscalYearId))
