@@ -91,10 +91,10 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.ViewModels.Impl
             }
             else
             {
-                SetupList();
-                // Selecting another saved list view reloads the grid under a wait cursor.
+                // Selecting another saved list view reloads the grid under a wait cursor; set
+                // before SetupList, so the first list, which Init selects, loads it too.
                 ListManagerVMB.Value.OnNewListSelectedAction = () => WaitCursor.Use(RefreshList);
-
+                SetupList();
             }
         }
 

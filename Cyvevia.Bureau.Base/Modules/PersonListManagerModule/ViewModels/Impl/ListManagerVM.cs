@@ -9,7 +9,7 @@ namespace Cyvevia.Bureau.Base.Modules.PersonListManagerModule.ViewModels.Impl
 {
     /// <summary>
     /// The system list views of each list type (active / inactive administrators or clients), the
-    /// first one selected. Init shows the default columns (and the key-less ones marked to show
+    /// first one selected (through SelectedList, so the new-list action loads it). Init shows the default columns (and the key-less ones marked to show
     /// initially when none are given).
     /// </summary>
     public class ListManagerVM : ViewModelBase, IListManagerVM
@@ -64,7 +64,7 @@ namespace Cyvevia.Bureau.Base.Modules.PersonListManagerModule.ViewModels.Impl
                         && (defaultColumns != null ? defaultColumns.Contains(column.FieldName) : column.IsShownInitially);
                 }
             }
-            selectedList = Lists.First();
+            SelectedList = Lists.First();
         }
 
         public void ShowList(int id)
