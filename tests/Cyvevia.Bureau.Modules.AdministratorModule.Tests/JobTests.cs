@@ -112,6 +112,53 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Tests
             Assert.Equal(new[] { "Shared" }, tab.ActivityItemVMListB.Value.Select(x => x.Subject));
         }
 
+        // OK in the activity dialog (its view needs WPF: here it adds the activity as the dialog
+        // does and answers OK) saves the new activity.
+        [Fact]
+        public void New_activity_is_saved_on_ok()
+        {
+            module.Container.RegisterInstance<Cyvevia.Bureau.Modules.ActivitiesModule.Source.Model.Tasks.IOpenActivityDialogTask>(new AddingActivityDialog());
+            var tab = (Source.Model.Modules.Tabs.ActivitiesTab.ViewModel.Impl.AdministratorActivitiesTabVM)module.Resolve<Source.Model.Modules.Tabs.ActivitiesTab.ViewModel.IAdministratorActivitiesTabVM>();
+            tab.Subject = module.User;
+            var saves = module.Db.SaveChangesCount;
+
+            tab.CreateActivityCommand.Execute(null);
+
+            Assert.Equal(saves + 1, module.Db.SaveChangesCount);
+            Assert.Equal("Call", tab.ActivityItemVMListB.Value.Single().Subject);
+        }
+
+        private class AddingActivityDialog : Cyvevia.Bureau.Modules.ActivitiesModule.Source.Model.Tasks.IOpenActivityDialogTask
+        {
+            public bool Do(Cyvevia.Bureau.Data.Contexts.IBureauDbContext context, Person client, System.Windows.Input.ICommand deleteActivityCommand = null,
+                Action<Cyvevia.Bureau.Modules.ActivitiesModule.Source.ViewModels.IActivityItemVM> createCommunicationAction = null, string title = null, string text = null)
+            {
+                context.Activities.Add(new Activity { AdministratorFk = 1, Subject = "Call" });
+                return true;
+            }
+
+            public bool Do(Cyvevia.Bureau.Data.Contexts.IBureauDbContext context, Activity activityObject, bool isClientVisible,
+                Action<Cyvevia.Bureau.Modules.ActivitiesModule.Source.ViewModels.IActivityItemVM> createCommunicationAction = null)
+            {
+                return true;
+            }
+        }
+
+        // The bulk e-mail's tags dialog closes on OK through the window service's close request.
+        [Fact]
+        public void Tags_dialog_ok_closes_it_with_ok()
+        {
+            var dialog = module.Resolve<IAddTagsDialogVM>();
+            var closable = (DialogProvider.ShowDialogDefault.ICanRequestClose)dialog;
+            var closed = 0;
+            closable.CloseRequest += (s, e) => closed++;
+
+            ((DialogProvider.ShowDialogDefault.IOkCancelCommands)dialog).OkCommand.Execute(null);
+
+            Assert.Equal(1, closed);
+            Assert.Equal(true, closable.ReturnedOnClose);
+        }
+
         // GroupChangeType.All (GetAdminsToChangeTask hands it to GetAllIdsInDatabase; the task's
         // grid cases need the WPF grid): every administrator, and no client.
         [Fact]
@@ -195,6 +242,30 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Tests
 
             details.ShowPersonById(99);
             Assert.Null(details.Subject);
+        }
+
+        // After Refresh(true) reloads the details' context, the basic-info tab offers the offices
+        // of the new context, so the one chosen belongs to it.
+        [Fact]
+        public void Basic_info_offices_come_from_the_reloaded_context()
+        {
+            module.Container.RegisterFactory<Cyvevia.Bureau.Base.Modules.CommunicationModule.Model.Tasks.ISaveCommunicationGridStateTask>(c => null);
+            module.Container.RegisterType<Source.Model.Modules.Tabs.DocumentsTab.ViewModels.IAdminDocumentsTabVM, PlainDocumentsTab>();
+            module.Container.RegisterFactory<Cyvevia.Bureau.Data.Contexts.IBureauDbContext>(c =>
+            {
+                var db = new TestSupport.InMemoryBureauDbContext();
+                db.People.Add(new Person { Id = 1, FirstName = "Ann", LastName = "Admin", IsAdministrator = true, IsActiveAdministrator = true, OfficeFk = 7 });
+                db.Offices.Add(new Office { Id = 7, Name = "North" });
+                return db;
+            });
+            var details = (Source.ViewModels.Impl.AdminListUpperTabAdminDetailsVM)module.Resolve<Source.ViewModels.IAdminListUpperTabAdminDetailsVM>();
+            details.ShowPersonById(1);
+
+            details.Refresh(true);
+
+            var basicInfo = ((Source.Model.Modules.Tabs.BasicInfoTab.ViewModel.IAdministratorBasicInfoTabVM)details.InnerTabs[0]).BasicInfoVMB.Value;
+            Assert.Same(details.Facade.Context.Offices.Single(), basicInfo.OfficesB.Value.Single());
+            Assert.Same(details.Facade.Context.Offices.Single(), basicInfo.SelectedOfficeB.Value);
         }
 
         private class PlainDocumentsTab : Cyvevia.Bureau.Base.Services.GridListsForSubjects.TabBasics.Impl.InnerTabTabBaseVM,

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
@@ -6,11 +7,15 @@ using Cyvevia.Bureau.Base.Services.Impl;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Data.Contexts;
 using Cyvevia.Bureau.Data.Entities.Impl;
+using static Cyvevia.Base.Services.DialogService.DialogProvider.ShowDialogDefault;
 
 namespace Cyvevia.Bureau.Base.Modules.CommunicationModule.ViewModels.Impl
 {
-    /// <summary>The tags to choose from (all tags in the database), the chosen ones and the address type.</summary>
-    public class AddTagsDialogVM : ViewModelBase, IAddTagsDialogVM
+    /// <summary>
+    /// The tags to choose from (all tags in the database), the chosen ones and the address type; OK
+    /// and Cancel close the dialog (ReturnedOnClose true for OK).
+    /// </summary>
+    public class AddTagsDialogVM : ViewModelBase, IAddTagsDialogVM, IOkCancelCommands, ICanRequestClose
     {
         public AddTagsDialogVM(ISetupConfigurator configurator)
         {
@@ -22,7 +27,16 @@ namespace Cyvevia.Bureau.Base.Modules.CommunicationModule.ViewModels.Impl
             AddTagCommand = configurator.CreateCommand<ItemTag>(x => { if (x != null && !SelectedTags.Contains(x)) SelectedTags.Add(x); });
             RemoveTagCommand = configurator.CreateCommand<ItemTag>(x => SelectedTags.Remove(x));
             SelectedEMailType = EMailType.EmailPrivate;
+            OkCommand = configurator.CreateCommand(() => Close(true));
+            CancelCommand = configurator.CreateCommand(() => Close(false));
         }
+
+        public ICommand OkCommand { get; private set; }
+        public ICommand CancelCommand { get; private set; }
+        public event EventHandler CloseRequest;
+        public Func<bool> CanBeClosed { get; set; }
+        public Action PerformOnClose { get; set; }
+        public object ReturnedOnClose { get; set; }
 
         public ObservableCollection<ItemTag> AvailableTags { get; private set; }
 
@@ -37,6 +51,12 @@ namespace Cyvevia.Bureau.Base.Modules.CommunicationModule.ViewModels.Impl
         public List<int> SelectedTagIds
         {
             get { return SelectedTags.Select(x => x.Id).ToList(); }
+        }
+
+        private void Close(bool ok)
+        {
+            ReturnedOnClose = ok;
+            CloseRequest?.Invoke(this, EventArgs.Empty);
         }
     }
 }

@@ -5,6 +5,8 @@ using Cyvevia.Bureau.Data.Enums;
 using Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.CommunicationTab.ViewModel.Impl;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Input;
+using Cyvevia.Bureau.Base.Modules.CommunicationModule.Model.Impl;
 using DevExpress.Xpf.Grid;
 
 namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.CommunicationTab.Views
@@ -39,6 +41,17 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.C
                 // as a user change.
                 layoutChangeMonitor = new LayoutChangeMonitor(CommunicationList);
             }
+        }
+
+        void CommunicationList_OnRowClicked(object sender, MouseButtonEventArgs e)
+        {
+            // The row the user clicked (the view's focused row) is the communication the commands act on.
+            if (vm != null) vm.SelectedCommunicationItem = CommunicationList.GetRow(view.FocusedRowHandle) as CommunicationModel;
+        }
+
+        void CommunicationList_OnRowDoubleClicked(object sender, MouseButtonEventArgs e)
+        {
+            if (vm != null) vm.OpenCommunicationCommand.Execute(null);
         }
 
         void CommunicationList_OnEndGrouping(object sender, RoutedEventArgs e)

@@ -73,17 +73,17 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.A
             using (var context = configurator.Resolve<IBureauDbContext>())
             {
                 ActivityItemVMListB.Value = new ObservableCollection<Activity>(
-                    context.Activities.Where(x => x.AdministratorFk == id || x.ActivityAdministrator.Any(a => a.AdministratorFk == id))
+                    context.Activities.Include("Client").Where(x => x.AdministratorFk == id || x.ActivityAdministrator.Any(a => a.AdministratorFk == id))
                         .OrderByDescending(x => x.StartDate).ToList());
             }
         }
 
-        /// <summary>A new activity in the activity dialog (the activities module's), for the logged-in administrator.</summary>
+        /// <summary>A new activity in the activity dialog (the activities module's), for the logged-in administrator; OK saves it.</summary>
         private void CreateActivity()
         {
             using (var context = configurator.Resolve<IBureauDbContext>())
             {
-                if (configurator.Resolve<IOpenActivityDialogTask>().Do(context, null)) Refresh();
+                if (configurator.Resolve<IOpenActivityDialogTask>().Do(context, null)) { context.SaveChanges(); Refresh(); }
             }
         }
 
@@ -93,7 +93,7 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.A
             {
                 var id = SelectedActivityItem.Id;
                 var activity = context.Activities.FirstOrDefault(x => x.Id == id);
-                if (activity != null && configurator.Resolve<IOpenActivityDialogTask>().Do(context, activity, true)) Refresh();
+                if (activity != null && configurator.Resolve<IOpenActivityDialogTask>().Do(context, activity, true)) { context.SaveChanges(); Refresh(); }
             }
         }
 

@@ -55,7 +55,7 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.A
             var today = DateTime.Today;
             using (var context = configurator.Resolve<IBureauDbContext>())
             {
-                AdminAgreementListB.Value = new ObservableCollection<Agreement>(context.Agreements
+                AdminAgreementListB.Value = new ObservableCollection<Agreement>(context.Agreements.Include("Client")
                     .Where(x => x.AdministratorFk == id && (isShowExpired || x.EndDate == null || x.EndDate >= today))
                     .OrderBy(x => x.StartDate).ToList());
             }

@@ -16,6 +16,7 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.B
     /// </summary>
     public class AdministratorBasicInfoVM : ViewModelBase, IAdministratorBasicInfoVM
     {
+        private readonly IAdminDataFacade facade;
         private Person subject;
 
         public AdministratorBasicInfoVM(ISetupConfigurator configurator, IAppServices appServices)
@@ -24,8 +25,7 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.B
             SelectedOfficeB = configurator.Create<Office>();
             IsAuthorizedToChangeOfficeB = configurator.Create(
                 appServices.CheckAuthorization(Constants.ConstantsForAdministratorModule.AuthChangeOffice));
-            var facade = configurator.Container.Resolve<IAdminDataFacade>(UnityForAdministrator.RegistrationNames.WorkspaceContext);
-            OfficesB.Value = new ObservableCollection<Office>(facade.GetOffices());
+            facade = configurator.Container.Resolve<IAdminDataFacade>(UnityForAdministrator.RegistrationNames.WorkspaceContext);
             MyOfficeListVM = configurator.Container.Resolve<MyOfficeVM>();
             MyOfficeListVM.PropertyChanged += (s, e) =>
             {
@@ -57,6 +57,8 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.B
             set
             {
                 subject = value;
+                // The offices of the facade's current context (Refresh(true) reloads it).
+                OfficesB.Value = new ObservableCollection<Office>(facade.GetOffices());
                 SelectedOfficeB.Value = subject == null ? null : OfficesB.Value.FirstOrDefault(x => x.Id == subject.OfficeFk);
                 MyOfficeListVM.IsDataChanged = false;
                 MyOfficeListVM.MyOffices = SelectedOfficeB.Value == null ? new Office[0] : new[] { SelectedOfficeB.Value };

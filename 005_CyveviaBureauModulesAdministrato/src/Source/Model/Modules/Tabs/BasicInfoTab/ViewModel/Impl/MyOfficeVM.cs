@@ -73,9 +73,9 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.B
             dialog.MainOffice = MyMainOffice == null ? null : dialog.AllOfficies.FirstOrDefault(x => x.Id == MyMainOffice.Id);
             ShowDialogDefault.ShowDialog<MyOfficeListView>(dialog, new DialogOptions { DialogTitle = ResourcesAdministrator.Officies_Dialog_Title });
             if (!Equals(dialog.ReturnedOnClose, true)) return;
+            IsDataChanged = true;
             MyOffices = dialog.MyOfficies.ToList();
             MyMainOffice = dialog.MainOffice;
-            IsDataChanged = true;
         }
     }
 }
