@@ -113,6 +113,24 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Tests
             Assert.DoesNotContain(module.Db.DocumentNodes, x => x.NodeName == "Gone");
         }
 
+        // A folder added under the tree's root gets the root's path (as the tree passes it) and
+        // goes directly under the client's folder.
+        [Fact]
+        public void Folder_added_under_the_root_goes_directly_under_the_clients_folder()
+        {
+            var template = new FolderTemplate { Id = 1, Name = "Standard" };
+            module.Db.FolderTemplates.Add(template);
+            var tree = (TemplateFolderTreeVM)module.Resolve<ITemplateFolderTreeVM>();
+            tree.Facade = module.Resolve<IAdminDataFacade>();
+            tree.TemplateFolder = template;
+            tree.Refresh();
+
+            module.Resolve<IAddNewFolderFromTemplateOnClientService>().AddRegularFolder(tree.Dirs.Single().GetPathString(), "Tax", ClientId);
+
+            Assert.True(Directory.Exists(OnDisk("Tax")));
+            Assert.Equal(ClientId + "\\Tax", Node("Tax").Path);
+        }
+
         [Fact]
         public void Folder_tree_adds_and_removes_structure_nodes()
         {

@@ -12,7 +12,7 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.T
     /// Confirmation dialog for deleting a folder. The caller learns the choice from SaveClicked
     /// once CloseRequest has been raised.
     /// </summary>
-    public class DeleteTemplateFolderDialogVM : ViewModelBase, IDeleteTemplateFolderDialogVM
+    public class DeleteTemplateFolderDialogVM : ViewModelBase, IDeleteTemplateFolderDialogVM, ShowDialogDefault.ICanRequestClose
     {
         ISetupConfigurator configurator;
         #region - Construction -

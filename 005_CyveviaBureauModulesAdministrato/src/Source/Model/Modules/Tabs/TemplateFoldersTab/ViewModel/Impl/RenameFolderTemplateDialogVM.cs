@@ -14,7 +14,7 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.T
     /// Rename dialog. OkClicked becomes true only after the trimmed new name passes validation.
     /// Otherwise the dialog stays open and shows the error.
     /// </summary>
-    public class RenameFolderTemplateDialogVM : ViewModelBase, IRenameFolderTemplateDialogVM
+    public class RenameFolderTemplateDialogVM : ViewModelBase, IRenameFolderTemplateDialogVM, ShowDialogDefault.ICanRequestClose
     {
         ISetupConfigurator configurator;
 

@@ -201,11 +201,12 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.T
         /// <summary>
         /// Builds a backslash-separated path from this node upwards, stopping at the first ancestor
         /// marked ExcludeFromPathString; e.g. "Letters" under "Legal" under an excluded root gives
-        /// "Legal\Letters".
+        /// "Legal\Letters". The excluded root's own path is empty: folders added under it go directly
+        /// under the client's (or year's) folder.
         /// </summary>
         public string GetPathString()
         {
-            var pathString = NodeName;
+            var pathString = ExcludeFromPathString ? string.Empty : NodeName;
 
             for (var n = ParentB.Value; n != null && !n.ExcludeFromPathString; n = n.ParentB.Value)
             {
