@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows;
+using System.Windows.Controls;
 using BureauSynchronizer;
 using Cyvevia.Base.DataTypes;
 using Cyvevia.Bureau.Base.Tasks;
@@ -13,6 +14,7 @@ using Cyvevia.Bureau.Data.Tasks.Registry;
 using Cyvevia.Bureau.Integration.Common.Model;
 using Cyvevia.Bureau.Modules.ActivitiesModule.Source.Model.Tasks;
 using Cyvevia.Bureau.Modules.AdministratorModule.Setup;
+using Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Controls.UserEditLinkControl.ViewModels;
 using Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.TemplateFoldersTab.Services;
 using Cyvevia.Bureau.Modules.AuthorizationModule.Source.Modules.LoginModule.Model;
 using Cyvevia.Bureau.Modules.ClientOperationModule.Setup;
@@ -35,9 +37,9 @@ namespace ModuleHost
     /// </summary>
     public static class Program
     {
-        private const string Usage = "ModuleHost administrators | operationtypes | clientoperations <clientId> | programpaths | activity <clientId> | documentsaving | foldertemplates";
+        private const string Usage = "ModuleHost administrators | operationtypes | clientoperations <clientId> | programpaths | activity <clientId> | documentsaving | foldertemplates | regions | userlink <personId>";
 
-        private static readonly string[] Modules = { "administrators", "operationtypes", "clientoperations", "programpaths", "activity", "documentsaving", "foldertemplates" };
+        private static readonly string[] Modules = { "administrators", "operationtypes", "clientoperations", "programpaths", "activity", "documentsaving", "foldertemplates", "regions", "userlink" };
 
         [STAThread]
         public static int Main(string[] args)
@@ -47,7 +49,7 @@ namespace ModuleHost
             var module = args.Length > 0 ? args[0].ToLower() : string.Empty;
             var clientId = 0;
             if (!Modules.Contains(module)
-                || ((module == "clientoperations" || module == "activity") && (args.Length < 2 || !int.TryParse(args[1], out clientId))))
+                || ((module == "clientoperations" || module == "activity" || module == "userlink") && (args.Length < 2 || !int.TryParse(args[1], out clientId))))
             {
                 MessageBox.Show(Usage);
                 return 1;
@@ -103,6 +105,18 @@ namespace ModuleHost
                     }
                 case "documentsaving":
                     return Show(app, module, container.Resolve<IDocumentsSavingHandlerService>().ReturnDefaultView());
+                case "regions":
+                    return Show(app, module, container.Resolve<IAdministratorModuleServices>().OpenRegionsAdmininstration());
+                case "userlink":
+                    var adminServices = container.Resolve<IAdministratorModuleServices>();
+                    var userLink = (FrameworkElement)adminServices.GetUserEditLinkControlView();
+                    using (var context = container.Resolve<IBureauDbContext>())
+                    {
+                        ((IUserEditLinkControlVM)userLink.DataContext).LoggedInPersonB.Value = context.People.Find(clientId);
+                    }
+                    // The link opens the person's administrator tab in the module's list, shown below it.
+                    DockPanel.SetDock(userLink, Dock.Top);
+                    return Show(app, module, new DockPanel { Children = { userLink, (UIElement)adminServices.ReturnDefaultView() } });
                 default:
                     return Show(app, module, container.Resolve<ITemplateFolderServices>().OpenAdminFolderTemplates());
             }
