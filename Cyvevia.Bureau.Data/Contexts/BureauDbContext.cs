@@ -24,6 +24,21 @@ namespace Cyvevia.Bureau.Data.Contexts
 
         public static string ConnectionString { get; set; }
 
+        /// <summary>
+        /// Tables are named as their entities (singular, as dbo.OperationBase); the links that no
+        /// entity holds: a tax office shares its person's key, tags and communications meet in
+        /// CommunicationItemTag, administrators and their offices in AdministratorOffice.
+        /// </summary>
+        protected override void OnModelCreating(DbModelBuilder modelBuilder)
+        {
+            modelBuilder.Conventions.Remove<System.Data.Entity.ModelConfiguration.Conventions.PluralizingTableNameConvention>();
+            modelBuilder.Entity<Person>().HasOptional(x => x.TaxOffice).WithRequired();
+            modelBuilder.Entity<Communication>().HasMany(x => x.ItemTags).WithMany()
+                .Map(x => x.ToTable("CommunicationItemTag").MapLeftKey("CommunicationFk").MapRightKey("ItemTagFk"));
+            modelBuilder.Entity<Person>().HasMany(x => x.Offices).WithMany()
+                .Map(x => x.ToTable("AdministratorOffice").MapLeftKey("AdministratorFk").MapRightKey("OfficeFk"));
+        }
+
         public DbSet<Person> People { get; set; }
 
         public IQueryable<Person> Administrators => People.Where(x => x.IsAdministrator);

@@ -61,7 +61,7 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Tests
             builder.AppendSelectStatements(sb, builder.GetAdminDefinitions());
             dataSource.GetType().GetMethod("AppendFilters", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dataSource, new object[] { sb, subType });
 
-            Assert.Equal(", (SELECT cf.Value FROM CustomFields AS cf WHERE cf.PersonFk = x.Id AND cf.CustomFieldDefinitionFk = 3) AS [CustomField_3] \r\n"
+            Assert.Equal(", (SELECT cf.Value FROM CustomField AS cf WHERE cf.PersonFk = x.Id AND cf.CustomFieldDefinitionFk = 3) AS [CustomField_3] \r\n"
                 + where + "\r\n", sb.ToString().Replace(Environment.NewLine, "\r\n"));
         }
 

@@ -33,6 +33,7 @@ namespace Studio.Base.DocumentSavingModule.Tests
         public Scanning()
         {
             User.Office = Office1;
+            User.Offices.Add(Office1);
             Db.Offices.Add(Office1);
             Db.People.Add(User);
             Db.Settings.Add(new Setting { Id = 1, Key = SettingKeys.TransitFolderPath, Value = TransitFolder });

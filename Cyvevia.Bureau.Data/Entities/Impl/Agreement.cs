@@ -11,6 +11,7 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
 
         public int ClientFk { get; set; }
 
+        [System.ComponentModel.DataAnnotations.Schema.ForeignKey("ClientFk")]
         public virtual Person Client { get; set; }
 
         public string AgreementType { get; set; }

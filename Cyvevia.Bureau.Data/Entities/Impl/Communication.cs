@@ -20,6 +20,7 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
 
         public int? PersonFk { get; set; }
 
+        [System.ComponentModel.DataAnnotations.Schema.ForeignKey("PersonFk")]
         public virtual Person Person { get; set; }
 
         public int? AdministratorFk { get; set; }
@@ -36,8 +37,10 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
 
         public int? CommunicationTypeFk { get; set; }
 
+        [System.ComponentModel.DataAnnotations.Schema.ForeignKey("CommunicationFk")]
         public virtual ICollection<Documents_Communication> Documents_Communications { get; set; }
 
+        [System.ComponentModel.DataAnnotations.Schema.ForeignKey("CommunicationFk")]
         public virtual ICollection<CommunicationPerson> CommunicationPerson { get; set; }
 
         public virtual ICollection<ItemTag> ItemTags { get; set; }

@@ -9,6 +9,7 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
 
         public int? PersonFk { get; set; }
 
+        [System.ComponentModel.DataAnnotations.Schema.ForeignKey("PersonFk")]
         public virtual Person Person { get; set; }
 
         /// <summary>An EmailAddressTypesEnum value.</summary>

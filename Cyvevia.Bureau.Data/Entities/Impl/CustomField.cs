@@ -9,6 +9,7 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
 
         public int CustomFieldDefinitionFk { get; set; }
 
+        [System.ComponentModel.DataAnnotations.Schema.ForeignKey("CustomFieldDefinitionFk")]
         public virtual CustomFieldDefinition CustomFieldDefinition { get; set; }
 
         public string Value { get; set; }

@@ -21,6 +21,7 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
         public bool ValidForAdministrators { get; set; }
 
         /// <summary>The choices of a list field.</summary>
+        [System.ComponentModel.DataAnnotations.Schema.ForeignKey("CustomFieldDefinitionFk")]
         public virtual ICollection<CustomFieldDefinitionValue> Values { get; set; }
     }
 }

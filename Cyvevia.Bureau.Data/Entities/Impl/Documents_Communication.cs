@@ -9,6 +9,7 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
 
         public int DocumentFk { get; set; }
 
+        [System.ComponentModel.DataAnnotations.Schema.ForeignKey("DocumentFk")]
         public virtual Document Document { get; set; }
 
         /// <summary>Set on the stored original e-mail file.</summary>

@@ -13,6 +13,7 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
 
         public System.DateTime EndDate { get; set; }
 
+        [System.ComponentModel.DataAnnotations.Schema.ForeignKey("FiscalYearFk")]
         public virtual System.Collections.Generic.ICollection<OperationAssignment> OperationAssignments { get; set; } = new System.Collections.Generic.List<OperationAssignment>();
     }
 }

@@ -13,6 +13,7 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
 
         public int FolderTemplateFk { get; set; }
 
+        [System.ComponentModel.DataAnnotations.Schema.ForeignKey("FolderTemplateFk")]
         public virtual FolderTemplate FolderTemplate { get; set; }
 
         public int? ParentNodeFk { get; set; }

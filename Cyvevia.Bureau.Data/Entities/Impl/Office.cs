@@ -14,6 +14,7 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
 
         public int? BureauInformationFk { get; set; }
 
+        [System.ComponentModel.DataAnnotations.Schema.ForeignKey("BureauInformationFk")]
         public virtual BureauInformation BureauInformation { get; set; }
     }
 }

@@ -62,31 +62,29 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
 
         /// <summary>The office an administrator belongs to.</summary>
         public int? OfficeFk { get; set; }
+        [ForeignKey("OfficeFk")]
         public virtual Office Office { get; set; }
 
-        /// <summary>
-        /// The offices an administrator works in: the office of the person row (as the system filter
-        /// reads them), none without one.
-        /// </summary>
-        [NotMapped]
-        public IEnumerable<Office> Offices
-        {
-            get { return Office == null ? Enumerable.Empty<Office>() : new[] { Office }; }
-        }
+        /// <summary>The offices an administrator works in, the main office (Office) among them.</summary>
+        public virtual ICollection<Office> Offices { get; set; } = new HashSet<Office>();
 
         /// <summary>The folder structure of the client's document folders.</summary>
         public int? FolderTemplateFk { get; set; }
 
-        public int? TaxOfficeFk { get; set; }
+        /// <summary>The client's tax office, which shares the person's key.</summary>
         public virtual TaxOffice TaxOffice { get; set; }
 
+        [ForeignKey("PersonFk")]
         public virtual ICollection<Address> Addresses { get; set; } = new HashSet<Address>();
+        [ForeignKey("PersonFk")]
         public virtual ICollection<CustomField> CustomFields { get; set; } = new HashSet<CustomField>();
 
         /// <summary>Communications registered on this person.</summary>
+        [InverseProperty("Person")]
         public virtual ICollection<Communication> Communications { get; set; } = new HashSet<Communication>();
 
         /// <summary>Communications this person took part in as administrator.</summary>
+        [ForeignKey("AdministratorFk")]
         public virtual ICollection<Communication> Communications1 { get; set; } = new HashSet<Communication>();
 
         /// <summary>First and last name; a company's name when the person has none.</summary>

@@ -22,6 +22,7 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
         /// <summary>The administrator responsible for this client.</summary>
         public int? ClientResponsibleFk { get; set; }
 
+        [System.ComponentModel.DataAnnotations.Schema.ForeignKey("ClientResponsibleFk")]
         public virtual Person ClientResponsible { get; set; }
 
         public bool IsAdministrator { get; set; }

@@ -9,6 +9,7 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
 
         public int? FolderTemplateFk { get; set; }
 
+        [System.ComponentModel.DataAnnotations.Schema.ForeignKey("FolderTemplateFk")]
         public virtual FolderTemplate FolderTemplate { get; set; }
     }
 }

@@ -5,7 +5,7 @@ using Cyvevia.Bureau.Data.Contexts;
 namespace Cyvevia.Bureau.Data.Services.Authorization.Impl
 {
     /// <summary>
-    /// Reads the keys granted to the user from the PersonAuthorizationKeys table.
+    /// Reads the keys granted to the user from the PersonAuthorizationKey table.
     /// </summary>
     public class AuthorizationKeysService : IAuthorizationKeysService
     {
@@ -19,7 +19,7 @@ namespace Cyvevia.Bureau.Data.Services.Authorization.Impl
         public IEnumerable<string> GetUserAuthorizationKeys(int userId)
         {
             return context.SqlQuery<string>(
-                "SELECT AuthorizationKey FROM dbo.PersonAuthorizationKeys WHERE PersonFk = @p0", userId).ToList();
+                "SELECT AuthorizationKey FROM dbo.PersonAuthorizationKey WHERE PersonFk = @p0", userId).ToList();
         }
     }
 }

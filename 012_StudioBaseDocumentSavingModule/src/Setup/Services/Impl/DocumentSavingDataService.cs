@@ -55,7 +55,7 @@ namespace Studio.Base.DocumentSavingModule.Setup.Services.Impl
             var userId = container.Resolve<IAppServices>().LoggedInUserId;
             using (var context = container.Resolve<IBureauDbContext>())
             {
-                return context.People.Include("Office").FirstOrDefault(x => x.Id == userId);
+                return context.People.Include("Office").Include("Offices").FirstOrDefault(x => x.Id == userId);
             }
         }
 

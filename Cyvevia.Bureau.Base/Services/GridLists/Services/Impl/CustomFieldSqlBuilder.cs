@@ -30,7 +30,7 @@ namespace Cyvevia.Bureau.Base.Services.GridLists.Services.Impl
             foreach (var definition in definitions)
             {
                 var id = definition.Id.ToString(CultureInfo.InvariantCulture);
-                sb.AppendLine(", (SELECT cf.Value FROM CustomFields AS cf WHERE cf.PersonFk = x.Id AND cf.CustomFieldDefinitionFk = "
+                sb.AppendLine(", (SELECT cf.Value FROM CustomField AS cf WHERE cf.PersonFk = x.Id AND cf.CustomFieldDefinitionFk = "
                     + id + ") AS [" + ColumnName(definition) + "] ");
             }
         }
