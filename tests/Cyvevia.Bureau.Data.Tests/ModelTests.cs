@@ -50,6 +50,8 @@ namespace Cyvevia.Bureau.Data.Tests
             var entityTables = new HashSet<string>(fragments.Select(x => x.StoreEntitySet.Table));
             var plurals = new EnglishPluralizationService();
 
+            // A table that no entity maps is a many-to-many link table: its columns are named as the
+            // code names keys (...Fk), never EF's own "Type_Id".
             var invented = model.StoreModel.Container.EntitySets
                 .SelectMany(t => t.ElementType.Properties.Select(c => t.Table + "." + c.Name)
                     .Where(c => entityTables.Contains(t.Table) ? !declared.Contains(c) : !c.EndsWith("Fk")))
