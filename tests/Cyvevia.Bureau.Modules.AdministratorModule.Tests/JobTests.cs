@@ -256,6 +256,7 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Tests
                 var db = new TestSupport.InMemoryBureauDbContext();
                 db.People.Add(new Person { Id = 1, FirstName = "Ann", LastName = "Admin", IsAdministrator = true, IsActiveAdministrator = true, OfficeFk = 7 });
                 db.Offices.Add(new Office { Id = 7, Name = "North" });
+                db.Offices.Add(new Office { Id = 9, Name = "South" });
                 return db;
             });
             var details = (Source.ViewModels.Impl.AdminListUpperTabAdminDetailsVM)module.Resolve<Source.ViewModels.IAdminListUpperTabAdminDetailsVM>();
@@ -264,8 +265,20 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Tests
             details.Refresh(true);
 
             var basicInfo = ((Source.Model.Modules.Tabs.BasicInfoTab.ViewModel.IAdministratorBasicInfoTabVM)details.InnerTabs[0]).BasicInfoVMB.Value;
-            Assert.Same(details.Facade.Context.Offices.Single(), basicInfo.OfficesB.Value.Single());
-            Assert.Same(details.Facade.Context.Offices.Single(), basicInfo.SelectedOfficeB.Value);
+            var offices = details.Facade.Context.Offices.OrderBy(x => x.Id).ToList();
+            Assert.Equal(offices, basicInfo.OfficesB.Value.OrderBy(x => x.Id));
+            Assert.Same(offices[0], basicInfo.SelectedOfficeB.Value);
+
+            // The office dialog's OK, as MyOfficeVM takes it over: both offices, South the main one.
+            var myOffices = ((Source.Model.Modules.Tabs.BasicInfoTab.ViewModel.Impl.AdministratorBasicInfoVM)basicInfo).MyOfficeListVM;
+            myOffices.IsDataChanged = true;
+            myOffices.MyOffices = new[] { new Office { Id = 7 }, new Office { Id = 9 } };
+            myOffices.MyMainOffice = new Office { Id = 9 };
+
+            var admin = details.Facade.Context.People.Single();
+            Assert.Equal(offices, admin.Offices.OrderBy(x => x.Id));
+            Assert.Same(offices[1], admin.Office);
+            Assert.Equal(9, admin.OfficeFk);
         }
 
         private class PlainDocumentsTab : Cyvevia.Bureau.Base.Services.GridListsForSubjects.TabBasics.Impl.InnerTabTabBaseVM,

@@ -12,7 +12,7 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.B
 {
     /// <summary>
     /// Edits the administrator's basic fields. Choosing another office sets the administrator's
-    /// office; it may be changed only with the change-office right.
+    /// office, and the office dialog his offices; it may be changed only with the change-office right.
     /// </summary>
     public class AdministratorBasicInfoVM : ViewModelBase, IAdministratorBasicInfoVM
     {
@@ -31,6 +31,12 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.B
             {
                 if (e.PropertyName == "MyMainOffice" && MyOfficeListVM.IsDataChanged)
                     SelectedOfficeB.Value = OfficesB.Value.FirstOrDefault(x => MyOfficeListVM.MyMainOffice != null && x.Id == MyOfficeListVM.MyMainOffice.Id);
+                if (e.PropertyName == "MyOffices" && MyOfficeListVM.IsDataChanged && Subject != null)
+                {
+                    Subject.Offices.Clear();
+                    foreach (var office in OfficesB.Value.Where(x => MyOfficeListVM.MyOffices.Any(o => o.Id == x.Id)))
+                        Subject.Offices.Add(office);
+                }
             };
             SelectedOfficeB.After = office =>
             {
@@ -61,7 +67,7 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.B
                 OfficesB.Value = new ObservableCollection<Office>(facade.GetOffices());
                 SelectedOfficeB.Value = subject == null ? null : OfficesB.Value.FirstOrDefault(x => x.Id == subject.OfficeFk);
                 MyOfficeListVM.IsDataChanged = false;
-                MyOfficeListVM.MyOffices = SelectedOfficeB.Value == null ? new Office[0] : new[] { SelectedOfficeB.Value };
+                MyOfficeListVM.MyOffices = subject == null ? new Office[0] : OfficesB.Value.Where(x => x == SelectedOfficeB.Value || subject.Offices.Any(o => o.Id == x.Id)).ToList();
                 MyOfficeListVM.MyMainOffice = SelectedOfficeB.Value;
                 RaisePropertyChanged("Subject");
                 RaisePropertyChanged("AllPropertiesValid");
