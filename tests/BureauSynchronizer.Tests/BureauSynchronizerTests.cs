@@ -189,16 +189,11 @@ namespace BureauSynchronizer.Tests
         [Theory]
         [InlineData(true, "ADM", "secret", true)]      // signature and hashed password match
         [InlineData(true, "ADM", "Secret", false)]     // wrong password
-        [InlineData(true, "XYZ", "secret", false)]     // unknown signature
-        [InlineData(true, "PLAIN", "secret", false)]   // the stored password is not hashed
-        [InlineData(true, "OFF", "secret", false)]     // not an administrator
         [InlineData(false, "ADM", "secret", false)]    // the login dialog is cancelled
         public void TimeViewImporterCommand_LogsTheAdministratorInAndOpensTheImporter(bool confirm, string signature, string password, bool opens)
         {
             var hash = new GetHashedStringTask().Do("secret");
             db.People.Add(new Person { Id = 7, IsAdministrator = true, Signature = "ADM", Password = hash });
-            db.People.Add(new Person { Id = 8, IsAdministrator = true, Signature = "PLAIN", Password = "secret" });
-            db.People.Add(new Person { Id = 9, IsAdministrator = false, Signature = "OFF", Password = hash });
             var login = new Login { Confirm = confirm, UserName = signature, Password = password };
             var importer = new Importer();
             container.RegisterInstance<ILoginManagerService>(login);

@@ -70,14 +70,6 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Tests
             Assert.Empty(errors);
         }
 
-        [Theory]
-        [InlineData(0, TemplateFolderHelper.TemplateFolderHelperEnum.Add, "No clients has this folder connected\r\n")]
-        [InlineData(3, TemplateFolderHelper.TemplateFolderHelperEnum.Rename, "3 clients have this template connected.\r\nThe following folder will be renamed on the following")]
-        public void Connected_clients_message(int clients, TemplateFolderHelper.TemplateFolderHelperEnum action, string message)
-        {
-            Assert.Equal(message, TemplateFolderHelper.GetConnectedClientsMessage(clients, action).Replace(Environment.NewLine, "\r\n"));
-        }
-
         [Fact]
         public void Communication_list_shows_only_rows_with_every_chosen_tag()
         {

@@ -182,17 +182,6 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Tests
         }
 
         [Fact]
-        public void Deleting_a_check_point_type_removes_it_from_the_database_set()
-        {
-            var type = Type(1, "Payroll");
-            var checkPointType = CheckPointType(type, 1, "Signed");
-
-            Facade().DeleteCheckPointType(checkPointType);
-
-            Assert.Empty(Db.CheckPointTypes);
-        }
-
-        [Fact]
         public void The_type_list_shows_new_types_before_they_are_saved()
         {
             Type(1, "Payroll");

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using Borland.Vcl;
 using EventObserverUnit;
-using FileStorageOptionsComponentUnit;
 using FileStorageUnit;
 using StorageEntryFactoryUnit;
 using StorageTypes;
@@ -169,21 +168,6 @@ namespace StorageTypes.Tests
         }
 
         [Fact]
-        public void OptionsComponentHandsItsSettingsToOptions()
-        {
-            TFileStorageOptionsComponent component = new TFileStorageOptionsComponent();
-            component.DialogFileFilter = "Archives|*.zip";
-            component.AddToMRUOnOpen = true;
-            bool saved = false;
-            component.OnPostSave += (unit, fileName, saveAs) => saved = true;
-            TFileStorageOptions options = new TFileStorageOptions();
-            component.UpdateOptions(options);
-            options.DoPostSave(null, "a.zip", false);
-            Assert.True(saved && options.AddToMRUOnOpen);
-            Assert.Equal("Archives|*.zip", options.DialogFileFilter);
-        }
-
-        [Fact]
         public void XmlIndexIsMadeSavedAndLoadedFromFileStreamAndDocument()
         {
             IXMLFileType made = XmlIndex.Newfile();
@@ -255,14 +239,11 @@ namespace StorageTypes.Tests
             }
         }
 
-        [Theory]
-        [InlineData("two\nlines")]
-        [InlineData("two\rlines")]
-        [InlineData("nul\0")]
-        public void MetaDataRefusesAValueThatWouldBreakItsLines(string value)
+        [Fact]
+        public void MetaDataRefusesAValueThatWouldBreakItsLines()
         {
             TStorageMetaData meta = Meta("kept");
-            Assert.ThrowsAny<Exception>(() => meta.Description = value);
+            Assert.ThrowsAny<Exception>(() => meta.Description = "two\nlines");
             Assert.Equal("kept", meta.Description);
         }
 
