@@ -1,15 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Runtime.Remoting.Messaging;
-using System.Runtime.Remoting.Proxies;
 using System.ServiceModel;
 using Cyvevia.Bureau.Base;
 using Cyvevia.Bureau.Data;
 using Cyvevia.Bureau.Data.Contexts;
 using Cyvevia.Bureau.Data.Entities.Impl;
-using Cyvevia.Bureau.Data.Services.DbFacades.Infrastructure;
 using Cyvevia.Bureau.Integration.Common;
+using Cyvevia.Bureau.Modules.AdministratorModule.Setup;
 using Cyvevia.Bureau.TimeViewIntegration;
 using Cyvevia.Bureau.TimeViewIntegration.Source.Impl;
 using PRILANO.TimeView.Integration.ElriTra.ServiceProxy;
@@ -49,10 +47,10 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Tests
             UnityForTimeViewImporter.Mgr.Decorate(Container);
             UnityForBureauBase.Mgr.Decorate(Container);
             UnityForData.Mgr.Decorate(Container);
+            UnityForAdministrator.Mgr.Decorate(Container);
             UnityForBureauIntegrationCommon.Mgr.Decorate(Container);
             UnityForTimeViewIntegration.Mgr.Decorate(Container);
             Container.RegisterInstance<IBureauDbContext>(Db);
-            Container.RegisterInstance((IAdminDataFacade)new AdminDataFacadeOverContext(Db).GetTransparentProxy());
             // BureauExportService takes its setting facade from the data module's own container
             UnityForData.Mgr.GetDecoratedContainer().RegisterInstance<IBureauDbContext>(Db);
 
@@ -96,37 +94,6 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Tests
         public void Dispose()
         {
             Server.Dispose();
-        }
-
-        /// <summary>
-        /// The administrator module's data facade (part 005's AdminDataFacade) over the test's
-        /// context, answering the members the importer calls.
-        /// </summary>
-        private class AdminDataFacadeOverContext : RealProxy
-        {
-            private readonly IBureauDbContext db;
-
-            public AdminDataFacadeOverContext(IBureauDbContext db) : base(typeof(IAdminDataFacade))
-            {
-                this.db = db;
-            }
-
-            public override IMessage Invoke(IMessage msg)
-            {
-                var call = (IMethodCallMessage)msg;
-                switch (call.MethodName)
-                {
-                    case "GetOffices": return Return(db.Offices.ToList(), call);
-                    case "GetOfficeById": return Return(db.Offices.Find(call.Args[0]), call);
-                    case "GetIsHeadquarteredOffice": return Return(db.Offices.FirstOrDefault(x => x.IsHeadquartered), call);
-                    case "GetAdministrators": return Return(db.Administrators.ToList(), call);
-                    case "GetActiveAdministrators": return Return(db.Administrators.Where(x => x.IsActiveAdministrator).ToList(), call);
-                    case "Save": db.SaveChanges(); return Return(null, call);
-                    default: return new ReturnMessage(new NotImplementedException(call.MethodName), call);
-                }
-            }
-
-            private static IMessage Return(object value, IMethodCallMessage call) => new ReturnMessage(value, null, 0, call.LogicalCallContext, call);
         }
     }
 }

@@ -8,9 +8,9 @@ using Cyvevia.Bureau.Base;
 using Cyvevia.Bureau.Data;
 using Cyvevia.Bureau.Data.Contexts;
 using Cyvevia.Bureau.Data.Entities.Impl;
-using Cyvevia.Bureau.Data.Services.DbFacades.Infrastructure;
 using Cyvevia.Bureau.Data.Services.Impl;
 using Cyvevia.Bureau.Integration.Common.Enums;
+using Cyvevia.Bureau.Modules.AdministratorModule.Setup;
 using Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades;
 using Cyvevia.Bureau.TimeViewIntegration.Source;
 using PRILANO.TimeView.Integration.ElriTra.ServiceProxy;
@@ -21,9 +21,9 @@ using Unity;
 namespace TimeViewImporter.Tests
 {
     /// <summary>
-    /// The importer's container as the program joins it (base, data and importer registrations),
-    /// over an in-memory bureau database, with the TimeView side (proxy and the two facades the
-    /// health checks ask) and the administrator module's data facade stood in by the fakes below.
+    /// The importer's container as the program joins it (base, data, administrator module and
+    /// importer registrations), over an in-memory bureau database, with the TimeView side (proxy and
+    /// the two facades the health checks ask) stood in by the fakes below.
     /// </summary>
     public class Importer
     {
@@ -38,14 +38,9 @@ namespace TimeViewImporter.Tests
             UnityForTimeViewImporter.Mgr.Decorate(Container);
             UnityForBureauBase.Mgr.Decorate(Container);
             UnityForData.Mgr.Decorate(Container);
+            UnityForAdministrator.Mgr.Decorate(Container);
             Container.RegisterInstance<IBureauDbContext>(Db);
             UnityForData.Mgr.GetDecoratedContainer().RegisterInstance<IBureauDbContext>(Db);
-            Container.RegisterInstance(Fake<IAdminDataFacade>.Of(new Dictionary<string, Func<object[], object>>
-            {
-                ["GetOffices"] = a => Db.Offices.ToList(),
-                ["GetAdministrators"] = a => Db.Administrators.ToList(),
-                ["GetActiveAdministrators"] = a => Db.Administrators.Where(x => x.IsActiveAdministrator).ToList(),
-            }));
             Container.RegisterInstance<ITimeViewIntegrationProxy>(Proxy);
             Container.RegisterInstance(Fake<ITimeViewOfficeIntegrationFacade>.Of(new Dictionary<string, Func<object[], object>> { ["GetOfficesNames"] = a => OfficeNamesInTimeView }));
             Container.RegisterInstance(Fake<ITimeViewAdminIntegrationFacade>.Of(new Dictionary<string, Func<object[], object>> { ["GetAdminsSignatures"] = a => SignaturesInTimeView }));
