@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.Remoting.Messaging;
@@ -12,13 +13,14 @@ using Cyvevia.Bureau.Modules.ActivitiesModule.Source.Model.Tasks.Impl;
 using Cyvevia.Bureau.Modules.ActivitiesModule.Source.ViewModels.Impl;
 using TestSupport;
 using Unity;
+using Unity.Lifetime;
 using Xunit;
 
 namespace Cyvevia.Bureau.Modules.ActivitiesModule.Tests
 {
     /// <summary>
-    /// The activity dialog's view model, filled the way OpenActivityDialogTask fills it (the dialog
-    /// itself is WPF), with the registrations the administrator module adds.
+    /// The activity dialog's view model as OpenActivityDialogTask fills it (the dialog itself is
+    /// WPF), with the registrations the administrator module adds.
     /// </summary>
     public class ActivityTests
     {
@@ -40,32 +42,27 @@ namespace Cyvevia.Bureau.Modules.ActivitiesModule.Tests
             db.ActivityPriorities.Add(new ActivityPriority { Id = 2 });
         }
 
-        private ActivityItemVM NewActivityVM()
+        /// <summary>
+        /// Opens the activity dialog through OpenActivityDialogTask and hands back the view model
+        /// the task filled (the test's container keeps the one it resolves). Showing the dialog is
+        /// WPF, which Mono cannot load: only that last step fails here.
+        /// </summary>
+        private ActivityItemVM Open(Func<IOpenActivityDialogTask, bool> open)
         {
-            var vm = container.Resolve<ActivityItemVM>();
-            vm.Context = db;
-            vm.Client = client;
-            vm.StartDateB.Value = new DateTime(2026, 3, 2);
-            vm.SetAdmins(new[] { AdminId });
-            vm.SetSelectedClient(client.Id);
-            return vm;
+            container.RegisterType<ActivityItemVM>(new ContainerControlledLifetimeManager());
+            try
+            {
+                open(container.Resolve<IOpenActivityDialogTask>());
+            }
+            catch (FileNotFoundException e) when (e.Message.Contains("PresentationFramework"))
+            {
+            }
+            return container.Resolve<ActivityItemVM>();
         }
 
-        private ActivityItemVM EditVM(Activity activity)
-        {
-            var vm = container.Resolve<ActivityItemVM>();
-            vm.Context = db;
-            activity.AdminIds = activity.ActivityAdministrator.Select(x => x.AdministratorFk).ToList();
-            vm.ActivityItemObjectB.Value = activity;
-            vm.StartDateB.Value = activity.StartDate;
-            vm.EndDateB.Value = activity.EndDate;
-            vm.StatusFkB.Value = activity.StatusFk;
-            vm.SubjectB.Value = activity.Subject;
-            vm.SetAdmins(activity.AdminIds);
-            vm.SetSelectedClient(activity.ClientFk);
-            vm.TempStatusId = activity.StatusFk;
-            return vm;
-        }
+        private ActivityItemVM NewActivityVM() => Open(task => task.Do(db, client));
+
+        private ActivityItemVM EditVM(Activity activity) => Open(task => task.Do(db, activity, true));
 
         private Activity StoredActivity(int statusFk = 1)
         {
