@@ -16,5 +16,7 @@ namespace Cyvevia.Bureau.Data.Constants
         public const string IsMyOfficesActive = "IsMyOfficesActive";
         /// <summary>The folder a scanner drops its files into (the scanning screen lists it).</summary>
         public const string TransitFolderPath = "TransitFolderPath";
+        /// <summary>The root folder of the clients' document folders (SystemManager.RootFolderPathForDocumentManager).</summary>
+        public const string DocumentRootFolderPath = "DocumentRootFolderPath";
     }
 }

@@ -5,7 +5,7 @@ namespace Cyvevia.Bureau.Data.Services
     {
         /// <summary>
         /// The root folder of the clients' document folders (DocumentNode paths are relative to it).
-        /// The host sets it from the bureau's settings.
+        /// The host sets it at start from the bureau's setting DocumentRootFolderPath.
         /// </summary>
         public static string RootFolderPathForDocumentManager { get; set; }
 

@@ -6,8 +6,10 @@ using BureauSynchronizer;
 using BureauSynchronizer.ViewModels;
 using Cyvevia.Bureau.Base.Tasks.Impl;
 using Cyvevia.Bureau.Data;
+using Cyvevia.Bureau.Data.Constants;
 using Cyvevia.Bureau.Data.Contexts;
 using Cyvevia.Bureau.Data.Entities.Impl;
+using Cyvevia.Bureau.Data.Services;
 using Cyvevia.Bureau.Data.Tasks.Registry.Impl;
 using Cyvevia.Bureau.Integration.Common.Model;
 using Cyvevia.Bureau.Modules.AuthorizationModule.Source.Modules.LoginModule.Model;
@@ -137,12 +139,14 @@ namespace BureauSynchronizer.Tests
         {
             WriteConfigFile("<add key=\"Url\" value=\"http://localhost/bureau\" />");
             WriteRegistry("Server", @"localhost\BUREAU", "Database", "Bureau", "ConfigFile", configFile);
+            db.Settings.Add(new Setting { Id = 1, Key = SettingKeys.DocumentRootFolderPath, Value = @"\\server\Documents" });
 
             var vm = container.Resolve<IBureauSynchronizationVm>();
 
             Assert.Equal("Bureau Synchronization", vm.HeaderText.Value);
             Assert.True(vm.TimeViewImporterCommand.CanExecute(null));
             Assert.Equal(@"Data Source=localhost\BUREAU;Initial Catalog=Bureau;Integrated Security=True;MultipleActiveResultSets=True", BureauDbContext.ConnectionString);
+            Assert.Equal(@"\\server\Documents", SystemManager.RootFolderPathForDocumentManager);
         }
 
         [Fact]

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using Cyvevia.Bureau.Base;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Data.Enums;
 using Cyvevia.Bureau.Base.Modules.DocumentModule.ViewModels;
@@ -11,6 +12,7 @@ using Cyvevia.Bureau.Data.Services.DbFacades;
 using Cyvevia.Bureau.Data.Services.Documents;
 using Cyvevia.Bureau.Data.Services.SystemFilter;
 using Cyvevia.Bureau.Modules.DocumentManagerModule.Source.ViewModels;
+using Studio.Base.DocumentSavingModule.Setup;
 using Studio.Base.DocumentSavingModule.Source.ViewModels;
 using Unity;
 using Studio.Base.DocumentSavingModule.Setup.Enums;
@@ -65,14 +67,18 @@ namespace Studio.Base.DocumentSavingModule.Tests
             Assert.Equal(new[] { true, false }, files.Select(x => x.IsNewFile));
         }
 
+        /// <summary>The host's IAppServices answers the widest filter from the user's scanning rights.</summary>
         [Theory]
         [InlineData(DocumentSavingFilter.User, 1)]
-        [InlineData(DocumentSavingFilter.MainOffice, 2)]
-        [InlineData(DocumentSavingFilter.MyOffices, 2)]
-        [InlineData(DocumentSavingFilter.Any, 4)]
-        public void CountsTheFilesOfTheUsersWidestFilter(DocumentSavingFilter filter, int expected)
+        [InlineData(DocumentSavingFilter.User, 1, "MyOffices", "All")]
+        [InlineData(DocumentSavingFilter.MainOffice, 2, "Office")]
+        [InlineData(DocumentSavingFilter.MainOffice, 2, "Office", "All")]
+        [InlineData(DocumentSavingFilter.MyOffices, 2, "Office", "MyOffices")]
+        [InlineData(DocumentSavingFilter.Any, 4, "Office", "MyOffices", "All")]
+        public void CountsTheFilesOfTheWidestFilterTheUsersRightsAllow(DocumentSavingFilter filter, int expected, params string[] rights)
         {
-            s.HighestFilter = filter;
+            s.Db.SqlQueryRows.AddRange(rights.Select(x => typeof(ConstantsForDocumentSavingModule).GetField("Scanning" + x).GetValue(null)));
+            Assert.Equal(filter, s.Resolve<IAppServices>().GetHighestAuthorizedDocumentSavingFilter());
             foreach (var name in new[] { "O[1]_U[ABC]_a.pdf", "O[1]_U[xyz]_b.pdf", "O[2]_c.pdf", "d.pdf" }) s.Drop(name);
             var monitor = s.Resolve<ITransitFolderMonitorService>();
 

@@ -4,7 +4,6 @@ using System.IO;
 using Cyvevia.Bureau.Base.Services.DuplicateFile.Services;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Data.Entities.Impl;
-using Cyvevia.Bureau.Data.Enums;
 using Studio.Base.DocumentSavingModule.Setup.Services;
 using Studio.Base.DocumentSavingModule.Source.Model;
 using Studio.Base.DocumentSavingModule.Source.Services;
@@ -69,7 +68,6 @@ namespace Studio.Base.DocumentSavingModule.Tests
         public void TheAsyncCountEndsFaultedWhenTheCountFails()
         {
             s.User.Signature = null;
-            s.HighestFilter = DocumentSavingFilter.User;
             s.Drop("U[abc]_x.pdf");
 
             var task = s.Resolve<ITransitFolderMonitorService>().GetAmountOfNewFilesAsync();

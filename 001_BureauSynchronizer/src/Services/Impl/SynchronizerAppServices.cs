@@ -7,6 +7,8 @@ using Cyvevia.Bureau.Data.Enums;
 using Cyvevia.Bureau.Data.Services.Authorization;
 using Cyvevia.Bureau.Data.Services.DbFacades;
 using Cyvevia.Bureau.Integration.Common.Model;
+using Cyvevia.Bureau.Modules.VersionManagerModule.Source.Services.Impl;
+using Studio.Base.DocumentSavingModule.Setup;
 using Unity;
 
 namespace BureauSynchronizer.Services.Impl
@@ -15,7 +17,7 @@ namespace BureauSynchronizer.Services.Impl
     /// The program's state that the modules read, as BureauSynchronizer holds it: the logged-in
     /// user is the administrator whom the login recorded in IIntegrationAuthorizedUser (none, id 0,
     /// before the login). The program shows no client screens, no tax office dialog and no list
-    /// filter choice, and holds none of the document-saving module's rights.
+    /// filter choice.
     /// </summary>
     public class SynchronizerAppServices : IAppServices
     {
@@ -74,9 +76,19 @@ namespace BureauSynchronizer.Services.Impl
         {
         }
 
+        /// <summary>The widest of the scanning screen's filters that its rights let the user choose.</summary>
         public DocumentSavingFilter GetHighestAuthorizedDocumentSavingFilter()
         {
-            return DocumentSavingFilter.User;
+            if (!CheckAuthorization(ConstantsForDocumentSavingModule.ScanningOffice))
+            {
+                return DocumentSavingFilter.User;
+            }
+            var myOffices = CheckAuthorization(ConstantsForDocumentSavingModule.ScanningMyOffices);
+            if ((!BureauGeneralVersionSettings.IsMyOfficesActive || myOffices) && CheckAuthorization(ConstantsForDocumentSavingModule.ScanningAll))
+            {
+                return DocumentSavingFilter.Any;
+            }
+            return BureauGeneralVersionSettings.IsMyOfficesActive && myOffices ? DocumentSavingFilter.MyOffices : DocumentSavingFilter.MainOffice;
         }
 
         private Person LoggedInPerson()

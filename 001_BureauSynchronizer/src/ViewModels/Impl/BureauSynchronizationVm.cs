@@ -1,8 +1,10 @@
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Base.Tasks;
+using Cyvevia.Bureau.Data.Constants;
 using Cyvevia.Bureau.Data.Contexts;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Data.Services;
+using Cyvevia.Bureau.Data.Services.DbFacades;
 using Cyvevia.Bureau.Data.Tasks.Registry;
 using Cyvevia.Bureau.Integration.Common.Model;
 using System.Linq;
@@ -28,6 +30,7 @@ namespace BureauSynchronizer.ViewModels.Impl
             // The bureau configuration is read once, in the constructor, before any command can
             // run.
             readBureauConfigFileTask.Do(readWkRegisterKeysAndValuesTask, connectionProvider, out string url);
+            SystemManager.RootFolderPathForDocumentManager = configurator.Resolve<ISettingDbFacade>().SafeGet(null, SettingKeys.DocumentRootFolderPath, null);
 
             HeaderText = configurator.Create<string>();
             HeaderText.Value = Properties.ResourcesMain.Bureau_Synchronization;
