@@ -1,13 +1,18 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using BureauSynchronizer;
 using Cyvevia.Base.DataTypes;
+using Cyvevia.Base.Modules.AppFramework.Model.Services.GuardedClose;
 using Cyvevia.Bureau.Base.Tasks;
 using Cyvevia.Bureau.Controls.Providers;
 using Cyvevia.Bureau.Controls.Providers.Unity;
+using Cyvevia.Bureau.Data.Constants;
 using Cyvevia.Bureau.Data.Contexts;
 using Cyvevia.Bureau.Data.Entities.Impl;
+using Cyvevia.Bureau.Data.Services;
+using Cyvevia.Bureau.Data.Services.DbFacades;
 using Cyvevia.Bureau.Data.Services.DbFacades.Infrastructure;
 using Cyvevia.Bureau.Data.Tasks.Registry;
 using Cyvevia.Bureau.Integration.Common.Model;
@@ -21,9 +26,11 @@ using Cyvevia.Bureau.Modules.ClientOperationModule.Source.ViewModels;
 using Cyvevia.Bureau.Modules.ClientOperationModule.Source.Views;
 using Cyvevia.Bureau.Modules.ProgramPathsModule.Source.ViewModels;
 using Cyvevia.Bureau.Modules.ProgramPathsModule.Source.Views;
+using Cyvevia.Bureau.Modules.VersionManagerModule.Source.Services.Impl;
 using Studio.Base.DocumentSavingModule.Setup.Unity;
 using Studio.Base.DocumentSavingModule.Source.Services;
 using Unity;
+using Unity.Extension;
 
 namespace ModuleHost
 {
@@ -39,6 +46,9 @@ namespace ModuleHost
 
         private static readonly string[] Modules = { "administrators", "operationtypes", "clientoperations", "programpaths", "activity", "documentsaving", "foldertemplates" };
 
+        /// <summary>The program's container and every child container made from it, and theirs.</summary>
+        private static readonly List<IUnityContainer> Containers = new List<IUnityContainer>();
+
         [STAThread]
         public static int Main(string[] args)
         {
@@ -53,13 +63,14 @@ namespace ModuleHost
                 return 1;
             }
 
-            var container = UnityForBureauSynchronizer.Mgr.Decorate(new UnityContainer());
+            var container = UnityForBureauSynchronizer.Mgr.Decorate(new UnityContainer().AddExtension(new ContainerTree()));
             UnityForControls.Mgr.Decorate(container);
             UnityForDocumentsSaving.Mgr.Decorate(container);
 
             // The database and bureau configuration, read as the synchronizer's main window reads them.
             container.Resolve<IReadBureauConfigFileTask>().Do(container.Resolve<IReadWkRegisterKeysAndValuesTask>(),
                 container.Resolve<IGetConnectionStringFromRegistryTask>(), out _);
+            SystemManager.RootFolderPathForDocumentManager = container.Resolve<ISettingDbFacade>().SafeGet(null, SettingKeys.DocumentRootFolderPath, null);
 
             var admin = LogIn(container);
             if (admin == null)
@@ -136,13 +147,31 @@ namespace ModuleHost
 
             container.Resolve<IIntegrationAuthorizedUser>().LoggedInPersonId = person.Id;
             PersonSearchSettings.LoggedInUserId = person.Id;
+            PersonSearchSettings.IsMultiOfficesActivated = BureauGeneralVersionSettings.IsMyOfficesActive;
             return person;
         }
 
+        /// <summary>
+        /// Shows the view in the program's window. Closing it asks the modules' guarded screens
+        /// (IGuardedClose: the "save changes?" question), as a shell's CloseAll does; they register
+        /// in the child containers their modules make, so every container is asked, each screen once.
+        /// </summary>
         private static int Show(Application app, string title, object view)
         {
             app.ShutdownMode = ShutdownMode.OnMainWindowClose;
-            return app.Run(new Window { Title = title, Content = view });
+            var window = new Window { Title = title, Content = view };
+            window.Closing += (sender, e) => e.Cancel = !Containers.SelectMany(x => x.ResolveAll<IGuardedClose>()).Distinct().ToList().All(x => x.Close());
+            return app.Run(window);
+        }
+
+        /// <summary>Adds the container, and each child container made from it, to Containers.</summary>
+        private class ContainerTree : UnityContainerExtension
+        {
+            protected override void Initialize()
+            {
+                Containers.Add(Container);
+                Context.ChildContainerCreated += (sender, e) => e.ChildContainer.AddExtension(new ContainerTree());
+            }
         }
     }
 }

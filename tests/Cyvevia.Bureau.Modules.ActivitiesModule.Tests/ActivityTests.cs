@@ -1,12 +1,17 @@
 using System;
 using System.Linq;
-using System.Reflection;
-using System.Runtime.Remoting.Messaging;
-using System.Runtime.Remoting.Proxies;
+using System.Threading;
+using BureauSynchronizer.Services.Impl;
+using Cyvevia.Base.DataTypes;
 using Cyvevia.Bureau.Base;
+using Cyvevia.Bureau.Controls.Common;
+using Cyvevia.Bureau.Controls.Common.Common;
+using Cyvevia.Bureau.Controls.Providers;
+using Cyvevia.Bureau.Controls.Providers.Unity;
 using Cyvevia.Bureau.Data;
 using Cyvevia.Bureau.Data.Contexts;
 using Cyvevia.Bureau.Data.Entities.Impl;
+using Cyvevia.Bureau.Integration.Common.Model;
 using Cyvevia.Bureau.Modules.ActivitiesModule.Source.Model.Tasks;
 using Cyvevia.Bureau.Modules.ActivitiesModule.Source.Model.Tasks.Impl;
 using Cyvevia.Bureau.Modules.ActivitiesModule.Source.ViewModels.Impl;
@@ -18,7 +23,9 @@ namespace Cyvevia.Bureau.Modules.ActivitiesModule.Tests
 {
     /// <summary>
     /// The activity dialog's view model, filled the way OpenActivityDialogTask fills it (the dialog
-    /// itself is WPF), with the registrations the administrator module adds.
+    /// itself is WPF), with the registrations the administrator module adds and the program's
+    /// IAppServices, administrator 7 (office 1) logged in; its person pickers search the same
+    /// in-memory database.
     /// </summary>
     public class ActivityTests
     {
@@ -34,9 +41,13 @@ namespace Cyvevia.Bureau.Modules.ActivitiesModule.Tests
             container.RegisterType<IOpenActivityDialogTask, OpenActivityDialogTask>();
             container.RegisterType<ISetActivityViewedStateTask, SetActivityViewedStateTask>();
             container.RegisterInstance<IBureauDbContext>(db);
-            container.RegisterInstance((IAppServices)new AppServicesProxy().GetTransparentProxy());
+            container.RegisterType<IAppServices, SynchronizerAppServices>();
+            container.RegisterInstance<IIntegrationAuthorizedUser>(new IntegrationAuthorizedUser { LoggedInPersonId = AdminId });
+            UnityForData.Mgr.GetDecoratedContainer().RegisterInstance<IBureauDbContext>(db);
+            PersonSearchSettings.LoggedInUserId = AdminId;
             db.People.Add(client);
-            db.People.Add(new Person { Id = AdminId, FirstName = "Lars", LastName = "Lund", IsAdministrator = true });
+            db.People.Add(new Person { Id = AdminId, FirstName = "Lars", LastName = "Lund", IsAdministrator = true, IsActiveAdministrator = true, OfficeFk = 1,
+                                       AccessLevelTypes = new AccessLevelType { Id = (int)AccessLevelTypesEnum.Administrator } });
             db.ActivityPriorities.Add(new ActivityPriority { Id = 2 });
         }
 
@@ -81,6 +92,20 @@ namespace Cyvevia.Bureau.Modules.ActivitiesModule.Tests
             return activity;
         }
 
+        /// <summary>A typed search of one of the dialog's person pickers, as the control starts it; the persons found.</summary>
+        private static Person[] Search(PersonSearchEntity entity, string text)
+        {
+            entity.Value = text;
+            entity.SearchScope = SearchScopeEnum.CurrentOffice;
+            SynchronizationContext.SetSynchronizationContext(null);
+            var provider = UnityForControls.CurrentContainer.Resolve<ISearchProvider>();
+            var finished = new ManualResetEventSlim();
+            provider.OnSearchFinished += (sender, args) => finished.Set();
+            provider.StartSearch(entity);
+            Assert.True(finished.Wait(10000));
+            return provider.SearchResult.Cast<Person>().ToArray();
+        }
+
         [Fact]
         public void NewActivity_FinishedOnOk_IsAddedToTheClientWithTheAdministrator()
         {
@@ -99,6 +124,21 @@ namespace Cyvevia.Bureau.Modules.ActivitiesModule.Tests
             Assert.Equal(AdminId, link.AdministratorFk);
             Assert.NotNull(link.ViewedAt);
             Assert.True(vm.OkClicked);
+        }
+
+        [Fact]
+        public void NewActivity_ForAClientPickedInTheUsersOffice_IsAddedToThatClientOnOk()
+        {
+            var picked = new Person { Id = 11, FirstName = "Nils", LastName = "Holm", IsActiveClient = true, OfficeFk = 1 };
+            db.People.Add(picked);
+            db.People.Add(new Person { Id = 12, FirstName = "Nils", LastName = "Holm", IsActiveClient = true, OfficeFk = 2 });
+            var vm = NewActivityVM();
+            vm.SubjectB.Value = "Call the bank";
+            vm.SelectedClientB.Value = Search(vm.ClientSearchEntity, "Holm").Single();
+            vm.OkCommand.Execute(null);
+
+            Assert.Equal(picked.Id, Assert.Single(picked.Activities).ClientFk);
+            Assert.Empty(client.Activities);
         }
 
         [Fact]
@@ -139,9 +179,10 @@ namespace Cyvevia.Bureau.Modules.ActivitiesModule.Tests
         public void EditActivity_ChangingTheAdministrators_ReplacesTheirLinksOnOk()
         {
             var activity = StoredActivity();
-            db.People.Add(new Person { Id = 8, FirstName = "Eva", LastName = "Ek", IsAdministrator = true });
+            db.People.Add(new Person { Id = 8, FirstName = "Eva", LastName = "Ek", IsAdministrator = true, IsActiveAdministrator = true, OfficeFk = 1 });
+            db.People.Add(new Person { Id = 9, FirstName = "Eva", LastName = "Ek", IsAdministrator = true, IsActiveAdministrator = true, OfficeFk = 2 });
             var vm = EditVM(activity);
-            vm.SelectedAdmin = db.People.Single(x => x.Id == 8);
+            vm.SelectedAdmin = Search(vm.AdminSearchEntity, "Ek").Single();
             vm.RemoveAdminCommand.Execute(db.People.Single(x => x.Id == AdminId));
             vm.OkCommand.Execute(null);
 
@@ -170,24 +211,6 @@ namespace Cyvevia.Bureau.Modules.ActivitiesModule.Tests
             Assert.NotNull(activity.ActivityAdministrator.Single().ViewedAt);
             Assert.True(db.SaveChangesCount > 0);
             Assert.False(container.Resolve<ISetActivityViewedStateTask>().Do(99, true));
-        }
-
-        /// <summary>The shell's services with administrator 7 signed in (every other member answers its default).</summary>
-        private class AppServicesProxy : RealProxy
-        {
-            public AppServicesProxy()
-                : base(typeof(IAppServices))
-            {
-            }
-
-            public override IMessage Invoke(IMessage msg)
-            {
-                var call = (IMethodCallMessage)msg;
-                var returnType = ((MethodInfo)call.MethodBase).ReturnType;
-                object result = call.MethodName.EndsWith("AdministratorId") || call.MethodName == "get_LoggedInUserId" ? (object)AdminId
-                    : returnType.IsValueType && returnType != typeof(void) ? Activator.CreateInstance(returnType) : null;
-                return new ReturnMessage(result, null, 0, call.LogicalCallContext, call);
-            }
         }
     }
 }

@@ -9,6 +9,8 @@ using Cyvevia.Bureau.Base.Controls.ViewModels;
 using Cyvevia.Bureau.Base.Services.Impl;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Base.Tasks;
+using Cyvevia.Bureau.Controls.Common;
+using Cyvevia.Bureau.Controls.Common.Common;
 using Cyvevia.Bureau.Data.Contexts;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Data.Enums;
@@ -45,8 +47,12 @@ namespace Cyvevia.Bureau.Modules.ActivitiesModule.Source.ViewModels.Impl
                 UpdateAdminNames();
             };
             SelectedClientB = configurator.Create<Person>();
+            // A client picked in the dialog is the one of this dialog's context, with its id.
+            SelectedClientB.After = x => SetSelectedClient(x?.Id);
             AdministratorsNamesB = configurator.Create<string>(string.Empty);
             LoggedInAdminOfficeId = appServices.ActiveAdministratorOfficeId;
+            AdminSearchEntity = new PersonSearchEntity { SearchType = SearchTypes.Administrators, LoggedUserOfficeId = LoggedInAdminOfficeId.GetValueOrDefault() };
+            ClientSearchEntity = new PersonSearchEntity { SearchType = SearchTypes.Clients, LoggedUserOfficeId = LoggedInAdminOfficeId.GetValueOrDefault() };
             StartDateB = configurator.Create<DateTime>();
             StartDateB.Before = BeforeSetStartDate;
             StartDateB.After = x => AfterSetStartDate();
@@ -119,6 +125,11 @@ namespace Cyvevia.Bureau.Modules.ActivitiesModule.Source.ViewModels.Impl
         public bool IsClientVisible { get; set; }
 
         public int? LoggedInAdminOfficeId { get; set; }
+
+        /// <summary>The pickers' searches (administrators, clients): typed searches look in the user's office.</summary>
+        public PersonSearchEntity AdminSearchEntity { get; }
+
+        public PersonSearchEntity ClientSearchEntity { get; }
 
         public Person Client { get; set; }
 

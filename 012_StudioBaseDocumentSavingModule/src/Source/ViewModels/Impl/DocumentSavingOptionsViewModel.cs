@@ -1,5 +1,7 @@
 using Cyvevia.Base.Modules.AppFramework.Model.Services.AppWin.ViewModels;
 using Cyvevia.Base.Services.Impl;
+using Cyvevia.Bureau.Controls.Common;
+using Cyvevia.Bureau.Controls.Common.Common;
 using Cyvevia.Bureau.Data.Entities.Impl;
 
 namespace Studio.Base.DocumentSavingModule.Source.ViewModels.Impl
@@ -16,6 +18,7 @@ namespace Studio.Base.DocumentSavingModule.Source.ViewModels.Impl
         {
             // A user with no office gets 0.
             LoggedInAdminOfficeIdB = currentUser.OfficeFk.GetValueOrDefault();
+            ClientSearchEntity = new PersonSearchEntity { SearchType = SearchTypes.Clients, LoggedUserOfficeId = LoggedInAdminOfficeIdB };
             this.parentViewModel = parentViewModel;
 
         }
@@ -31,6 +34,9 @@ namespace Studio.Base.DocumentSavingModule.Source.ViewModels.Impl
         }
 
         public Person DummyClient { get; set; }
+
+        /// <summary>The client picker's search: typed and main-office searches look in the user's office.</summary>
+        public PersonSearchEntity ClientSearchEntity { get; }
 
         public bool RefreshSearchControlValue { get; set; }
 
