@@ -128,6 +128,22 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Tests
             Assert.Equal("Berg, Bo", admins.Single(x => x.ClientIdB.Value == 2).NameB.Value);
         }
 
+        // GroupChangeType.Selected: GetAdminsToChangeTask reads the ids of the grid's SelectedItems
+        // (the stand-in grid fills them from the rows the user selects; WPF, checked by reading)
+        // and hands them to Parse: the selected administrators, and no client among the ids.
+        [Fact]
+        public void Bulk_mail_to_the_selected_goes_to_the_selected_administrators()
+        {
+            module.Db.People.Add(new Person { Id = 2, FirstName = "Bo", LastName = "Berg", Email = "bo@x.example", IsAdministrator = true });
+            module.Db.People.Add(new Person { Id = 3, FirstName = "Di", LastName = "Dahl", Email = "di@x.example", IsAdministrator = true });
+            module.Db.People.Add(new Person { Id = 4, FirstName = "Cy", LastName = "Client", Email = "cy@x.example" });
+            var admins = new List<ISelectedClientVM>();
+
+            module.Resolve<ISelectedClientVMFactory>().Parse(admins, new[] { 2, 4 });
+
+            Assert.Equal(new[] { "bo@x.example" }, admins.Select(x => x.EmailB.Value));
+        }
+
         [Fact]
         public void Admin_data_facade_serves_the_other_modules()
         {

@@ -1,12 +1,14 @@
 // Stand-in for DevExpress.Mvvm.UI.Interactivity: behaviours attached to a WPF element through the
-// Interaction.Behaviors attached collection.
-using System.Collections.ObjectModel;
+// Interaction.Behaviors attached collection. The behaviours and their collection are Freezables, as
+// in WPF's interactivity libraries: set on the element, they take it as their inheritance context,
+// so their bindings find the element's DataContext.
+using System;
 using System.Collections.Specialized;
 using System.Windows;
 
 namespace DevExpress.Mvvm.UI.Interactivity
 {
-    public abstract class Behavior : DependencyObject
+    public abstract class Behavior : Freezable
     {
         public DependencyObject AssociatedObjectBase { get; private set; }
 
@@ -24,6 +26,11 @@ namespace DevExpress.Mvvm.UI.Interactivity
 
         internal abstract void OnAttachedCore();
         internal abstract void OnDetachingCore();
+
+        protected override Freezable CreateInstanceCore()
+        {
+            return (Freezable)Activator.CreateInstance(GetType());
+        }
     }
 
     public abstract class Behavior<T> : Behavior where T : DependencyObject
@@ -52,22 +59,27 @@ namespace DevExpress.Mvvm.UI.Interactivity
         }
     }
 
-    public class BehaviorCollection : ObservableCollection<Behavior>
+    public class BehaviorCollection : FreezableCollection<Behavior>
     {
         private readonly DependencyObject owner;
 
         public BehaviorCollection(DependencyObject owner)
         {
             this.owner = owner;
+            ((INotifyCollectionChanged)this).CollectionChanged += OnCollectionChanged;
         }
 
-        protected override void OnCollectionChanged(NotifyCollectionChangedEventArgs e)
+        private void OnCollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
             if (e.OldItems != null)
                 foreach (Behavior b in e.OldItems) b.Detach();
             if (e.NewItems != null)
                 foreach (Behavior b in e.NewItems) b.Attach(owner);
-            base.OnCollectionChanged(e);
+        }
+
+        protected override Freezable CreateInstanceCore()
+        {
+            return new BehaviorCollection(owner);
         }
     }
 

@@ -118,6 +118,12 @@ namespace Cyvevia.Bureau.Base.Controls.Dx.Impl
             return true;
         }
 
+        /// <summary>The user's move to another row of the grid goes through MoveToRow.</summary>
+        protected override bool MoveToFocusedRow(int rowHandle)
+        {
+            return MoveToRow(rowHandle);
+        }
+
         private void OnColumnsSourceChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
             SyncColumns();

@@ -1,5 +1,6 @@
 // Stand-in for the DevExpress grid views (GridViewBase, TableView), grid columns and the cell
-// editing event arguments: plain WPF classes with the members the code and XAML use.
+// editing event arguments: plain WPF classes with the members the code and XAML use. A view is not
+// drawn itself: its grid draws the rows and tells it the focused row, double-clicks and edits.
 using System;
 using System.Windows;
 using System.Windows.Controls;
@@ -31,7 +32,18 @@ namespace DevExpress.Xpf.Grid
             set { SetValue(ShowGroupPanelProperty, value); }
         }
 
-        public int FocusedRowHandle { get; set; }
+        private int focusedRowHandle;
+
+        /// <summary>The focused row; set in code, the grid shows it as its selected row.</summary>
+        public int FocusedRowHandle
+        {
+            get { return focusedRowHandle; }
+            set
+            {
+                focusedRowHandle = value;
+                if (DataControl != null) DataControl.FocusRow(value);
+            }
+        }
 
         public event CellValueChangedEventHandler CellValueChanging;
 
@@ -40,13 +52,26 @@ namespace DevExpress.Xpf.Grid
         /// <summary>The value being edited is taken over at once; raises CellValueChanged.</summary>
         public void PostEditor()
         {
-            var handler = CellValueChanged;
-            if (handler != null) handler(this, new CellValueChangedEventArgs(FocusedRowHandle, null, null, null));
+            if (DataControl != null) DataControl.PostEditor();
         }
 
-        protected void OnCellValueChanging(CellValueChangedEventArgs e)
+        /// <summary>The user moved to another row of the grid: it becomes the focused row (false
+        /// when the view refuses the move).</summary>
+        protected internal virtual bool MoveToFocusedRow(int rowHandle)
+        {
+            FocusedRowHandle = rowHandle;
+            return true;
+        }
+
+        protected internal void OnCellValueChanging(CellValueChangedEventArgs e)
         {
             var handler = CellValueChanging;
+            if (handler != null) handler(this, e);
+        }
+
+        protected internal void OnCellValueChanged(CellValueChangedEventArgs e)
+        {
+            var handler = CellValueChanged;
             if (handler != null) handler(this, e);
         }
     }
@@ -67,11 +92,37 @@ namespace DevExpress.Xpf.Grid
 
     public class GridColumn : FrameworkContentElement
     {
+        private bool visible = true;
+        private int visibleIndex;
+
         public string FieldName { get; set; }
         public object Header { get; set; }
-        public bool Visible { get; set; } = true;
-        public int VisibleIndex { get; set; }
         public DataTemplate CellTemplate { get; set; }
+        public DataTemplateSelector CellTemplateSelector { get; set; }
+
+        /// <summary>Shown or hidden; a change shows the grid's columns anew.</summary>
+        public bool Visible
+        {
+            get { return visible; }
+            set
+            {
+                visible = value;
+                if (Owner != null) Owner.InvalidateColumns();
+            }
+        }
+
+        /// <summary>The column's place among the grid's columns; a change shows them anew.</summary>
+        public int VisibleIndex
+        {
+            get { return visibleIndex; }
+            set
+            {
+                visibleIndex = value;
+                if (Owner != null) Owner.InvalidateColumns();
+            }
+        }
+
+        internal GridControl Owner { get; set; }
     }
 
     public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
