@@ -9,8 +9,8 @@ namespace Cyvevia.Bureau.Base.Modules.PersonListManagerModule.ViewModels.Impl
 {
     /// <summary>
     /// The system list views of each list type (active / inactive administrators or clients), the
-    /// first one selected (through SelectedList, so the new-list action loads it). Init shows the default columns (and the key-less ones marked to show
-    /// initially when none are given).
+    /// first one selected (through SelectedList, so the new-list action loads it). Init shows the
+    /// default columns (and the key-less ones marked to show initially when none are given).
     /// </summary>
     public class ListManagerVM : ViewModelBase, IListManagerVM
     {
