@@ -302,7 +302,9 @@ namespace DevExpress.Xpf.Grid
         /// <summary>A double-click on a row reaches the view's MouseDoubleClick handlers.</summary>
         private void OnTableMouseDoubleClick(object sender, MouseButtonEventArgs e)
         {
-            if (View == null || !(ItemsControl.ContainerFromElement(table, e.OriginalSource as DependencyObject) is DataGridRow)) return;
+            // The element under the mouse: the clicked one may be gone already (the second click
+            // put the cell into editing).
+            if (View == null || !(ItemsControl.ContainerFromElement(table, table.InputHitTest(e.GetPosition(table)) as DependencyObject) is DataGridRow)) return;
             var args = new MouseButtonEventArgs(e.MouseDevice, e.Timestamp, e.ChangedButton) { RoutedEvent = MouseDoubleClickEvent, Source = View };
             View.RaiseEvent(args);
             e.Handled = args.Handled;
