@@ -280,7 +280,7 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.ViewModels.Impl
                     AllowResize = true,
                     DialogSize = new System.Windows.Size(400, deltaHeight)
                 };
-                ShowDialogDefault.ShowDialog<Base.Modules.CommunicationModule.Views.AddTagsDialogView>(model, opt);
+                if (ShowDialogDefault.ShowDialog<Base.Modules.CommunicationModule.Views.AddTagsDialogView>(model, opt) != true) return;
 
 
                 IEnumerable<KeyValuePair<int, string>> toSend;
