@@ -195,7 +195,7 @@ namespace Cyvevia.Bureau.Controls
                 };
 
             IsMyOfficesActive = PersonSearchSettings.IsMultiOfficesActivated;
-            IsVisibleExtendedSearch = PersonSearchSettings.IsMultiOfficesActivated;
+            IsVisibleExtendedSearch = SearchProvider.IsVisibleExtendedSearch();
             // The permission is read once, when the control is constructed.
             CanAccessOtherUsersSensitiveInfo = SearchProvider.CanAccessOtherUsersSensitiveInfo();
 

@@ -19,5 +19,7 @@ namespace Cyvevia.Bureau.Controls.Common
         void Refresh();
 
         bool CanAccessOtherUsersSensitiveInfo();
+
+        bool IsVisibleExtendedSearch();
     }
 }
