@@ -178,13 +178,19 @@ namespace ModuleHost
             return app.Run(window);
         }
 
-        /// <summary>Adds the container, and each child container made from it, to Containers.</summary>
-        private class ContainerTree : UnityContainerExtension
+        /// <summary>Adds the container, and each child container made from it, to Containers, until
+        /// it is disposed (Unity disposes its extensions with it).</summary>
+        private class ContainerTree : UnityContainerExtension, IDisposable
         {
             protected override void Initialize()
             {
                 Containers.Add(Container);
                 Context.ChildContainerCreated += (sender, e) => e.ChildContainer.AddExtension(new ContainerTree());
+            }
+
+            public void Dispose()
+            {
+                Containers.Remove(Container);
             }
         }
     }
