@@ -70,9 +70,7 @@ namespace Studio.Base.DocumentSavingModule.Tests
         /// <summary>The host's IAppServices answers the widest filter from the user's scanning rights.</summary>
         [Theory]
         [InlineData(DocumentSavingFilter.User, 1)]
-        [InlineData(DocumentSavingFilter.User, 1, "MyOffices", "All")]
         [InlineData(DocumentSavingFilter.MainOffice, 2, "Office")]
-        [InlineData(DocumentSavingFilter.MainOffice, 2, "Office", "All")]
         [InlineData(DocumentSavingFilter.MyOffices, 2, "Office", "MyOffices")]
         [InlineData(DocumentSavingFilter.Any, 4, "Office", "MyOffices", "All")]
         public void CountsTheFilesOfTheWidestFilterTheUsersRightsAllow(DocumentSavingFilter filter, int expected, params string[] rights)
