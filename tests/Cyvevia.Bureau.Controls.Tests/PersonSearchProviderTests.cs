@@ -83,6 +83,14 @@ namespace Cyvevia.Bureau.Controls.Tests
             Assert.Equal(expected, Search(type, scope));
         }
 
+        // "My offices": the administrator's own office and the offices linked to him.
+        [Fact]
+        public void Search_InMyOffices_FindsTheClientsOfEveryOfficeOfTheAdministrator()
+        {
+            db.People.Single(x => x.Id == 1).Offices.Add(db.Offices.Single(x => x.Id == 2));
+            Assert.Equal(new[] { 10, 11 }, Search(SearchTypes.Clients, SearchScopeEnum.LocationSettings));
+        }
+
         [Theory]
         [InlineData("Anna Berg", new[] { 10 })]
         [InlineData("(1001)", new[] { 10 })]

@@ -288,17 +288,22 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Tests
             var offices = details.Facade.Context.Offices.OrderBy(x => x.Id).ToList();
             Assert.Equal(offices, basicInfo.OfficesB.Value.OrderBy(x => x.Id));
             Assert.Same(offices[0], basicInfo.SelectedOfficeB.Value);
+            var admin = details.Facade.Context.People.Single();
+            Assert.Empty(admin.Offices);
 
-            // The office dialog's OK, as MyOfficeVM takes it over: both offices, South the main one.
+            // South chosen as the main office becomes one of his offices.
+            basicInfo.SelectedOfficeB.Value = offices[1];
+            Assert.Equal(new[] { offices[1] }, admin.Offices);
+
+            // The office dialog's OK, as MyOfficeVM takes it over: both offices, North the main one.
             var myOffices = ((Source.Model.Modules.Tabs.BasicInfoTab.ViewModel.Impl.AdministratorBasicInfoVM)basicInfo).MyOfficeListVM;
             myOffices.IsDataChanged = true;
             myOffices.MyOffices = new[] { new Office { Id = 7 }, new Office { Id = 9 } };
-            myOffices.MyMainOffice = new Office { Id = 9 };
+            myOffices.MyMainOffice = new Office { Id = 7 };
 
-            var admin = details.Facade.Context.People.Single();
             Assert.Equal(offices, admin.Offices.OrderBy(x => x.Id));
-            Assert.Same(offices[1], admin.Office);
-            Assert.Equal(9, admin.OfficeFk);
+            Assert.Same(offices[0], admin.Office);
+            Assert.Equal(7, admin.OfficeFk);
         }
 
         [Fact]

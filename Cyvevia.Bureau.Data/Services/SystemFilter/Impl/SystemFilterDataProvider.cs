@@ -6,8 +6,8 @@ namespace Cyvevia.Bureau.Data.Services.SystemFilter.Impl
 {
     /// <summary>
     /// A user's clients are those whose responsible administrator the user is; an administrator's
-    /// offices are the office of the administrator's person row. Lists are returned, so callers can
-    /// use them inside Entity Framework queries.
+    /// offices are the office of the administrator's person row and those linked to him (Offices).
+    /// Lists are returned, so callers can use them inside Entity Framework queries.
     /// </summary>
     public class SystemFilterDataProvider : ISystemFilterDataProvider
     {
@@ -26,8 +26,9 @@ namespace Cyvevia.Bureau.Data.Services.SystemFilter.Impl
 
         public IEnumerable<int> GetAdministratorOffices(int userId)
         {
-            return context.People.Where(x => x.Id == userId && x.OfficeFk.HasValue)
-                .Select(x => x.OfficeFk.Value).ToList();
+            var person = context.People.Where(x => x.Id == userId);
+            return person.Where(x => x.OfficeFk.HasValue).Select(x => x.OfficeFk.Value)
+                .Concat(person.SelectMany(x => x.Offices.Select(o => o.Id))).Distinct().ToList();
         }
     }
 }

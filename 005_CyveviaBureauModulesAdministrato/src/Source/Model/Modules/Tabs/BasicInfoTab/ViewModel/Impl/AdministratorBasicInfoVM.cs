@@ -42,6 +42,9 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.B
             {
                 if (Subject != null)
                 {
+                    // Another main office is one of his offices too.
+                    if (office != null && Subject.OfficeFk != office.Id && !Subject.Offices.Any(x => x.Id == office.Id))
+                        Subject.Offices.Add(office);
                     Subject.OfficeFk = office == null ? (int?)null : office.Id;
                     Subject.Office = office;
                 }
