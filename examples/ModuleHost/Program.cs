@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
@@ -54,6 +55,8 @@ namespace ModuleHost
         [STAThread]
         public static int Main(string[] args)
         {
+            // log4net from the program's configuration (001's App.config, its file appender), as 001's App does.
+            log4net.Config.XmlConfigurator.Configure(new FileInfo(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile));
             // Until the module's window runs, the login dialog's closing must not end the program.
             var app = new Application { ShutdownMode = ShutdownMode.OnExplicitShutdown };
             var module = args.Length > 0 ? args[0].ToLower() : string.Empty;
@@ -73,6 +76,7 @@ namespace ModuleHost
             container.Resolve<IReadBureauConfigFileTask>().Do(container.Resolve<IReadWkRegisterKeysAndValuesTask>(),
                 container.Resolve<IGetConnectionStringFromRegistryTask>(), out _);
             SystemManager.RootFolderPathForDocumentManager = container.Resolve<ISettingDbFacade>().SafeGet(null, SettingKeys.DocumentRootFolderPath, null);
+            BureauGeneralVersionSettings.IsMyOfficesActive = bool.TryParse(container.Resolve<ISettingDbFacade>().SafeGet(null, SettingKeys.IsMyOfficesActive, null), out var myOffices) && myOffices;
 
             var admin = LogIn(container);
             if (admin == null)

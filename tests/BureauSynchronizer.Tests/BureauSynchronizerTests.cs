@@ -13,6 +13,7 @@ using Cyvevia.Bureau.Data.Services;
 using Cyvevia.Bureau.Data.Tasks.Registry.Impl;
 using Cyvevia.Bureau.Integration.Common.Model;
 using Cyvevia.Bureau.Modules.AuthorizationModule.Source.Modules.LoginModule.Model;
+using Cyvevia.Bureau.Modules.VersionManagerModule.Source.Services.Impl;
 using Microsoft.Win32;
 using TestSupport;
 using TimeViewImporter.Model.Services;
@@ -147,6 +148,17 @@ namespace BureauSynchronizer.Tests
             Assert.True(vm.TimeViewImporterCommand.CanExecute(null));
             Assert.Equal(@"Data Source=localhost\BUREAU;Initial Catalog=Bureau;Integrated Security=True;MultipleActiveResultSets=True", BureauDbContext.ConnectionString);
             Assert.Equal(@"\\server\Documents", SystemManager.RootFolderPathForDocumentManager);
+        }
+
+        [Fact]
+        public void MainWindowVm_SetsTheMyOfficesSwitchFromTheBureausSetting()
+        {
+            container.Resolve<IBureauSynchronizationVm>();
+            Assert.False(BureauGeneralVersionSettings.IsMyOfficesActive);   // missing counts as off
+
+            db.Settings.Add(new Setting { Id = 1, Key = SettingKeys.IsMyOfficesActive, Value = "True" });
+            container.Resolve<IBureauSynchronizationVm>();
+            Assert.True(BureauGeneralVersionSettings.IsMyOfficesActive);
         }
 
         [Fact]

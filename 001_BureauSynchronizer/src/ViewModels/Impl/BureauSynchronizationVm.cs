@@ -7,6 +7,7 @@ using Cyvevia.Bureau.Data.Services;
 using Cyvevia.Bureau.Data.Services.DbFacades;
 using Cyvevia.Bureau.Data.Tasks.Registry;
 using Cyvevia.Bureau.Integration.Common.Model;
+using Cyvevia.Bureau.Modules.VersionManagerModule.Source.Services.Impl;
 using System.Linq;
 using System.Windows.Input;
 
@@ -31,6 +32,7 @@ namespace BureauSynchronizer.ViewModels.Impl
             // run.
             readBureauConfigFileTask.Do(readWkRegisterKeysAndValuesTask, connectionProvider, out string url);
             SystemManager.RootFolderPathForDocumentManager = configurator.Resolve<ISettingDbFacade>().SafeGet(null, SettingKeys.DocumentRootFolderPath, null);
+            BureauGeneralVersionSettings.IsMyOfficesActive = bool.TryParse(configurator.Resolve<ISettingDbFacade>().SafeGet(null, SettingKeys.IsMyOfficesActive, null), out var myOffices) && myOffices;
 
             HeaderText = configurator.Create<string>();
             HeaderText.Value = Properties.ResourcesMain.Bureau_Synchronization;
