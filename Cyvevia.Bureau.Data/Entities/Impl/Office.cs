@@ -12,6 +12,9 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
 
         public int? RegionFk { get; set; }
 
+        [System.ComponentModel.DataAnnotations.Schema.ForeignKey("RegionFk")]
+        public virtual Region Region { get; set; }
+
         public int? BureauInformationFk { get; set; }
 
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("BureauInformationFk")]

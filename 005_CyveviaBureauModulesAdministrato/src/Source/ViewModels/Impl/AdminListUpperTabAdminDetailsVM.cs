@@ -127,7 +127,7 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.ViewModels.Impl
         public void Refresh(bool full)
         {
             if (IsDisposed || Subject == null) return;
-            if (full && !facade.HasChanges && Subject.Id > 0)
+            if (!facade.HasChanges && Subject.Id > 0)
             {
                 var id = Subject.Id;
                 facade.ReloadContext();
@@ -161,7 +161,7 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.ViewModels.Impl
         public void Close()
         {
             if (ListVM != null) ListVM.Remove(this);
-            if (!IsDisposed) Dispose();
+            else Dispose();
         }
 
         public void Dispose()

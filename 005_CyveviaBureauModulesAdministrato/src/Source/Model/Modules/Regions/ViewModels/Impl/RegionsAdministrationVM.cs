@@ -127,7 +127,7 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Region
 
         private void CreateNewOffice()
         {
-            var office = new Office { Name = ResourcesAdministrator.New, RegionFk = CurrentRegionB.Value == null ? (int?)null : CurrentRegionB.Value.Id };
+            var office = new Office { Name = ResourcesAdministrator.New, Region = CurrentRegionB.Value };
             facade.Context.Offices.Add(office);
             OfficeListB.Value.Add(office);
             CurrentOfficeB.Value = office;

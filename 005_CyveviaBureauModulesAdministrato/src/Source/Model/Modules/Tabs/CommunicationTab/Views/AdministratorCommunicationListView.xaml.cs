@@ -26,6 +26,8 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.C
 
             Loaded += AdministratorCommunicationListView_Loaded;
             Unloaded += AdministratorCommunicationListView_Unloaded;
+            // A reused view (another administrator's tab) gets a new DataContext without Loaded.
+            DataContextChanged += (s, e) => vm = DataContext as AdminCommunicationListVM;
         }
 
         void AdministratorCommunicationListView_Loaded(object sender, RoutedEventArgs e)

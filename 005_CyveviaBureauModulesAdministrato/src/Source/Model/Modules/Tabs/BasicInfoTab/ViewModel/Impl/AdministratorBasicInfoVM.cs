@@ -65,9 +65,11 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.B
             get { return subject; }
             set
             {
-                subject = value;
-                // The offices of the facade's current context (Refresh(true) reloads it).
+                // The offices of the facade's current context (Refresh(true) reloads it). The null the
+                // combo pushes while its list is replaced reaches no administrator.
+                subject = null;
                 OfficesB.Value = new ObservableCollection<Office>(facade.GetOffices());
+                subject = value;
                 SelectedOfficeB.Value = subject == null ? null : OfficesB.Value.FirstOrDefault(x => x.Id == subject.OfficeFk);
                 MyOfficeListVM.IsDataChanged = false;
                 MyOfficeListVM.MyOffices = subject == null ? new Office[0] : OfficesB.Value.Where(x => x == SelectedOfficeB.Value || subject.Offices.Any(o => o.Id == x.Id)).ToList();
