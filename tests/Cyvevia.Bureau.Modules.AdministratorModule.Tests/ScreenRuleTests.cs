@@ -1,0 +1,90 @@
+using System;
+using System.IO;
+using Cyvevia.Bureau.Data.Entities.Impl;
+using Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Regions.ViewModels;
+using Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.BasicInfoTab.ViewModel;
+using Cyvevia.Bureau.Modules.AdministratorModule.Source.ViewModels;
+using Cyvevia.Bureau.Modules.AdministratorModule.Source.ViewModels.Impl;
+using Unity;
+using Xunit;
+
+namespace Cyvevia.Bureau.Modules.AdministratorModule.Tests
+{
+    /// <summary>The rules behind the administrator screens (their WPF views are checked by reading).</summary>
+    public class ScreenRuleTests : IDisposable
+    {
+        private readonly AdminModule module = new AdminModule();
+        private string firstName = "Ann";
+
+        public ScreenRuleTests()
+        {
+            module.Container.RegisterFactory<Cyvevia.Bureau.Base.Modules.CommunicationModule.Model.Tasks.ISaveCommunicationGridStateTask>(c => null);
+            // Every context (a reload too) reads the database as it is now.
+            module.Container.RegisterFactory<Cyvevia.Bureau.Data.Contexts.IBureauDbContext>(c =>
+            {
+                var db = new TestSupport.InMemoryBureauDbContext();
+                db.People.Add(new Person { Id = 1, FirstName = firstName, LastName = "Admin", IsAdministrator = true, IsActiveAdministrator = true, OfficeFk = 7 });
+                db.Offices.Add(new Office { Id = 7, Name = "North" });
+                return db;
+            });
+        }
+
+        public void Dispose()
+        {
+            module.Dispose();
+        }
+
+        // The documents tab hands WPF visibilities to its views: Mono has no PresentationCore.
+        private static void IgnoringDocumentViews(Action show)
+        {
+            try { show(); }
+            catch (FileNotFoundException e) when (e.Message.Contains("PresentationCore")) { }
+        }
+
+        private AdminListUpperTabAdminDetailsVM ShowAdministrator()
+        {
+            var details = (AdminListUpperTabAdminDetailsVM)module.Resolve<IAdminListUpperTabAdminDetailsVM>();
+            IgnoringDocumentViews(() => details.ShowPersonById(1));
+            return details;
+        }
+
+        // AdminListVM's "Refresh tab" (Refresh(false)) shows what changed in the database.
+        [Fact]
+        public void Refresh_tab_reloads_the_administrator()
+        {
+            var details = ShowAdministrator();
+            firstName = "Anna";
+
+            IgnoringDocumentViews(() => details.Refresh(false));
+
+            Assert.Equal("Anna", details.Subject.FirstName);
+        }
+
+        // The office combo pushes null while OfficesB is replaced (here on every replacement):
+        // showing the administrator again leaves his office and offices as they were.
+        [Fact]
+        public void Replacing_the_office_list_leaves_the_administrator_unchanged()
+        {
+            var details = ShowAdministrator();
+            var basicInfo = ((IAdministratorBasicInfoTabVM)details.InnerTabs[0]).BasicInfoVMB.Value;
+            basicInfo.OfficesB.PropertyChanged += (s, e) => basicInfo.SelectedOfficeB.Value = null;
+
+            IgnoringDocumentViews(() => details.ShowPersonById(1));
+
+            Assert.Equal(7, details.Subject.OfficeFk);
+            Assert.Empty(details.Subject.Offices);
+        }
+
+        // An office made under a region not saved yet is linked to it, so the save keys it.
+        [Fact]
+        public void New_office_is_linked_to_the_new_region()
+        {
+            var vm = module.Resolve<IRegionsAdministrationVM>();
+
+            vm.CreateNewRegionCommand.Execute(null);
+            vm.CreateNewOfficeCommand.Execute(null);
+
+            Assert.Same(vm.CurrentRegionB.Value, vm.CurrentOfficeB.Value.Region);
+        }
+    }
+}
