@@ -1,3 +1,4 @@
+using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
@@ -12,6 +13,11 @@ namespace Cyvevia.Bureau.DragDrop
     public static class DragDrop
     {
         private const string Format = "Cyvevia.Bureau.DragDrop.Item";
+
+        // The item the left button went down on, and where: a drag starts only past the system's
+        // drag distance from there, so a click (on the item or a button in it) stays a click.
+        private static object dragItem;
+        private static Point dragStart;
 
         public static readonly DependencyProperty IsDragSourceProperty = DependencyProperty.RegisterAttached(
             "IsDragSource", typeof(bool), typeof(DragDrop), new PropertyMetadata(false, IsDragSourceChanged));
@@ -37,9 +43,13 @@ namespace Cyvevia.Bureau.DragDrop
         private static void IsDragSourceChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             var element = (UIElement)d;
+            element.PreviewMouseLeftButtonDown -= DragSource_PreviewMouseLeftButtonDown;
+            element.PreviewMouseLeftButtonUp -= DragSource_PreviewMouseLeftButtonUp;
             element.PreviewMouseMove -= DragSource_PreviewMouseMove;
             if ((bool)e.NewValue)
             {
+                element.PreviewMouseLeftButtonDown += DragSource_PreviewMouseLeftButtonDown;
+                element.PreviewMouseLeftButtonUp += DragSource_PreviewMouseLeftButtonUp;
                 element.PreviewMouseMove += DragSource_PreviewMouseMove;
             }
         }
@@ -72,17 +82,31 @@ namespace Cyvevia.Bureau.DragDrop
             return null;
         }
 
+        private static void DragSource_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
+        {
+            var itemsControl = sender as ItemsControl;
+            dragItem = itemsControl == null ? null : ItemAt(itemsControl, e.OriginalSource);
+            dragStart = e.GetPosition(itemsControl);
+        }
+
+        private static void DragSource_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e)
+        {
+            dragItem = null;
+        }
+
         private static void DragSource_PreviewMouseMove(object sender, MouseEventArgs e)
         {
             var itemsControl = sender as ItemsControl;
-            if (itemsControl == null || e.LeftButton != MouseButtonState.Pressed)
+            if (itemsControl == null || e.LeftButton != MouseButtonState.Pressed || dragItem == null)
             {
                 return;
             }
 
-            var item = ItemAt(itemsControl, e.OriginalSource);
-            if (item != null)
+            var moved = e.GetPosition(itemsControl) - dragStart;
+            if (Math.Abs(moved.X) > SystemParameters.MinimumHorizontalDragDistance || Math.Abs(moved.Y) > SystemParameters.MinimumVerticalDragDistance)
             {
+                var item = dragItem;
+                dragItem = null;
                 System.Windows.DragDrop.DoDragDrop(itemsControl, new DataObject(Format, item), DragDropEffects.Move);
             }
         }
