@@ -12,6 +12,7 @@ namespace Cyvevia.Bureau.Base.Modules.CacheModule.ViewModels.Impl
         private ICachedItems cache;
         private string nullText;
         private int? selectedId;
+        private bool isRefreshing;
 
         public CachedItemsControlVM(IUnityContainer container)
         {
@@ -27,7 +28,8 @@ namespace Cyvevia.Bureau.Base.Modules.CacheModule.ViewModels.Impl
             get { return selectedId; }
             set
             {
-                if (selectedId == value)
+                // The combo pushes null while Refresh clears the list under it; the selection stays.
+                if (isRefreshing || selectedId == value)
                 {
                     return;
                 }
@@ -46,12 +48,14 @@ namespace Cyvevia.Bureau.Base.Modules.CacheModule.ViewModels.Impl
 
         public void Refresh()
         {
+            isRefreshing = true;
             Items.Clear();
             Items.Add(new CachedItem { Id = null, Name = nullText });
             foreach (var item in cache.GetItems())
             {
                 Items.Add(item);
             }
+            isRefreshing = false;
             RaisePropertyChanged(nameof(SelectedId));
         }
     }
