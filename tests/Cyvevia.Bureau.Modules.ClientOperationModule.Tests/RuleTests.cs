@@ -4,6 +4,7 @@ using System.Linq;
 using Cyvevia.Base.Services.DialogService;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Data.Services.DbFacades.Infrastructure;
+using Cyvevia.Bureau.Modules.ClientOperationModule.Properties;
 using Cyvevia.Bureau.Modules.ClientOperationModule.Source.Model.Tasks;
 using Cyvevia.Bureau.Modules.ClientOperationModule.Source.ViewModels;
 using Cyvevia.Bureau.Modules.ClientOperationModule.Source.ViewModels.Impl;
@@ -208,6 +209,24 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Tests
             vm.NewOperationTypeName = name;
 
             Assert.Equal(canAdd, vm.AddNewCustomFieldValue.CanExecute(null));
+        }
+
+        [Fact]
+        public void An_assignment_type_that_operation_types_use_is_not_removed()
+        {
+            var personell = new OperationAssignmentType { Id = 1, Name = "Personell" };
+            Db.OperationAssignmentTypes.Add(personell);
+            Type(1, "Payroll").OperationAssignmentTypeFk = 1;
+            var vm = (AdminAssignmentTypesViewModel)Container.Resolve<IAdminAssignmentsTypesViewModel>();
+            vm.DataFacade = Facade();
+            vm.RefreshData();
+
+            ((AdminAssignmentsTypeRowViewModel)vm.AdminAssignmentsRows.Single()).RemoveCommand.Execute(null);
+            vm.OkCommand.Execute(null);
+
+            Assert.Equal(ResourcesClientOperation.Assignment_Can_Not_Be_Deleted_There_Are_Operations_That_Use_It, Messages.Single());
+            Assert.Contains(personell, Db.OperationAssignmentTypes);
+            Assert.Single(vm.AdminAssignmentsRows);
         }
 
         [Fact]

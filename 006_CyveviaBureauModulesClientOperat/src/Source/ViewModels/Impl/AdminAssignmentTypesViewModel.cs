@@ -104,6 +104,13 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Source.ViewModels.Impl
         {
             var rowVM = (IAdminAssignmentsTypeRowViewModel)sender;
             var assignmentType = rowVM.OperationAssignmentTypeObjectB.Value;
+
+            if (DataFacade.Context.ClientOperationTypes.Any(x => x.OperationAssignmentTypeFk == assignmentType.Id))
+            {
+                MessageBox.Ok.Show(ResourcesClientOperation.Assignment_Can_Not_Be_Deleted_There_Are_Operations_That_Use_It, ResourcesClientOperation.Administrate_Assignment_Types, DialogServiceIconEnum.Warning);
+                return;
+            }
+
             var answer = MessageBox.YesNo.Show(string.Format(ResourcesClientOperation.Do_You_Really_Wnat_To_Remove_The_Assignment, assignmentType.Name),
                 ResourcesClientOperation.Administrate_Assignment_Types, MessageBox.YesNoDialogResult.No, DialogServiceIconEnum.User);
 
