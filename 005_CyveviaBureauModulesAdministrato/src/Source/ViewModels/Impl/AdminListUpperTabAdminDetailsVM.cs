@@ -127,13 +127,15 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.ViewModels.Impl
         public void Refresh(bool full)
         {
             if (IsDisposed || Subject == null) return;
-            if (!facade.HasChanges && Subject.Id > 0)
-            {
-                var id = Subject.Id;
-                facade.ReloadContext();
-                container.RegisterInstance(typeof(IAdminDataFacade), UnityForAdministrator.RegistrationNames.WorkspaceContext, facade);
-                Subject = facade.GetAdminById(id);
-            }
+            if (!facade.HasChanges && Subject.Id > 0) Reload();
+        }
+
+        private void Reload()
+        {
+            var id = Subject.Id;
+            facade.ReloadContext();
+            container.RegisterInstance(typeof(IAdminDataFacade), UnityForAdministrator.RegistrationNames.WorkspaceContext, facade);
+            Subject = facade.GetAdminById(id);
         }
 
         public bool CanSave()
@@ -162,6 +164,8 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.ViewModels.Impl
         {
             if (ListVM != null) ListVM.Remove(this);
             else Dispose();
+            // Kept as the list's preview: the changes the user chose not to save go.
+            if (!IsDisposed && facade.HasChanges && Subject.Id > 0) Reload();
         }
 
         public void Dispose()
