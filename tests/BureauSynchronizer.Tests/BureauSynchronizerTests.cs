@@ -116,19 +116,36 @@ namespace BureauSynchronizer.Tests
 
         /// <summary>
         /// Mono lacks PresentationCore and PresentationFramework: a class with WPF types in its
-        /// members fails to load (TypeLoadException), or its constructor cannot find the assembly.
+        /// members fails to load (TypeLoadException naming the assembly), or its constructor cannot
+        /// find the assembly. Where a virtual method's signature fails, Mono names only the class:
+        /// its interfaces' signatures then name the WPF assembly.
         /// </summary>
         private static bool NeedsWpf(Exception e)
         {
             for (var x = e; x != null; x = x.InnerException)
             {
                 var text = x.GetType().Name + " " + x.Message + " " + (x as FileNotFoundException)?.FileName;
-                if (text.Contains("PresentationCore") || text.Contains("PresentationFramework") || text.Contains("System.Windows.") || x is TypeLoadException)
+                if (text.Contains("PresentationCore") || text.Contains("PresentationFramework") || text.Contains("System.Windows.")
+                    || (x is TypeLoadException t && t.Message.Contains("signature of a virtual method") && SignatureNeedsWpf(t.TypeName)))
                 {
                     return true;
                 }
             }
             return false;
+        }
+
+        private static bool SignatureNeedsWpf(string typeName)
+        {
+            var type = AppDomain.CurrentDomain.GetAssemblies().Select(x => x.GetType(typeName)).First(x => x != null);
+            try
+            {
+                type.GetInterfaces().SelectMany(x => x.GetMethods()).SelectMany(x => x.GetParameters()).SelectMany(x => x.ParameterType.GetMembers()).ToList();
+                return false;
+            }
+            catch (TypeLoadException e)
+            {
+                return NeedsWpf(e);
+            }
         }
 
         /// <summary>The first line of each message down the chain (Unity's name the type and the cause).</summary>

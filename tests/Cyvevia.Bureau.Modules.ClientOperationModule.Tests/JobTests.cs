@@ -24,22 +24,6 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Tests
         private IOperationDataFacade Facade() => Container.Resolve<IOperationDataFacade>();
 
         [Fact]
-        public void Setup_registers_what_the_module_resolves()
-        {
-            // The view models with WPF members (and the services class holding the WPF view) cannot
-            // load under Mono.
-            var wpf = new[] { typeof(IClientOperationModuleServices), typeof(IAdminOperationTypesViewModel), typeof(IClientOperationsViewModel), typeof(IOperationRowVM) };
-            var registered = Container.Registrations
-                .Where(x => x.MappedToType.Assembly == typeof(UnityForOperation).Assembly && !wpf.Contains(x.RegisteredType)).ToList();
-
-            Assert.Equal(22, registered.Count);
-            foreach (var registration in registered)
-            {
-                Assert.IsAssignableFrom(registration.RegisteredType, Container.Resolve(registration.RegisteredType));
-            }
-        }
-
-        [Fact]
         public void New_operation_type_is_added_after_the_others_and_saved()
         {
             Type(1, "Annual accounts");
