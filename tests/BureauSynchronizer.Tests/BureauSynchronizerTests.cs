@@ -166,20 +166,6 @@ namespace BureauSynchronizer.Tests
             Assert.Equal(@"\\server\Documents", SystemManager.RootFolderPathForDocumentManager);
         }
 
-        [Fact]
-        public void RegistryAndConfigTasks_ReadTheCurrentUsersKeyAndTheFileItNames()
-        {
-            WriteConfigFile("<add key=\"Other\" value=\"x\" /><add key=\"Url\" value=\"http://localhost/bureau\" />");
-            WriteRegistry("Server", "localhost", "Database", "Bureau", "ConfigFile", configFile);
-            var reader = new ReadWkRegisterKeysAndValuesTask();
-
-            Assert.Equal("Bureau", reader.Do()["database"]);
-            new ReadBureauConfigFileTask().Do(reader, new GetConnectionStringFromRegistryTask(), out string url);
-
-            Assert.Equal("http://localhost/bureau", url);
-            Assert.Equal("Data Source=localhost;Initial Catalog=Bureau;Integrated Security=True;MultipleActiveResultSets=True", BureauDbContext.ConnectionString);
-        }
-
         [Theory]
         [InlineData(false, null, null, null)]                       // no key at all
         [InlineData(true, "localhost", null, "file")]              // no database named

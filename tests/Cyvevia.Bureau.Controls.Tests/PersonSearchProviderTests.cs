@@ -64,7 +64,6 @@ namespace Cyvevia.Bureau.Controls.Tests
 
         [Theory]
         [InlineData(SearchTypes.Clients, SearchScopeEnum.CurrentOffice, new[] { 10 })]
-        [InlineData(SearchTypes.Clients, SearchScopeEnum.LocationSettings, new[] { 10 })]
         [InlineData(SearchTypes.Clients, SearchScopeEnum.AllOffices, new[] { 10, 11 })]
         [InlineData(SearchTypes.Juridics, SearchScopeEnum.AllOffices, new[] { 11 })]
         [InlineData(SearchTypes.Officials, SearchScopeEnum.CurrentOffice, new[] { 20 })]

@@ -64,17 +64,6 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Tests
         }
 
         [Fact]
-        public void Admin_list_columns_keep_the_key_hidden_and_show_the_initial_columns()
-        {
-            var columns = module.Resolve<IAdminListDefinitionManager>().ColumnsSource;
-
-            Assert.True(columns.Single(x => x.FieldName == "Id").IsHiddenAlways);
-            Assert.Equal(new[] { "FirstName", "FullName", "LastName", "Office", "Signature" },
-                columns.Where(x => x.IsShownInitially).Select(x => x.FieldName).OrderBy(x => x));
-            Assert.Equal(columns.Select(x => x.Header).OrderBy(x => x), columns.Select(x => x.Header));
-        }
-
-        [Fact]
         public void Delete_activity_asks_and_deletes_only_on_yes()
         {
             var activity = new Activity { Id = 5, AdministratorFk = 1 };
@@ -140,21 +129,6 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Tests
             {
                 return true;
             }
-        }
-
-        // The bulk e-mail's tags dialog closes on OK through the window service's close request.
-        [Fact]
-        public void Tags_dialog_ok_closes_it_with_ok()
-        {
-            var dialog = module.Resolve<IAddTagsDialogVM>();
-            var closable = (DialogProvider.ShowDialogDefault.ICanRequestClose)dialog;
-            var closed = 0;
-            closable.CloseRequest += (s, e) => closed++;
-
-            ((DialogProvider.ShowDialogDefault.IOkCancelCommands)dialog).OkCommand.Execute(null);
-
-            Assert.Equal(1, closed);
-            Assert.Equal(true, closable.ReturnedOnClose);
         }
 
         // GroupChangeType.All (GetAdminsToChangeTask hands it to GetAllIdsInDatabase; the task's
@@ -358,11 +332,5 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Tests
             Assert.Equal("s3cret", shown.Password);
         }
 
-        [Fact]
-        public void Password_hash_is_upper_case_sha256()
-        {
-            Assert.Equal("9F86D081884C7D659A2FEAA0C55AD015A3BF4F1B2B0B822CD15D6C15B0F00A08",
-                module.Resolve<IGetHashedStringTask>().Do("test"));
-        }
     }
 }

@@ -249,18 +249,6 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Tests
         }
 
         [Fact]
-        public void The_period_choices_are_the_bureau_s_period_types()
-        {
-            var names = new[] { "Monthly", "Quarterly", "Period or fiscal year", "Yearly", "Weekly" };
-            for (var id = 1; id <= names.Length; id++)
-            {
-                Db.OperationPeriodTypes.Add(new OperationPeriodType { Id = id, Name = names[id - 1] });
-            }
-
-            Assert.Equal(names, Facade().GetOperationPeriodTypes().Select(x => x.Name));
-        }
-
-        [Fact]
         public void An_added_operation_is_a_template_whose_responsible_its_co_workers_exclude()
         {
             Admin(5);

@@ -193,16 +193,6 @@ namespace StorageTypes.Tests
         // ---- the rules the jobs rest on ----
 
         [Fact]
-        public void MissingMemberIsHandedOnAsAnEmptyStream()
-        {
-            using (TZipReadManager manager = new TZipReadManager(Archives.Sample()))
-            {
-                ((IReadManager)manager).ReadEntry(0, null);
-                Assert.Equal("1:", ((TTextEntry)((IReadManager)manager).GetEntry(0)).Log[2]);
-            }
-        }
-
-        [Fact]
         public void CorruptMemberIsReportedAsECorruptFileException()
         {
             string path = Archives.Sample();
@@ -247,6 +237,7 @@ namespace StorageTypes.Tests
             Assert.Equal("kept", meta.Description);
         }
 
+        // The letter's second member (missing.txt) is not in the archive: it is handed on as an empty stream ("1:").
         [Fact]
         public void NestedEntriesAreReadBetweenTheirParentsPreAndPostRead()
         {

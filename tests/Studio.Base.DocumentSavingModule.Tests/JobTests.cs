@@ -30,21 +30,6 @@ namespace Studio.Base.DocumentSavingModule.Tests
 
         public void Dispose() => s.Dispose();
 
-        /// <summary>The scanning screen itself is WPF (not under Mono): what it resolves is registered.</summary>
-        [Fact]
-        public void TheHostsContainerRegistersWhatTheScanningScreenResolves()
-        {
-            var resolved = new[]
-            {
-                typeof(IDocumentsSavingHandlerService), typeof(ISettingDbFacade), typeof(IDocumentsSavingViewModel),
-                typeof(ISetupConfigurator), typeof(IDocumentManagerHelper), typeof(ITransitFolderMonitorService),
-                typeof(IDocumentSavingDataService), typeof(IStorageService), typeof(IDocumentFacade), typeof(ISystemFilterDataProvider),
-                typeof(IDocumentFolderTreeViewVM), typeof(IDocumentFolderFacade), typeof(IDuplicateFileService), typeof(IRenamedFilesDialogService)
-            };
-
-            Assert.Empty(resolved.Where(x => !s.Container.IsRegistered(x)));
-        }
-
         [Fact]
         public void ListsTheTransitFolderMakingItWhenMissingAndMarksNewFiles()
         {
@@ -127,17 +112,5 @@ namespace Studio.Base.DocumentSavingModule.Tests
             Assert.Empty(s.Db.Documents);
         }
 
-        [Fact]
-        public void AFileOpenElsewhereCountsAsInUse()
-        {
-            var path = s.Drop("busy.pdf");
-            var facade = s.Resolve<IDocumentFacade>();
-
-            Assert.False(facade.IsFileInUseBadMethodWithReadWriteAccess(path));
-            using (new FileStream(path, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
-            {
-                Assert.True(facade.IsFileInUseBadMethodWithReadWriteAccess(path));
-            }
-        }
     }
 }

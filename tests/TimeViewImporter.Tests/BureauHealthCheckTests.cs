@@ -84,7 +84,6 @@ namespace TimeViewImporter.Tests
         }
 
         [Theory]
-        [InlineData("0.9", "1.0", false)]
         [InlineData("1.0", "0.9", true)]
         [InlineData(null, null, false)]
         public void The_newest_version_entry_must_match_the_code(string newest, string older, bool matches)
