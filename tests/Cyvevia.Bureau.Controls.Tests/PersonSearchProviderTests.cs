@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using Cyvevia.Bureau.Controls.Common;
@@ -105,7 +106,7 @@ namespace Cyvevia.Bureau.Controls.Tests
             PersonSearchSettings.LoggedInUserId = 2;
             Assert.Equal(new[] { 11 }, Search(SearchTypes.Clients, SearchScopeEnum.AllOffices));
 
-            db.SqlQueryRows.Add(ClientsOfAllOfficesKey);
+            db.SqlQueryRows["2"] = new List<object> { ClientsOfAllOfficesKey };
             Assert.Equal(new[] { 10, 11 }, Search(SearchTypes.Clients, SearchScopeEnum.AllOffices));
         }
 
@@ -117,7 +118,7 @@ namespace Cyvevia.Bureau.Controls.Tests
 
             PersonSearchSettings.LoggedInUserId = 2;
             Assert.False(provider.CanAccessOtherUsersSensitiveInfo());
-            db.SqlQueryRows.Add("DC90388E-87D8-4015-BB9C-F2173EFE8A0E");
+            db.SqlQueryRows["2"] = new List<object> { "DC90388E-87D8-4015-BB9C-F2173EFE8A0E" };
             Assert.True(provider.CanAccessOtherUsersSensitiveInfo());
         }
     }

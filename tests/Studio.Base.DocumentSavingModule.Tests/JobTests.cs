@@ -60,7 +60,7 @@ namespace Studio.Base.DocumentSavingModule.Tests
         [InlineData(DocumentSavingFilter.Any, 4, "Office", "MyOffices", "All")]
         public void CountsTheFilesOfTheWidestFilterTheUsersRightsAllow(DocumentSavingFilter filter, int expected, params string[] rights)
         {
-            s.Db.SqlQueryRows.AddRange(rights.Select(x => typeof(ConstantsForDocumentSavingModule).GetField("Scanning" + x).GetValue(null)));
+            s.Db.SqlQueryRows[s.User.Id.ToString()] = rights.Select(x => typeof(ConstantsForDocumentSavingModule).GetField("Scanning" + x).GetValue(null)).ToList();
             Assert.Equal(filter, s.Resolve<IAppServices>().GetHighestAuthorizedDocumentSavingFilter());
             foreach (var name in new[] { "O[1]_U[ABC]_a.pdf", "O[1]_U[xyz]_b.pdf", "O[2]_c.pdf", "d.pdf" }) s.Drop(name);
             var monitor = s.Resolve<ITransitFolderMonitorService>();

@@ -15,7 +15,7 @@ namespace Studio.Base.DocumentSavingModule.Tests
     /// <summary>
     /// A container joined as the module host joins the module (the synchronizer's container, with
     /// its IAppServices, then UnityForDocumentsSaving), with an in-memory database, the logged-in
-    /// user "abc" (office 1; his rights are the keys a test adds to Db.SqlQueryRows), a transit
+    /// user "abc" (office 1; his rights are the keys a test puts in Db.SqlQueryRows under his id), a transit
     /// folder (not yet made) and a document root in a temporary folder.
     /// </summary>
     public sealed class Scanning : IDisposable

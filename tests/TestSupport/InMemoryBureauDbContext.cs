@@ -9,7 +9,8 @@ namespace TestSupport
     /// <summary>
     /// An IBureauDbContext held in memory. Dispose keeps the data, so one instance can be
     /// registered in a container and resolved, used and disposed many times. SaveChanges counts
-    /// its calls. SqlQuery answers with the rows in SqlQueryRows of the asked type.
+    /// its calls. SqlQuery answers with the rows of the asked type that SqlQueryRows holds under the
+    /// values of its parameters (joined by ","; a user's keys under his id).
     /// </summary>
     public class InMemoryBureauDbContext : IBureauDbContext
     {
@@ -109,7 +110,7 @@ namespace TestSupport
 
         public DbSet<ActivityPriority> ActivityPriorities { get; } = new InMemoryDbSet<ActivityPriority>();
 
-        public List<object> SqlQueryRows { get; } = new List<object>();
+        public Dictionary<string, List<object>> SqlQueryRows { get; } = new Dictionary<string, List<object>>();
 
         public int SaveChangesCount { get; private set; }
 
@@ -129,7 +130,8 @@ namespace TestSupport
 
         public IEnumerable<TElement> SqlQuery<TElement>(string sql, params object[] parameters)
         {
-            return SqlQueryRows.OfType<TElement>().ToList();
+            List<object> rows;
+            return SqlQueryRows.TryGetValue(string.Join(",", parameters), out rows) ? rows.OfType<TElement>().ToList() : new List<TElement>();
         }
 
         public void Dispose()

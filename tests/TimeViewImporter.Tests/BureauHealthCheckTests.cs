@@ -1,7 +1,11 @@
 using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
 using System.Reflection;
 using Cyvevia.Bureau.Base.Modules.SystemCheck.ViewModels.Impl.ConnUsers;
 using Cyvevia.Bureau.Data.Entities.Impl;
+using PRILANO.TimeView.Integration.ElriTra.ServiceProxy;
 using TimeViewImporter.Model.Entities.Impl;
 using TimeViewImporter.Model.Services;
 using TimeViewImporter.Model.Services.Impl;
@@ -9,7 +13,7 @@ using Xunit;
 
 namespace TimeViewImporter.Tests
 {
-    public class BureauHealthCheckTests
+    public class BureauHealthCheckTests : IDisposable
     {
         private readonly Importer importer = new Importer();
         private readonly Office office;
@@ -20,6 +24,8 @@ namespace TimeViewImporter.Tests
             importer.AddAdmin(1, "AA");
             BureauHealthCheckService.PerformCheckOfUsersInTimeView = true;
         }
+
+        public void Dispose() => importer.Dispose();
 
         internal static T Set<T>(T target, string property, object value)
         {
@@ -38,14 +44,14 @@ namespace TimeViewImporter.Tests
         {
             Assert.True(Check(out var report, out var warn, out _), report);
             Assert.False(warn);
-            Assert.Equal("timeviewadmin@tv-server", importer.Proxy.InitialisedFor);
+            Assert.Equal(Tuple.Create("tv-server", "timeviewadmin", "pw"), importer.SignIns.Single());
         }
 
         [Fact]
         public void Office_names_and_signatures_already_in_TimeView_are_listed_together()
         {
-            importer.OfficeNamesInTimeView.Add("Main office");
-            importer.SignaturesInTimeView.Add("AA");
+            importer.Server.Service.SaveGroup(new TimeViewGroup { Identification = Guid.NewGuid(), GroupName = "Main office", GroupType = ResourcesTimeViewGroupTypeEnum.Office });
+            importer.Server.Service.SaveUser(new TimeViewUser { Identification = Guid.NewGuid(), UserName = "AA" });
             Assert.False(Check(out var report, out _, out _));
             Assert.Contains("Main office", report);
             Assert.Contains("AA<br>", report);
@@ -76,8 +82,11 @@ namespace TimeViewImporter.Tests
                 case "empty password": importer.AddAdmin(2, "BB", password: ""); break;
                 case "already synched": importer.Db.Settings.Add(new Setting { Key = "IsTimeViewBeingUsed", Value = "True" }); break;
                 case "no bureau name": office.BureauInformation = null; break;
-                case "other users": importer.Db.SqlQueryRows.Add(new ConnectedUser { HostName = "ws7", LoginName = "sa", ProgramName = "Bureau" }); break;
-                case "server down": importer.Proxy.ServerDown = true; break;
+                case "other users":
+                    // the sessions other than this process's (the query's parameter)
+                    importer.Db.SqlQueryRows[Process.GetCurrentProcess().Id.ToString()] = new List<object> { new ConnectedUser { HostName = "ws7", LoginName = "sa", ProgramName = "Bureau" } };
+                    break;
+                case "server down": importer.Server.Dispose(); break;
             }
             Assert.False(Check(out var report, out _, out _));
             Assert.Contains(expected, report);

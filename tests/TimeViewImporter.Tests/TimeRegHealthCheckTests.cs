@@ -25,7 +25,11 @@ namespace TimeViewImporter.Tests
             importer.AddClient(11, "101", "5560002", timeTracked: false);
         }
 
-        public void Dispose() => File.Delete(file);
+        public void Dispose()
+        {
+            File.Delete(file);
+            importer.Dispose();
+        }
 
         /// <summary>Columns: date, registration date, client number, client name, signature, from, to,
         /// hours, invoice number, invoice date, holding, org. number, company, cost price, billable.</summary>
@@ -59,7 +63,7 @@ namespace TimeViewImporter.Tests
             var time = Assert.Single(param.TimebookReportedTimes);
             Assert.Equal(importer.Db.People.Find(2).GuidIdentifier, time.AdministratorGuid);
             Assert.Equal(importer.Db.People.Find(10).GuidIdentifier, time.ClientGuid);
-            Assert.Equal("AA", importer.Proxy.InitialisedFor);
+            Assert.Equal("AA", importer.SignIns.Single().Item2);
         }
 
         [Theory]

@@ -9,6 +9,7 @@ using Unity;
 
 [assembly: InternalsVisibleTo("Cyvevia.Bureau.TimeViewIntegration.Tests")]
 [assembly: InternalsVisibleTo("Cyvevia.Bureau.Modules.ClientOperationModule.Tests")]
+[assembly: InternalsVisibleTo("TimeViewImporter.Tests")]
 
 namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
 {
