@@ -128,7 +128,7 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Tests
             vm.OkCommand.Execute(null);
 
             Assert.Equal("Personell", row.AssigmentTypeNameB.Value);
-            Assert.Equal(5, row.AdministratorsB.Value.Single().Id);
+            Assert.Equal(new[] { 5, 100 }, row.AdministratorsB.Value.Select(x => x.Id).OrderBy(x => x));
             Assert.Equal(5, assignment.AdministratorFk);
             Assert.True(vm.OkClicked);
         }
@@ -188,7 +188,7 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Tests
             vm.OkCommand.Execute(null);
 
             Assert.Equal(5, original);
-            Assert.Equal(new[] { 5, 6 }, offered.Select(x => x.Id));
+            Assert.Equal(new[] { 5, 6, 100 }, offered.Select(x => x.Id));
             Assert.Equal(6, vm.SelectedAdministratorFk);
             Assert.Equal(true, vm.ReturnedOnClose);
         }
@@ -210,9 +210,9 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Tests
             vm.AddCoWorkerCommand.Execute(null);
             vm.OkCommand.Execute(null);
 
-            Assert.Equal(new[] { 4 }, offered);
+            Assert.Equal(new[] { 4, 100 }, offered);
             Assert.Equal(new[] { 2, 4 }, vm.SelectedAdministrators.OrderBy(x => x));
-            Assert.Equal(new[] { 3 }, vm.AvailableAdministratorsB.Value.Select(a => a.Id));
+            Assert.Equal(new[] { 3, 100 }, vm.AvailableAdministratorsB.Value.Select(a => a.Id));
             Assert.Equal(true, vm.ReturnedOnClose);
         }
 

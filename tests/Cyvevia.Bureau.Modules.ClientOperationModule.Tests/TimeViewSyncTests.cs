@@ -2,9 +2,7 @@ using System;
 using System.Linq;
 using System.ServiceModel;
 using Cyvevia.Bureau.Data.Entities.Impl;
-using Cyvevia.Bureau.Integration.Common;
 using Cyvevia.Bureau.Integration.Data.DataFacades;
-using Cyvevia.Bureau.TimeViewIntegration;
 using Cyvevia.Bureau.TimeViewIntegration.Source.Impl;
 using PRILANO.TimeView.Integration.ElriTra.ServiceProxy;
 using TimeViewServer;
@@ -26,8 +24,6 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Tests
         {
             TimeViewIntegrationProxy.CreateClient = (name, user, password) =>
                 new SyverexIntegrationServiceContractClient(TimeViewServerHost.CreateBinding(), new EndpointAddress(server.Address));
-            UnityForBureauIntegrationCommon.Mgr.Decorate(Container);
-            UnityForTimeViewIntegration.Mgr.Decorate(Container);
         }
 
         public override void Dispose()
