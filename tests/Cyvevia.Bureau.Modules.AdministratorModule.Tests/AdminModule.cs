@@ -1,18 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Linq;
-using System.Runtime.Remoting.Messaging;
-using System.Runtime.Remoting.Proxies;
+using BureauSynchronizer;
 using Cyvevia.Base.Services.DialogService;
-using Cyvevia.Bureau.Base;
-using Cyvevia.Bureau.Data;
 using Cyvevia.Bureau.Data.Contexts;
 using Cyvevia.Bureau.Data.Entities.Impl;
-using Cyvevia.Bureau.Data.Enums;
 using Cyvevia.Bureau.Data.Services;
-using Cyvevia.Bureau.Modules.AdministratorModule.Setup;
-using Cyvevia.Bureau.Modules.DocumentManagerModule.Source.Module;
+using Cyvevia.Bureau.Integration.Common.Model;
 using log4net.Appender;
 using log4net.Layout;
 using TestSupport;
@@ -21,9 +15,9 @@ using Unity;
 namespace Cyvevia.Bureau.Modules.AdministratorModule.Tests
 {
     /// <summary>
-    /// The container as the program joins the module (bureau base, data, administrator module) over
-    /// an in-memory database, with the host's IAppServices, the user's answers to message boxes
-    /// and a temporary document root.
+    /// The container as the program joins the module (BureauSynchronizer's) over an in-memory
+    /// database, with Ann (1, office 7) logged in, the user's answers to message boxes and a
+    /// temporary document root.
     /// </summary>
     public class AdminModule : IDisposable
     {
@@ -32,8 +26,6 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Tests
         public readonly List<string> Messages = new List<string>();
         public readonly Queue<MessageAnswer> Answers = new Queue<MessageAnswer>();
         public readonly string Root = Path.Combine(Path.GetTempPath(), "admin-tests-" + Guid.NewGuid().ToString("N"));
-        public SystemFilterEnum SystemFilter = SystemFilterEnum.None;
-        public int? OfficeId;
         public readonly Person User = new Person { Id = 1, FirstName = "Ann", LastName = "Admin", IsAdministrator = true, IsActiveAdministrator = true, OfficeFk = 7 };
 
         static AdminModule()
@@ -52,12 +44,11 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Tests
         {
             Directory.CreateDirectory(Root);
             SystemManager.RootFolderPathForDocumentManager = Root;
-            UnityForBureauBase.Mgr.Decorate(Container);
-            UnityForData.Mgr.Decorate(Container);
-            UnityForDocumentManager.Mgr.Decorate(Container);
-            UnityForAdministrator.Mgr.Decorate(Container);
+            UnityForBureauSynchronizer.Mgr.Decorate(Container);
             Container.RegisterInstance<IBureauDbContext>(Db);
-            Container.RegisterInstance((IAppServices)new AppServices(this).GetTransparentProxy());
+            Container.Resolve<IIntegrationAuthorizedUser>().LoggedInPersonId = User.Id;
+            // The communication grid's layout task works on the WPF grid: none here.
+            Container.RegisterFactory<Cyvevia.Bureau.Base.Modules.CommunicationModule.Model.Tasks.ISaveCommunicationGridStateTask>(c => null);
             DialogProvider.MessageService = new Answering(this);
             Db.People.Add(User);
         }
@@ -82,34 +73,6 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Tests
             {
                 owner.Messages.Add(text);
                 return owner.Answers.Count > 0 ? owner.Answers.Dequeue() : defaultAnswer;
-            }
-        }
-
-        private class AppServices : RealProxy
-        {
-            private readonly AdminModule owner;
-
-            public AppServices(AdminModule owner) : base(typeof(IAppServices))
-            {
-                this.owner = owner;
-            }
-
-            public override IMessage Invoke(IMessage msg)
-            {
-                var call = (IMethodCallMessage)msg;
-                object result;
-                switch (call.MethodName)
-                {
-                    case "get_LoggedInUserId": result = owner.User.Id; break;
-                    case "get_ActiveAdministratorId": result = (int?)owner.User.Id; break;
-                    case "get_ActiveAdministratorOfficeId": result = owner.OfficeId; break;
-                    case "get_LoggedInUserEmailId": result = "ann@bureau.example"; break;
-                    case "GetCurrentSystemFilter": result = owner.SystemFilter; break;
-                    case "CheckAuthorization": result = true; break;
-                    case "GetSetting": result = owner.Db.Settings.Where(x => x.Key == (string)call.Args[1]).Select(x => x.Value).FirstOrDefault() ?? call.Args[2]; break;
-                    default: throw new NotSupportedException(call.MethodName);
-                }
-                return new ReturnMessage(result, null, 0, call.LogicalCallContext, call);
             }
         }
     }

@@ -42,14 +42,10 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Tests
         // The list SQL: AdminListDataSource's filters (GetData itself also names the WPF
         // dispatcher for its error box, so it cannot be compiled under Mono) after the
         // custom-field columns of the administrators.
-        [Theory]
-        [InlineData(SystemFilterEnum.None, ListViewSubTypeEnum.ActiveAdministrators, " WHERE (x.IsActiveAdministrator = 'True')")]
-        [InlineData(SystemFilterEnum.MyCustomers, ListViewSubTypeEnum.InactiveAdministrators, " WHERE (x.IsActiveAdministrator = 'False') AND (x.OfficeFk = 7)")]
-        [InlineData(SystemFilterEnum.MyCompany, ListViewSubTypeEnum.ActiveAdministrators, " WHERE (x.IsActiveAdministrator = 'True') AND (x.OfficeFk in (7))")]
-        public void Admin_list_sql_follows_the_system_filter(SystemFilterEnum filter, ListViewSubTypeEnum subType, string where)
+        // The program's IAppServices has no list filter choice (SystemFilterEnum.None).
+        [Fact]
+        public void Admin_list_sql_follows_the_system_filter()
         {
-            module.SystemFilter = filter;
-            module.OfficeId = 7;
             module.Db.CustomFieldDefinitions.Add(new CustomFieldDefinition { Id = 3, Name = "Hobby", ValidForAdministrators = true });
             module.Db.CustomFieldDefinitions.Add(new CustomFieldDefinition { Id = 4, Name = "Shoe size", ValidForClients = true });
             var builder = module.Resolve<ICustomFieldSqlBuilder>();
@@ -57,10 +53,10 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Tests
 
             var sb = new StringBuilder();
             builder.AppendSelectStatements(sb, builder.GetAdminDefinitions());
-            dataSource.GetType().GetMethod("AppendFilters", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dataSource, new object[] { sb, subType });
+            dataSource.GetType().GetMethod("AppendFilters", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dataSource, new object[] { sb, ListViewSubTypeEnum.ActiveAdministrators });
 
             Assert.Equal(", (SELECT cf.Value FROM CustomField AS cf WHERE cf.PersonFk = x.Id AND cf.CustomFieldDefinitionFk = 3) AS [CustomField_3] \r\n"
-                + where + "\r\n", sb.ToString().Replace(Environment.NewLine, "\r\n"));
+                + " WHERE (x.IsActiveAdministrator = 'True')\r\n", sb.ToString().Replace(Environment.NewLine, "\r\n"));
         }
 
         [Fact]
@@ -193,8 +189,6 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Tests
             module.User.Communications.Add(mail(3, sent, "News"));
             module.User.Communications1.Add(mail(2, sent, "News"));
             module.User.Communications1.Add(mail(4, new DateTime(2024, 2, 1), "Mine"));
-            // The grid-layout task works on the WPF grid: none here.
-            module.Container.RegisterFactory<Cyvevia.Bureau.Base.Modules.CommunicationModule.Model.Tasks.ISaveCommunicationGridStateTask>(c => null);
             var list = module.Resolve<IAdminCommunicationListVM>();
 
             list.Subject = module.User;
@@ -211,7 +205,6 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Tests
         [Fact]
         public void Administrator_details_show_the_person_in_every_tab_and_save()
         {
-            module.Container.RegisterFactory<Cyvevia.Bureau.Base.Modules.CommunicationModule.Model.Tasks.ISaveCommunicationGridStateTask>(c => null);
             var details = (Source.ViewModels.Impl.AdminListUpperTabAdminDetailsVM)module.Resolve<Source.ViewModels.IAdminListUpperTabAdminDetailsVM>();
             Action<int> show = id => IgnoringDocumentViews(() => details.ShowPersonById(id));
 
@@ -244,7 +237,6 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Tests
         [Fact]
         public void Basic_info_offices_come_from_the_reloaded_context()
         {
-            module.Container.RegisterFactory<Cyvevia.Bureau.Base.Modules.CommunicationModule.Model.Tasks.ISaveCommunicationGridStateTask>(c => null);
             module.Container.RegisterFactory<Cyvevia.Bureau.Data.Contexts.IBureauDbContext>(c =>
             {
                 var db = new TestSupport.InMemoryBureauDbContext();

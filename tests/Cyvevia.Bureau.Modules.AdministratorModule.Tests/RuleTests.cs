@@ -83,7 +83,6 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Tests
             module.User.Communications.Add(a);
             module.User.Communications.Add(b);
             module.Db.Settings.Add(new Setting { Key = "ShowMassMailAsOneCommunicationRowForAdmin", Value = "False" });
-            module.Container.RegisterFactory<Cyvevia.Bureau.Base.Modules.CommunicationModule.Model.Tasks.ISaveCommunicationGridStateTask>(c => null);
             var list = (AdminCommunicationListVM)module.Resolve<IAdminCommunicationListVM>();
             list.Subject = module.User;
             list.LoadCommunicationList();
