@@ -7,19 +7,12 @@ namespace WK.Analytics
         /// <summary>Starts timing the named event; the returned object takes the event's details.</summary>
         public static PerformanceEvent StartPerformanceEvent(string eventName)
         {
-            return new PerformanceEvent(eventName);
+            return new PerformanceEvent();
         }
     }
 
     public class PerformanceEvent
     {
-        public PerformanceEvent(string name)
-        {
-            Name = name;
-        }
-
-        public string Name { get; private set; }
-
         /// <summary>Accepts the list details of the event (row count, visible columns, filter).</summary>
         public void SendListInfo(int rowCount, int visibleColumnCount, string filter, object extra)
         {

@@ -2,7 +2,6 @@
 // name: Types (Rect), Graphics (ColorToRGB), Forms (Screen), StrUtils (IfThen), Classes
 // (RegisterComponents: the component palette), and Controls, StdCtrls, ExtCtrls and Dialogs, whose
 // class constructors the translated units run before their own.
-using global::System.Collections.Generic;
 using Borland.Delphi;
 
 namespace Borland.Vcl.Units
@@ -30,19 +29,9 @@ namespace Borland.Vcl.Units
 
     public static class Classes
     {
-        /// <summary>The component palette: the classes registered on each page.</summary>
-        internal static readonly Dictionary<string, List<TClass>> Palette = new Dictionary<string, List<TClass>>();
-
+        /// <summary>Puts the classes on the IDE's component palette: a running program has none.</summary>
         public static void RegisterComponents(string Page, TClass[] ComponentClasses)
         {
-            lock (Palette)
-            {
-                if (!Palette.TryGetValue(Page, out List<TClass> classes)) Palette[Page] = classes = new List<TClass>();
-                foreach (TClass c in ComponentClasses)
-                {
-                    if (!classes.Contains(c)) classes.Add(c);
-                }
-            }
         }
     }
 

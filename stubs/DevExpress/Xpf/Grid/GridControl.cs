@@ -24,7 +24,7 @@ namespace DevExpress.Xpf.Grid
     {
         public static readonly DependencyProperty ItemsSourceProperty =
             DependencyProperty.Register("ItemsSource", typeof(object), typeof(GridControl),
-                new PropertyMetadata(null, (d, e) => ((GridControl)d).OnItemsSourceChanged(e.OldValue, e.NewValue)));
+                new PropertyMetadata(null, (d, e) => ((GridControl)d).OnItemsSourceChanged(e.NewValue)));
 
         public static readonly RoutedEvent EndGroupingEvent =
             EventManager.RegisterRoutedEvent("EndGrouping", RoutingStrategy.Direct, typeof(RoutedEventHandler), typeof(GridControl));
@@ -40,7 +40,6 @@ namespace DevExpress.Xpf.Grid
         private TextBox editor;
         private object editRow;
         private GridColumn editColumn;
-        private object editValue;
 
         public GridControl()
         {
@@ -165,14 +164,14 @@ namespace DevExpress.Xpf.Grid
             return property == null ? null : property.GetValue(row);
         }
 
-        private void OnItemsSourceChanged(object oldValue, object newValue)
+        private void OnItemsSourceChanged(object newValue)
         {
             var listSource = newValue as IListSource;
             table.ItemsSource = listSource != null ? listSource.GetList() : newValue as IEnumerable;
             InvalidateColumns();
             SelectedItems.Clear();
             var handler = ItemsSourceChanged;
-            if (handler != null) handler(this, new ItemsSourceChangedEventArgs(oldValue, newValue));
+            if (handler != null) handler(this, new ItemsSourceChangedEventArgs());
         }
 
         #region The table drawn
@@ -223,14 +222,12 @@ namespace DevExpress.Xpf.Grid
             if (row != null) table.ScrollIntoView(row);
         }
 
-        /// <summary>The value being edited goes into its row now; raises the view's CellValueChanged.</summary>
+        /// <summary>The value being edited goes into its row now.</summary>
         internal void PostEditor()
         {
             if (editor == null) return;
             var binding = editor.GetBindingExpression(TextBox.TextProperty);
             if (binding != null) binding.UpdateSource();
-            RaiseCellValueChanged(editRow, editColumn, editValue);
-            editValue = GetRowValue(editRow, editColumn.FieldName);
         }
 
         /// <summary>A column of each visible GridColumn in VisibleIndex order: a cell template where
@@ -244,7 +241,7 @@ namespace DevExpress.Xpf.Grid
             foreach (var column in Columns.OrderBy(x => x.VisibleIndex))
             {
                 DataGridColumn shown;
-                if (column.CellTemplate != null || column.CellTemplateSelector != null)
+                if (column.CellTemplate != null)
                     shown = new CellDataColumn(column) { IsReadOnly = true };
                 else
                 {
@@ -316,7 +313,6 @@ namespace DevExpress.Xpf.Grid
             if (editor == null) return;
             editRow = e.Row.Item;
             editColumn = shownColumns[e.Column];
-            editValue = GetRowValue(editRow, editColumn.FieldName);
             editor.TextChanged += OnEditorTextChanged;
         }
 
@@ -326,24 +322,11 @@ namespace DevExpress.Xpf.Grid
                 View.OnCellValueChanging(new CellValueChangedEventArgs(Rows.IndexOf(editRow), editColumn, editor.Text, GetRowValue(editRow, editColumn.FieldName)));
         }
 
-        /// <summary>A committed edit raises CellValueChanged once the table has written the row.</summary>
         private void OnTableCellEditEnding(object sender, DataGridCellEditEndingEventArgs e)
         {
             if (editor == null) return;
             editor.TextChanged -= OnEditorTextChanged;
             editor = null;
-            var row = editRow;
-            var column = editColumn;
-            var oldValue = editValue;
-            if (e.EditAction == DataGridEditAction.Commit)
-                Dispatcher.BeginInvoke(new Action(() => RaiseCellValueChanged(row, column, oldValue)));
-        }
-
-        private void RaiseCellValueChanged(object row, GridColumn column, object oldValue)
-        {
-            var value = GetRowValue(row, column.FieldName);
-            if (View != null && !Equals(value, oldValue))
-                View.OnCellValueChanged(new CellValueChangedEventArgs(Rows.IndexOf(row), column, value, oldValue));
         }
 
         /// <summary>A column drawn by the GridColumn's cell template, whose data is the cell's
@@ -362,8 +345,7 @@ namespace DevExpress.Xpf.Grid
                 return new ContentPresenter
                 {
                     Content = new EditGridCellData { RowData = { Row = dataItem }, Value = GetRowValue(dataItem, column.FieldName) },
-                    ContentTemplate = column.CellTemplate,
-                    ContentTemplateSelector = column.CellTemplateSelector
+                    ContentTemplate = column.CellTemplate
                 };
             }
 
@@ -396,13 +378,5 @@ namespace DevExpress.Xpf.Grid
 
     public class ItemsSourceChangedEventArgs : EventArgs
     {
-        public ItemsSourceChangedEventArgs(object oldItemsSource, object newItemsSource)
-        {
-            OldItemsSource = oldItemsSource;
-            NewItemsSource = newItemsSource;
-        }
-
-        public object OldItemsSource { get; private set; }
-        public object NewItemsSource { get; private set; }
     }
 }

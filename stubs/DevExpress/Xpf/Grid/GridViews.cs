@@ -47,9 +47,7 @@ namespace DevExpress.Xpf.Grid
 
         public event CellValueChangedEventHandler CellValueChanging;
 
-        public event CellValueChangedEventHandler CellValueChanged;
-
-        /// <summary>The value being edited is taken over at once; raises CellValueChanged.</summary>
+        /// <summary>The value being edited is taken over at once.</summary>
         public void PostEditor()
         {
             if (DataControl != null) DataControl.PostEditor();
@@ -68,12 +66,6 @@ namespace DevExpress.Xpf.Grid
             var handler = CellValueChanging;
             if (handler != null) handler(this, e);
         }
-
-        protected internal void OnCellValueChanged(CellValueChangedEventArgs e)
-        {
-            var handler = CellValueChanged;
-            if (handler != null) handler(this, e);
-        }
     }
 
     public class TableView : GridViewBase
@@ -86,8 +78,6 @@ namespace DevExpress.Xpf.Grid
             get { return (UseLightweightTemplates?)GetValue(UseLightweightTemplatesProperty); }
             set { SetValue(UseLightweightTemplatesProperty, value); }
         }
-
-        public bool AutoWidth { get; set; }
     }
 
     public class GridColumn : FrameworkContentElement
@@ -98,7 +88,6 @@ namespace DevExpress.Xpf.Grid
         public string FieldName { get; set; }
         public object Header { get; set; }
         public DataTemplate CellTemplate { get; set; }
-        public DataTemplateSelector CellTemplateSelector { get; set; }
 
         /// <summary>Shown or hidden; a change shows the grid's columns anew.</summary>
         public bool Visible
