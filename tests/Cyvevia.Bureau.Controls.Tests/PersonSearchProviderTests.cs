@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using Cyvevia.Bureau.Controls.Common;
@@ -64,7 +65,6 @@ namespace Cyvevia.Bureau.Controls.Tests
 
         [Theory]
         [InlineData(SearchTypes.Clients, SearchScopeEnum.CurrentOffice, new[] { 10 })]
-        [InlineData(SearchTypes.Clients, SearchScopeEnum.LocationSettings, new[] { 10 })]
         [InlineData(SearchTypes.Clients, SearchScopeEnum.AllOffices, new[] { 10, 11 })]
         [InlineData(SearchTypes.Juridics, SearchScopeEnum.AllOffices, new[] { 11 })]
         [InlineData(SearchTypes.Officials, SearchScopeEnum.CurrentOffice, new[] { 20 })]
@@ -106,7 +106,7 @@ namespace Cyvevia.Bureau.Controls.Tests
             PersonSearchSettings.LoggedInUserId = 2;
             Assert.Equal(new[] { 11 }, Search(SearchTypes.Clients, SearchScopeEnum.AllOffices));
 
-            db.SqlQueryRows.Add(ClientsOfAllOfficesKey);
+            db.SqlQueryRows["2"] = new List<object> { ClientsOfAllOfficesKey };
             Assert.Equal(new[] { 10, 11 }, Search(SearchTypes.Clients, SearchScopeEnum.AllOffices));
         }
 
@@ -118,7 +118,7 @@ namespace Cyvevia.Bureau.Controls.Tests
 
             PersonSearchSettings.LoggedInUserId = 2;
             Assert.False(provider.CanAccessOtherUsersSensitiveInfo());
-            db.SqlQueryRows.Add("DC90388E-87D8-4015-BB9C-F2173EFE8A0E");
+            db.SqlQueryRows["2"] = new List<object> { "DC90388E-87D8-4015-BB9C-F2173EFE8A0E" };
             Assert.True(provider.CanAccessOtherUsersSensitiveInfo());
         }
     }

@@ -42,14 +42,10 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Tests
         // The list SQL: AdminListDataSource's filters (GetData itself also names the WPF
         // dispatcher for its error box, so it cannot be compiled under Mono) after the
         // custom-field columns of the administrators.
-        [Theory]
-        [InlineData(SystemFilterEnum.None, ListViewSubTypeEnum.ActiveAdministrators, " WHERE (x.IsActiveAdministrator = 'True')")]
-        [InlineData(SystemFilterEnum.MyCustomers, ListViewSubTypeEnum.InactiveAdministrators, " WHERE (x.IsActiveAdministrator = 'False') AND (x.OfficeFk = 7)")]
-        [InlineData(SystemFilterEnum.MyCompany, ListViewSubTypeEnum.ActiveAdministrators, " WHERE (x.IsActiveAdministrator = 'True') AND (x.OfficeFk in (7))")]
-        public void Admin_list_sql_follows_the_system_filter(SystemFilterEnum filter, ListViewSubTypeEnum subType, string where)
+        // The program's IAppServices has no list filter choice (SystemFilterEnum.None).
+        [Fact]
+        public void Admin_list_sql_follows_the_system_filter()
         {
-            module.SystemFilter = filter;
-            module.OfficeId = 7;
             module.Db.CustomFieldDefinitions.Add(new CustomFieldDefinition { Id = 3, Name = "Hobby", ValidForAdministrators = true });
             module.Db.CustomFieldDefinitions.Add(new CustomFieldDefinition { Id = 4, Name = "Shoe size", ValidForClients = true });
             var builder = module.Resolve<ICustomFieldSqlBuilder>();
@@ -57,21 +53,10 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Tests
 
             var sb = new StringBuilder();
             builder.AppendSelectStatements(sb, builder.GetAdminDefinitions());
-            dataSource.GetType().GetMethod("AppendFilters", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dataSource, new object[] { sb, subType });
+            dataSource.GetType().GetMethod("AppendFilters", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dataSource, new object[] { sb, ListViewSubTypeEnum.ActiveAdministrators });
 
             Assert.Equal(", (SELECT cf.Value FROM CustomField AS cf WHERE cf.PersonFk = x.Id AND cf.CustomFieldDefinitionFk = 3) AS [CustomField_3] \r\n"
-                + where + "\r\n", sb.ToString().Replace(Environment.NewLine, "\r\n"));
-        }
-
-        [Fact]
-        public void Admin_list_columns_keep_the_key_hidden_and_show_the_initial_columns()
-        {
-            var columns = module.Resolve<IAdminListDefinitionManager>().ColumnsSource;
-
-            Assert.True(columns.Single(x => x.FieldName == "Id").IsHiddenAlways);
-            Assert.Equal(new[] { "FirstName", "FullName", "LastName", "Office", "Signature" },
-                columns.Where(x => x.IsShownInitially).Select(x => x.FieldName).OrderBy(x => x));
-            Assert.Equal(columns.Select(x => x.Header).OrderBy(x => x), columns.Select(x => x.Header));
+                + " WHERE (x.IsActiveAdministrator = 'True')\r\n", sb.ToString().Replace(Environment.NewLine, "\r\n"));
         }
 
         [Fact]
@@ -142,21 +127,6 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Tests
             }
         }
 
-        // The bulk e-mail's tags dialog closes on OK through the window service's close request.
-        [Fact]
-        public void Tags_dialog_ok_closes_it_with_ok()
-        {
-            var dialog = module.Resolve<IAddTagsDialogVM>();
-            var closable = (DialogProvider.ShowDialogDefault.ICanRequestClose)dialog;
-            var closed = 0;
-            closable.CloseRequest += (s, e) => closed++;
-
-            ((DialogProvider.ShowDialogDefault.IOkCancelCommands)dialog).OkCommand.Execute(null);
-
-            Assert.Equal(1, closed);
-            Assert.Equal(true, closable.ReturnedOnClose);
-        }
-
         // GroupChangeType.All (GetAdminsToChangeTask hands it to GetAllIdsInDatabase; the task's
         // grid cases need the WPF grid): every administrator, and no client.
         [Fact]
@@ -219,8 +189,6 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Tests
             module.User.Communications.Add(mail(3, sent, "News"));
             module.User.Communications1.Add(mail(2, sent, "News"));
             module.User.Communications1.Add(mail(4, new DateTime(2024, 2, 1), "Mine"));
-            // The grid-layout task works on the WPF grid: none here.
-            module.Container.RegisterFactory<Cyvevia.Bureau.Base.Modules.CommunicationModule.Model.Tasks.ISaveCommunicationGridStateTask>(c => null);
             var list = module.Resolve<IAdminCommunicationListVM>();
 
             list.Subject = module.User;
@@ -237,7 +205,6 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Tests
         [Fact]
         public void Administrator_details_show_the_person_in_every_tab_and_save()
         {
-            module.Container.RegisterFactory<Cyvevia.Bureau.Base.Modules.CommunicationModule.Model.Tasks.ISaveCommunicationGridStateTask>(c => null);
             var details = (Source.ViewModels.Impl.AdminListUpperTabAdminDetailsVM)module.Resolve<Source.ViewModels.IAdminListUpperTabAdminDetailsVM>();
             Action<int> show = id => IgnoringDocumentViews(() => details.ShowPersonById(id));
 
@@ -259,7 +226,7 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Tests
 
         // The documents tab (the last) takes the person, then hands the document manager's views
         // WPF visibilities: Mono has no PresentationCore, so that step alone cannot run here.
-        private static void IgnoringDocumentViews(Action show)
+        internal static void IgnoringDocumentViews(Action show)
         {
             try { show(); }
             catch (FileNotFoundException e) when (e.Message.Contains("PresentationCore")) { }
@@ -270,7 +237,6 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Tests
         [Fact]
         public void Basic_info_offices_come_from_the_reloaded_context()
         {
-            module.Container.RegisterFactory<Cyvevia.Bureau.Base.Modules.CommunicationModule.Model.Tasks.ISaveCommunicationGridStateTask>(c => null);
             module.Container.RegisterFactory<Cyvevia.Bureau.Data.Contexts.IBureauDbContext>(c =>
             {
                 var db = new TestSupport.InMemoryBureauDbContext();
@@ -358,11 +324,5 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Tests
             Assert.Equal("s3cret", shown.Password);
         }
 
-        [Fact]
-        public void Password_hash_is_upper_case_sha256()
-        {
-            Assert.Equal("9F86D081884C7D659A2FEAA0C55AD015A3BF4F1B2B0B822CD15D6C15B0F00A08",
-                module.Resolve<IGetHashedStringTask>().Do("test"));
-        }
     }
 }

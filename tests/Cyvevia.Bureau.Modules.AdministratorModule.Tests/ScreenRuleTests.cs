@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Regions.ViewModels;
 using Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.BasicInfoTab.ViewModel;
@@ -18,7 +17,6 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Tests
 
         public ScreenRuleTests()
         {
-            module.Container.RegisterFactory<Cyvevia.Bureau.Base.Modules.CommunicationModule.Model.Tasks.ISaveCommunicationGridStateTask>(c => null);
             // Every context (a reload too) reads the database as it is now.
             module.Container.RegisterFactory<Cyvevia.Bureau.Data.Contexts.IBureauDbContext>(c =>
             {
@@ -34,17 +32,10 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Tests
             module.Dispose();
         }
 
-        // The documents tab hands WPF visibilities to its views: Mono has no PresentationCore.
-        private static void IgnoringDocumentViews(Action show)
-        {
-            try { show(); }
-            catch (FileNotFoundException e) when (e.Message.Contains("PresentationCore")) { }
-        }
-
         private AdminListUpperTabAdminDetailsVM ShowAdministrator()
         {
             var details = (AdminListUpperTabAdminDetailsVM)module.Resolve<IAdminListUpperTabAdminDetailsVM>();
-            IgnoringDocumentViews(() => details.ShowPersonById(1));
+            JobTests.IgnoringDocumentViews(() => details.ShowPersonById(1));
             return details;
         }
 
@@ -55,7 +46,7 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Tests
             var details = ShowAdministrator();
             firstName = "Anna";
 
-            IgnoringDocumentViews(() => details.Refresh(false));
+            JobTests.IgnoringDocumentViews(() => details.Refresh(false));
 
             Assert.Equal("Anna", details.Subject.FirstName);
         }
@@ -69,7 +60,7 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Tests
             var basicInfo = ((IAdministratorBasicInfoTabVM)details.InnerTabs[0]).BasicInfoVMB.Value;
             basicInfo.OfficesB.PropertyChanged += (s, e) => basicInfo.SelectedOfficeB.Value = null;
 
-            IgnoringDocumentViews(() => details.ShowPersonById(1));
+            JobTests.IgnoringDocumentViews(() => details.ShowPersonById(1));
 
             Assert.Equal(7, details.Subject.OfficeFk);
             Assert.Empty(details.Subject.Offices);

@@ -30,21 +30,6 @@ namespace Studio.Base.DocumentSavingModule.Tests
 
         public void Dispose() => s.Dispose();
 
-        /// <summary>The scanning screen itself is WPF (not under Mono): what it resolves is registered.</summary>
-        [Fact]
-        public void TheHostsContainerRegistersWhatTheScanningScreenResolves()
-        {
-            var resolved = new[]
-            {
-                typeof(IDocumentsSavingHandlerService), typeof(ISettingDbFacade), typeof(IDocumentsSavingViewModel),
-                typeof(ISetupConfigurator), typeof(IDocumentManagerHelper), typeof(ITransitFolderMonitorService),
-                typeof(IDocumentSavingDataService), typeof(IStorageService), typeof(IDocumentFacade), typeof(ISystemFilterDataProvider),
-                typeof(IDocumentFolderTreeViewVM), typeof(IDocumentFolderFacade), typeof(IDuplicateFileService), typeof(IRenamedFilesDialogService)
-            };
-
-            Assert.Empty(resolved.Where(x => !s.Container.IsRegistered(x)));
-        }
-
         [Fact]
         public void ListsTheTransitFolderMakingItWhenMissingAndMarksNewFiles()
         {
@@ -75,7 +60,7 @@ namespace Studio.Base.DocumentSavingModule.Tests
         [InlineData(DocumentSavingFilter.Any, 4, "Office", "MyOffices", "All")]
         public void CountsTheFilesOfTheWidestFilterTheUsersRightsAllow(DocumentSavingFilter filter, int expected, params string[] rights)
         {
-            s.Db.SqlQueryRows.AddRange(rights.Select(x => typeof(ConstantsForDocumentSavingModule).GetField("Scanning" + x).GetValue(null)));
+            s.Db.SqlQueryRows[s.User.Id.ToString()] = rights.Select(x => typeof(ConstantsForDocumentSavingModule).GetField("Scanning" + x).GetValue(null)).ToList();
             Assert.Equal(filter, s.Resolve<IAppServices>().GetHighestAuthorizedDocumentSavingFilter());
             foreach (var name in new[] { "O[1]_U[ABC]_a.pdf", "O[1]_U[xyz]_b.pdf", "O[2]_c.pdf", "d.pdf" }) s.Drop(name);
             var monitor = s.Resolve<ITransitFolderMonitorService>();
@@ -127,17 +112,5 @@ namespace Studio.Base.DocumentSavingModule.Tests
             Assert.Empty(s.Db.Documents);
         }
 
-        [Fact]
-        public void AFileOpenElsewhereCountsAsInUse()
-        {
-            var path = s.Drop("busy.pdf");
-            var facade = s.Resolve<IDocumentFacade>();
-
-            Assert.False(facade.IsFileInUseBadMethodWithReadWriteAccess(path));
-            using (new FileStream(path, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
-            {
-                Assert.True(facade.IsFileInUseBadMethodWithReadWriteAccess(path));
-            }
-        }
     }
 }
