@@ -126,7 +126,7 @@ namespace BureauSynchronizer.Tests
             for (var x = e; x != null; x = x.InnerException)
             {
                 var text = x.GetType().Name + " " + x.Message + " " + (x as FileNotFoundException)?.FileName;
-                if (text.Contains("PresentationCore") || text.Contains("PresentationFramework") || text.Contains("System.Windows.")
+                if (text.Contains("PresentationCore") || text.Contains("PresentationFramework") || (text.Contains("System.Windows.") && !text.Contains("System.Windows.Forms"))
                     || (x is TypeLoadException t && t.Message.Contains("signature of a virtual method") && SignatureNeedsWpf(t.TypeName)))
                 {
                     return true;
@@ -137,7 +137,8 @@ namespace BureauSynchronizer.Tests
 
         private static bool SignatureNeedsWpf(string typeName)
         {
-            var type = AppDomain.CurrentDomain.GetAssemblies().Select(x => x.GetType(typeName)).First(x => x != null);
+            var type = AppDomain.CurrentDomain.GetAssemblies().Select(x => x.GetType(typeName)).FirstOrDefault(x => x != null);
+            if (type == null) return false;
             try
             {
                 type.GetInterfaces().SelectMany(x => x.GetMethods()).SelectMany(x => x.GetParameters()).SelectMany(x => x.ParameterType.GetMembers()).ToList();

@@ -27,7 +27,7 @@ using Xunit;
 namespace Cyvevia.Bureau.Modules.AdministratorModule.Tests
 {
     /// <summary>
-    /// One test per job of the module, through its classes as UnityForAdministrator joins them
+    /// One test per job of the module, through its classes as the synchronizer's container joins them
     /// (the WPF screens themselves cannot run under Mono).
     /// </summary>
     public class JobTests : IDisposable
@@ -44,7 +44,7 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Tests
         // custom-field columns of the administrators.
         // The program's IAppServices has no list filter choice (SystemFilterEnum.None).
         [Fact]
-        public void Admin_list_sql_follows_the_system_filter()
+        public void Admin_list_sql_selects_the_administrators_custom_fields_under_the_program_s_filter()
         {
             module.Db.CustomFieldDefinitions.Add(new CustomFieldDefinition { Id = 3, Name = "Hobby", ValidForAdministrators = true });
             module.Db.CustomFieldDefinitions.Add(new CustomFieldDefinition { Id = 4, Name = "Shoe size", ValidForClients = true });

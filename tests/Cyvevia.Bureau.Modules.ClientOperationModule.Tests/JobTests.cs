@@ -17,7 +17,7 @@ using Xunit;
 
 namespace Cyvevia.Bureau.Modules.ClientOperationModule.Tests
 {
-    /// <summary>One test per job of the module, through its classes as UnityForOperation joins them.</summary>
+    /// <summary>One test per job of the module, through its classes as the synchronizer's container joins them.</summary>
     [Collection("DialogProvider")]
     public class JobTests : ModuleFixture
     {
