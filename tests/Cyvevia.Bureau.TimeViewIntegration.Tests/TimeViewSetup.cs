@@ -1,18 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.ServiceModel;
-using Cyvevia.Bureau.Base;
-using Cyvevia.Bureau.Data;
-using Cyvevia.Bureau.Data.Contexts;
 using Cyvevia.Bureau.Data.Entities.Impl;
-using Cyvevia.Bureau.Integration.Common;
-using Cyvevia.Bureau.Modules.AdministratorModule.Setup;
-using Cyvevia.Bureau.TimeViewIntegration;
-using Cyvevia.Bureau.TimeViewIntegration.Source.Impl;
 using PRILANO.TimeView.Integration.ElriTra.ServiceProxy;
 using TestSupport;
-using TimeViewImporter;
 using TimeViewServer;
 using Unity;
 using Xunit;
@@ -23,8 +14,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Tests
 {
     /// <summary>
     /// The TimeView stand-in on a free loopback port, a small bureau in memory, and the container
-    /// joined as the synchronizer joins it. The proxy's client factory is pointed at the stand-in
-    /// (Factory's Message security cannot run under Mono); each sign-in is recorded.
+    /// joined over them (TimeViewJoin).
     /// </summary>
     public sealed class TimeViewSetup : IDisposable
     {
@@ -38,21 +28,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Tests
 
         public TimeViewSetup()
         {
-            TimeViewIntegrationProxy.CreateClient = (server, username, password) =>
-            {
-                SignIns.Add(Tuple.Create(server, username, password));
-                return new SyverexIntegrationServiceContractClient(TimeViewServerHost.CreateBinding(), new EndpointAddress(Server.Address));
-            };
-
-            UnityForTimeViewImporter.Mgr.Decorate(Container);
-            UnityForBureauBase.Mgr.Decorate(Container);
-            UnityForData.Mgr.Decorate(Container);
-            UnityForAdministrator.Mgr.Decorate(Container);
-            UnityForBureauIntegrationCommon.Mgr.Decorate(Container);
-            UnityForTimeViewIntegration.Mgr.Decorate(Container);
-            Container.RegisterInstance<IBureauDbContext>(Db);
-            // BureauExportService takes its setting facade from the data module's own container
-            UnityForData.Mgr.GetDecoratedContainer().RegisterInstance<IBureauDbContext>(Db);
+            TimeViewJoin.Join(Container, Db, Server, SignIns);
 
             // an access group that TimeView has from its installation
             Server.Service.SaveGroup(new TimeViewGroup { Identification = AccessGroupGuid, GroupName = "Admin", GroupType = ResourcesTimeViewGroupTypeEnum.ACCESS });

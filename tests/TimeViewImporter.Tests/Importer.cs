@@ -1,18 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.ServiceModel;
-using Cyvevia.Bureau.Base;
-using Cyvevia.Bureau.Data;
-using Cyvevia.Bureau.Data.Contexts;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Data.Services.Impl;
-using Cyvevia.Bureau.Integration.Common;
-using Cyvevia.Bureau.Modules.AdministratorModule.Setup;
-using Cyvevia.Bureau.TimeViewIntegration;
-using Cyvevia.Bureau.TimeViewIntegration.Source.Impl;
-using PRILANO.TimeView.Integration.ElriTra.ServiceProxy;
 using TestSupport;
-using TimeViewImporter;
 using TimeViewServer;
 using Unity;
 using Xunit;
@@ -22,11 +12,8 @@ using Xunit;
 namespace TimeViewImporter.Tests
 {
     /// <summary>
-    /// The importer's container as the program joins it (importer, base, data, administrator
-    /// module, integration and TimeView integration registrations), over an in-memory bureau
-    /// database and the TimeView stand-in on a free loopback port. The proxy's client factory is
-    /// pointed at the stand-in (Factory's Message security cannot run under Mono); each sign-in is
-    /// recorded.
+    /// The importer's container as the program joins it (TimeViewJoin), over an in-memory bureau
+    /// database and the TimeView stand-in on a free loopback port.
     /// </summary>
     public sealed class Importer : IDisposable
     {
@@ -38,19 +25,7 @@ namespace TimeViewImporter.Tests
 
         public Importer()
         {
-            TimeViewIntegrationProxy.CreateClient = (server, username, password) =>
-            {
-                SignIns.Add(Tuple.Create(server, username, password));
-                return new SyverexIntegrationServiceContractClient(TimeViewServerHost.CreateBinding(), new EndpointAddress(Server.Address));
-            };
-            UnityForTimeViewImporter.Mgr.Decorate(Container);
-            UnityForBureauBase.Mgr.Decorate(Container);
-            UnityForData.Mgr.Decorate(Container);
-            UnityForAdministrator.Mgr.Decorate(Container);
-            UnityForBureauIntegrationCommon.Mgr.Decorate(Container);
-            UnityForTimeViewIntegration.Mgr.Decorate(Container);
-            Container.RegisterInstance<IBureauDbContext>(Db);
-            UnityForData.Mgr.GetDecoratedContainer().RegisterInstance<IBureauDbContext>(Db);
+            TimeViewJoin.Join(Container, Db, Server, SignIns);
             Db.VersionEntries.Add(new VersionEntry { Id = 1, Updated = DateTime.Now, ModelVersion = VersionTracker.ModelVersion });
         }
 
