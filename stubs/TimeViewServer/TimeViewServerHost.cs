@@ -43,8 +43,9 @@ namespace TimeViewServer
         }
 
         /// <summary>
-        /// Stops serving. Close, not Abort: Mono's Abort stops the TCP listener while the host still
-        /// counts as open, and its accept callback then fails on a thread of its own.
+        /// Stops serving. Under Mono, Close as well as Abort can stop the TCP listener while its accept
+        /// callback still runs; the callback then calls BeginAcceptTcpClient on the stopped listener
+        /// and the exception ends the process. So the tests leave their hosts open until it ends.
         /// </summary>
         public void Dispose()
         {

@@ -26,12 +26,6 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Tests
                 new SyverexIntegrationServiceContractClient(TimeViewServerHost.CreateBinding(), new EndpointAddress(server.Address));
         }
 
-        public override void Dispose()
-        {
-            server.Dispose();
-            base.Dispose();
-        }
-
         [Fact]
         public void A_time_tracked_type_and_its_client_operation_are_sent_to_TimeView()
         {

@@ -20,11 +20,9 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Tests
     /// The importer's two jobs as the wizard runs them: values from the user-values step, the
     /// export services from the container, through the facades and 014's client to the stand-in.
     /// </summary>
-    public class ExportJobsTests : IDisposable
+    public class ExportJobsTests
     {
         private readonly TimeViewSetup setup = new TimeViewSetup();
-
-        public void Dispose() => setup.Dispose();
 
         /// <summary>
         /// The values FillData takes from the user-values step (whose WPF view model cannot load

@@ -16,7 +16,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Tests
     /// The TimeView stand-in on a free loopback port, a small bureau in memory, and the container
     /// joined over them (TimeViewJoin).
     /// </summary>
-    public sealed class TimeViewSetup : IDisposable
+    public sealed class TimeViewSetup
     {
         public readonly TimeViewServerHost Server = new TimeViewServerHost();
         public readonly InMemoryBureauDbContext Db = new InMemoryBureauDbContext();
@@ -66,10 +66,5 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Tests
         {
             Id = id, ClientNumber = number, Ssn = ssn, ClientFullName = name, IsActiveClient = active, IsTimeTracked = timeTracked, ClientResponsibleFk = 2
         };
-
-        public void Dispose()
-        {
-            Server.Dispose();
-        }
     }
 }

@@ -3,17 +3,20 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
+using System.ServiceModel;
 using Cyvevia.Bureau.Base.Modules.SystemCheck.ViewModels.Impl.ConnUsers;
 using Cyvevia.Bureau.Data.Entities.Impl;
+using Cyvevia.Bureau.TimeViewIntegration.Source.Impl;
 using PRILANO.TimeView.Integration.ElriTra.ServiceProxy;
 using TimeViewImporter.Model.Entities.Impl;
 using TimeViewImporter.Model.Services;
 using TimeViewImporter.Model.Services.Impl;
+using TimeViewServer;
 using Xunit;
 
 namespace TimeViewImporter.Tests
 {
-    public class BureauHealthCheckTests : IDisposable
+    public class BureauHealthCheckTests
     {
         private readonly Importer importer = new Importer();
         private readonly Office office;
@@ -24,8 +27,6 @@ namespace TimeViewImporter.Tests
             importer.AddAdmin(1, "AA");
             BureauHealthCheckService.PerformCheckOfUsersInTimeView = true;
         }
-
-        public void Dispose() => importer.Dispose();
 
         internal static T Set<T>(T target, string property, object value)
         {
@@ -86,7 +87,11 @@ namespace TimeViewImporter.Tests
                     // the sessions other than this process's (the query's parameter)
                     importer.Db.SqlQueryRows[Process.GetCurrentProcess().Id.ToString()] = new List<object> { new ConnectedUser { HostName = "ws7", LoginName = "sa", ProgramName = "Bureau" } };
                     break;
-                case "server down": importer.Server.Dispose(); break;
+                case "server down":
+                    // a client pointed at a loopback address where no host listens
+                    TimeViewIntegrationProxy.CreateClient = (name, user, password) =>
+                        new SyverexIntegrationServiceContractClient(TimeViewServerHost.CreateBinding(), new EndpointAddress("net.tcp://127.0.0.1:1/"));
+                    break;
             }
             Assert.False(Check(out var report, out _, out _));
             Assert.Contains(expected, report);

@@ -15,7 +15,7 @@ namespace TimeViewImporter.Tests
     /// The importer's container as the program joins it (TimeViewJoin), over an in-memory bureau
     /// database and the TimeView stand-in on a free loopback port.
     /// </summary>
-    public sealed class Importer : IDisposable
+    public sealed class Importer
     {
         public readonly TimeViewServerHost Server = new TimeViewServerHost();
         public readonly InMemoryBureauDbContext Db = new InMemoryBureauDbContext();
@@ -39,11 +39,6 @@ namespace TimeViewImporter.Tests
         public Person AddClient(int id, string number, string orgNr, bool timeTracked = true, bool active = true)
         {
             return Db.People.Add(new Person { Id = id, ClientNumber = number, Ssn = orgNr, IsTimeTracked = timeTracked, IsActiveClient = active, ClientFullName = "Client " + number });
-        }
-
-        public void Dispose()
-        {
-            Server.Dispose();
         }
     }
 }

@@ -28,7 +28,6 @@ namespace TimeViewImporter.Tests
         public void Dispose()
         {
             File.Delete(file);
-            importer.Dispose();
         }
 
         /// <summary>Columns: date, registration date, client number, client name, signature, from, to,
