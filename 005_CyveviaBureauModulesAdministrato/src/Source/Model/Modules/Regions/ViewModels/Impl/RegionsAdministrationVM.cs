@@ -85,7 +85,7 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Region
         private void DeleteRegion()
         {
             var region = CurrentRegionB.Value;
-            if (OfficeListB.Value.Any(x => x.RegionFk == region.Id && region.Id != 0))
+            if (OfficeListB.Value.Any(x => x.RegionFk == region.Id && region.Id != 0 || x.Region == region))
             {
                 Ok.Show(ResourcesAdministrator.Region_Could_Not_Be_Removed_Exist_Regions, ResourcesAdministrator.Remove_Region, DialogServiceIconEnum.Warning);
                 return;

@@ -18,6 +18,7 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.B
     {
         private readonly IAdminDataFacade facade;
         private Person subject;
+        private bool settingOffice;
 
         public AdministratorBasicInfoVM(ISetupConfigurator configurator, IAppServices appServices)
         {
@@ -30,7 +31,7 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.B
             MyOfficeListVM.PropertyChanged += (s, e) =>
             {
                 if (e.PropertyName == "MyMainOffice" && MyOfficeListVM.IsDataChanged)
-                    SelectedOfficeB.Value = OfficesB.Value.FirstOrDefault(x => MyOfficeListVM.MyMainOffice != null && x.Id == MyOfficeListVM.MyMainOffice.Id);
+                    SetSelectedOffice(OfficesB.Value.FirstOrDefault(x => MyOfficeListVM.MyMainOffice != null && x.Id == MyOfficeListVM.MyMainOffice.Id));
                 if (e.PropertyName == "MyOffices" && MyOfficeListVM.IsDataChanged && Subject != null)
                 {
                     Subject.Offices.Clear();
@@ -38,6 +39,9 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.B
                         Subject.Offices.Add(office);
                 }
             };
+            // The combo has no empty entry: the null it writes when its list changes (another list, or
+            // a shared view switched to another administrator's tab) is never the user's choice.
+            SelectedOfficeB.Before = office => office == null && !settingOffice;
             SelectedOfficeB.After = office =>
             {
                 if (Subject != null)
@@ -65,18 +69,23 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.B
             get { return subject; }
             set
             {
-                // The offices of the facade's current context (Refresh(true) reloads it). The null the
-                // combo pushes while its list is replaced reaches no administrator.
-                subject = null;
+                // The offices of the facade's current context (Refresh(true) reloads it).
                 OfficesB.Value = new ObservableCollection<Office>(facade.GetOffices());
                 subject = value;
-                SelectedOfficeB.Value = subject == null ? null : OfficesB.Value.FirstOrDefault(x => x.Id == subject.OfficeFk);
+                SetSelectedOffice(subject == null ? null : OfficesB.Value.FirstOrDefault(x => x.Id == subject.OfficeFk));
                 MyOfficeListVM.IsDataChanged = false;
                 MyOfficeListVM.MyOffices = subject == null ? new Office[0] : OfficesB.Value.Where(x => x == SelectedOfficeB.Value || subject.Offices.Any(o => o.Id == x.Id)).ToList();
                 MyOfficeListVM.MyMainOffice = SelectedOfficeB.Value;
                 RaisePropertyChanged("Subject");
                 RaisePropertyChanged("AllPropertiesValid");
             }
+        }
+
+        private void SetSelectedOffice(Office office)
+        {
+            settingOffice = true;
+            SelectedOfficeB.Value = office;
+            settingOffice = false;
         }
 
         public bool AllPropertiesValid
