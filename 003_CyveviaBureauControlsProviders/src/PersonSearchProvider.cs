@@ -28,6 +28,7 @@ namespace Cyvevia.Bureau.Controls.Providers
         /// Last entity passed to StartSearch; ContainsItem reads its SearchType.
         /// </summary>
         private ISearchEntity _entity;
+        private ISearchEntity pendingEntity;
 
         static bool isInitialized;
         static bool isMultiOffice;
@@ -57,19 +58,29 @@ namespace Cyvevia.Bureau.Controls.Providers
         /// <summary>
         /// BackgroundWorker raises this on the thread that started the worker when that thread has
         /// a synchronization context. SearchResult is updated only when OnSearchFinished has
-        /// subscribers. A cancelled run or a null result leaves SearchResult unchanged, but the
-        /// finished event is still raised.
+        /// subscribers. A cancelled or failed run or a null result leaves SearchResult unchanged,
+        /// but the finished event is still raised. A run overtaken by a newer StartSearch raises
+        /// nothing and starts that search instead.
         /// </summary>
         private void WorkerRunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (pendingEntity != null)
+            {
+                var next = pendingEntity;
+                pendingEntity = null;
+                worker.RunWorkerAsync(next);
+                return;
+            }
+
             if (OnSearchFinished != null)
             {
-                if (!e.Cancelled && e.Result != null)
+                var result = e.Error == null && !e.Cancelled ? e.Result : null;
+                if (result != null)
                 {
-                    SearchResult = new System.Collections.ObjectModel.ObservableCollection<Person>((IEnumerable<Person>)e.Result);
+                    SearchResult = new System.Collections.ObjectModel.ObservableCollection<Person>((IEnumerable<Person>)result);
                     OnPropertyChanged("SearchResult");
                 }
-                OnSearchFinished(this, new SearchProviderEventArgs(e.Result, e.Cancelled));
+                OnSearchFinished(this, new SearchProviderEventArgs(result, e.Cancelled));
             }
         }
 
@@ -186,6 +197,11 @@ namespace Cyvevia.Bureau.Controls.Providers
 
         public bool ContainsItem(object item)
         {
+            if (SearchResult == null)
+            {
+                return false;
+            }
+
             switch (_entity.SearchType)
             {
                 case Common.Common.SearchTypes.Clients:
@@ -209,10 +225,11 @@ namespace Cyvevia.Bureau.Controls.Providers
             _entity = data;
 
             // CancelAsync only sets CancellationPending, and WorkerDoWork never reads it. IsBusy
-            // stays true until the running search returns, so while one is running this call does
-            // not start the new search. _entity is already replaced at that point.
+            // stays true until the running search returns, so while one is running the new search
+            // is queued and started from the completed handler.
             if (worker.IsBusy)
             {
+                pendingEntity = data;
                 worker.CancelAsync();
             }
 
@@ -228,6 +245,7 @@ namespace Cyvevia.Bureau.Controls.Providers
         /// </summary>
         public void StopSearch()
         {
+            pendingEntity = null;
             if (worker.IsBusy)
             {
                 worker.CancelAsync();

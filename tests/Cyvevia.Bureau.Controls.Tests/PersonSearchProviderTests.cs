@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
@@ -120,6 +122,59 @@ namespace Cyvevia.Bureau.Controls.Tests
             Assert.False(provider.CanAccessOtherUsersSensitiveInfo());
             db.SqlQueryRows["2"] = new List<object> { "DC90388E-87D8-4015-BB9C-F2173EFE8A0E" };
             Assert.True(provider.CanAccessOtherUsersSensitiveInfo());
+        }
+
+        // The worker's completion waits in the queue, as it waits for the UI thread, while the
+        // user types on.
+        [Fact]
+        public void A_search_started_while_one_runs_is_shown_when_that_one_returns()
+        {
+            var ui = new QueuedContext();
+            SynchronizationContext.SetSynchronizationContext(ui);
+            var provider = UnityForControls.CurrentContainer.Resolve<ISearchProvider>();
+            var finished = 0;
+            provider.OnSearchFinished += (sender, args) => finished++;
+
+            provider.StartSearch(new PersonSearchEntity { Value = "Lars", SearchType = SearchTypes.Administrators, SearchScope = SearchScopeEnum.AllOffices });
+            var first = ui.Next();
+            provider.StartSearch(new PersonSearchEntity { Value = "Lena", SearchType = SearchTypes.Administrators, SearchScope = SearchScopeEnum.AllOffices });
+            first();
+            ui.Next()();
+
+            Assert.Equal(1, finished);
+            Assert.Equal(new[] { 2 }, provider.SearchResult.Cast<Person>().Select(x => x.Id));
+        }
+
+        [Fact]
+        public void A_failed_search_finishes_without_a_result()
+        {
+            var ui = new QueuedContext();
+            SynchronizationContext.SetSynchronizationContext(ui);
+            var provider = UnityForControls.CurrentContainer.Resolve<ISearchProvider>();
+            SearchProviderEventArgs finished = null;
+            provider.OnSearchFinished += (sender, args) => finished = args;
+
+            provider.StartSearch(new PersonSearchEntity { Value = "Berg", SearchType = (SearchTypes)99 });
+            ui.Next()();
+
+            Assert.NotNull(finished);
+            Assert.Null(provider.SearchResult);
+        }
+
+        private class QueuedContext : SynchronizationContext
+        {
+            private readonly BlockingCollection<Action> posted = new BlockingCollection<Action>();
+
+            public override void Post(SendOrPostCallback callback, object state)
+            {
+                posted.Add(() => callback(state));
+            }
+
+            public Action Next()
+            {
+                Assert.True(posted.TryTake(out var action, 10000));
+                return action;
+            }
         }
     }
 }
