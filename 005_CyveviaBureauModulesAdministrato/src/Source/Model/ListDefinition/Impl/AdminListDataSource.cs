@@ -82,21 +82,20 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.ListDefinition
             // System filter
             switch (appServices.GetCurrentSystemFilter()) {
                 // MyOffice and MyCustomers both limit the list to the active administrator's
-                // office. If that office id is null, the formatted value is empty and the SQL
-                // reads "x.OfficeFk = ".
+                // office. If that office id is null, the condition matches no rows.
                 case SystemFilterEnum.MyOffice:
                 case SystemFilterEnum.MyCustomers:
                     int? officeId = appServices.ActiveAdministratorOfficeId;
-                    filters.Add(string.Format("(x.OfficeFk = {0})", officeId));
+                    filters.Add(officeId.HasValue ? string.Format("(x.OfficeFk = {0})", officeId) : "(1 = 0)");
                     // Falls through to the None case, which writes the collected filters.
                     goto case SystemFilterEnum.None;
 
                 // Limits the list to the offices returned for the active administrator, or for id
-                // 0 if none is set. An empty result gives "in ()".
+                // 0 if none is set. An empty result matches no rows.
                 case SystemFilterEnum.MyCompany:
+                    string officeIds = string.Join(",", systemFilterDataProvider.GetAdministratorOffices(appServices.ActiveAdministratorId.GetValueOrDefault()));
                     filters.Add(
-                        string.Format("(x.OfficeFk in ({0}))",
-                            string.Join(",", systemFilterDataProvider.GetAdministratorOffices(appServices.ActiveAdministratorId.GetValueOrDefault()))));
+                        officeIds.Length > 0 ? string.Format("(x.OfficeFk in ({0}))", officeIds) : "(1 = 0)");
                     goto case SystemFilterEnum.None;
 
                 case SystemFilterEnum.None:
