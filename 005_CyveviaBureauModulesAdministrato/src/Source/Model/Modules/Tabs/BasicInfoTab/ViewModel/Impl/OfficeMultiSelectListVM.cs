@@ -22,7 +22,7 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.B
         public OfficeMultiSelectListVM(ISetupConfigurator configurator)
         {
             SelectOfficeCommand = configurator.CreateCommand(SelectOffice, CanSelect);
-            UnselectOfficeCommand = configurator.CreateCommand(UnselectOffice);
+            UnselectOfficeCommand = configurator.CreateCommand(UnselectOffice, () => CurrentSelectedOffice != null);
             OkCommand = configurator.CreateCommand(OkExecute, CanOkExecute);
             CancelCommand = configurator.CreateCommand(CancelExecute);
             SwitchMainOfficeCommand = configurator.CreateCommand(SwitchMainOffice);
