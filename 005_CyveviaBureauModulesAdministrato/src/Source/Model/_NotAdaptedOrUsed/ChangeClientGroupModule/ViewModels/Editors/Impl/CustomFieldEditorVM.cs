@@ -41,7 +41,7 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model._NotAdaptedOrU
             }
 
             // The value is always stored as text, whatever Type says.
-            customField.Value = NewValueB.Value.ToString();
+            customField.Value = NewValueB.Value != null ? NewValueB.Value.ToString() : null;
         }
     }
 }
