@@ -254,6 +254,21 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Tests
             Assert.Equal("run.exe", type.Command.CommandString);
         }
 
+        // "Dokument" commands are not listed as programs.
+        [Fact]
+        public void A_document_command_with_a_goto_is_shown_as_it_is()
+        {
+            var document = new CommandType { Id = 3, Name = "Dokument", ParameterName = "Open" };
+            var type = Type(1, "Payroll run");
+            type.Command = new Command { CommandType = document, CommandTypeFk = 3 };
+            var vm = Container.Resolve<INjCommandSelectorViewModel>();
+            vm.NjCommandTypeList = new ObservableCollection<CommandType> { new CommandType { Id = 1, Name = "Ledger" }, document };
+
+            vm.OperationTypeObject = type;
+
+            Assert.Same(document, vm.CommandTypeSelectorVMB.Value.SelectedCommandTypeB.Value);
+        }
+
         [Fact]
         public void No_command_is_written_before_a_program_is_chosen()
         {

@@ -245,8 +245,8 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Source.Model.Controls.Ope
 
         private void SetGoToName(INameDocumentTypeName programName, string gotoName)
         {
-            // An empty goto leaves the command type unchanged.
-            if (!string.IsNullOrEmpty(gotoName))
+            // An empty goto, or a program missing from the list, leaves the command type unchanged.
+            if (!string.IsNullOrEmpty(gotoName) && programName != null)
             {
                 // The parameter is compared ignoring case, name and document type exactly; no
                 // match sets the command type to null.
