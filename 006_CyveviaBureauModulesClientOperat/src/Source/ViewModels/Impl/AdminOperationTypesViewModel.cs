@@ -561,6 +561,11 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Source.ViewModels.Impl
         /// </summary>
         private void AfterSetSelectedOperationTypeIsToDoB()
         {
+            if (isSettingOperationType)
+            {
+                return;
+            }
+
             if (SelectedOperationTypeIsToDoB.Value)
             {
                 SelectedOperationTypeB.Value.OperationAssignmentTypeFk = (int)Enums.OperationAssignmentType.Personell;
@@ -1097,20 +1102,20 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Source.ViewModels.Impl
 
                 if (!isNew)
                 {
-                    if (isTimeTrackableConnected)
+                    // A folder rebuild is triggered only when both old and new commands exist and
+                    // their command type differs.
+                    if (initialOperationType != null && (SelectedOperationTypeB.Value.Command != null && initialOperationType.Command != null))
+                    {
+                        changedOperationTypeName = initialOperationType.Command.CommandTypeFk != SelectedOperationTypeB.Value.Command.CommandTypeFk;
+                    }
+
+                    if (isTimeTrackableConnected || changedOperationTypeName)
                     {
                         // Operations are loaded before the save and pointed at the pre-save type,
                         // so each sync pair carries the old state as the "modified" side.
                         var operationIds = DataFacade.GetOperationsByOperationTypeId(SelectedOperationTypeB.Value.Id).Select(x => x.Id).ToList();
                         changedOperations = loadEntityService.LoadOperationsForIntegration(operationIds);
                         changedOperations.ForEach(x => x.OperationType = initialOperationType);
-                    }
-
-                    // A folder rebuild is triggered only when both old and new commands exist and
-                    // their command type differs.
-                    if (initialOperationType != null && (SelectedOperationTypeB.Value.Command != null && initialOperationType.Command != null))
-                    {
-                        changedOperationTypeName = initialOperationType.Command.CommandTypeFk != SelectedOperationTypeB.Value.Command.CommandTypeFk;
                     }
                 }
 
