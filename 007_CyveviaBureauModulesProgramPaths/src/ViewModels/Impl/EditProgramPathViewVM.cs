@@ -120,7 +120,7 @@ namespace Cyvevia.Bureau.Modules.ProgramPathsModule.Source.ViewModels.Impl
                     return false;
                 }
 
-                var oldName = DataContext.CommandTypes.Where(x => x.Name.Equals(OriginalProgramName, StringComparison.InvariantCultureIgnoreCase)).ToList();
+                var oldName = DataContext.CommandTypes.Where(x => x.Name.ToUpper() == OriginalProgramName.ToUpper()).ToList();
 
                 // The rename is applied to the CommandType found through the object state manager,
                 // so the change is made on the instance the context holds.
@@ -128,7 +128,7 @@ namespace Cyvevia.Bureau.Modules.ProgramPathsModule.Source.ViewModels.Impl
                 types.Name = ProgramNameB.Value.Trim();
             }
 
-            var oldPathName = DataContext.ProgramPaths.Where(x => x.AppName.Equals(OriginalProgramName, StringComparison.InvariantCultureIgnoreCase)).ToList();
+            var oldPathName = DataContext.ProgramPaths.Where(x => x.AppName.ToUpper() == OriginalProgramName.ToUpper()).ToList();
 
             // The program path is also located by the original name. If none is found, the edits
             // are not applied, but true is still returned.
