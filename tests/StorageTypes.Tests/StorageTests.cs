@@ -128,8 +128,12 @@ namespace StorageTypes.Tests
             TOnPreOpenEvent rename = (object unit, ref string fileName) => { fileName = "b.zip"; return true; };
             options.OnPreOpen += rename;
             options.OnPreOpen -= (object unit, ref string fileName) => false;
+            bool writeSettingsSet = false;
+            options.OnInitWriteSettings += (unit, settings) => writeSettingsSet = true;
             TFileStorageOptions copy = new TFileStorageOptions();
             copy.Assign(options);
+            copy.DoInitWriteSettings(null, null);
+            Assert.True(writeSettingsSet);
             Assert.True(copy.DoPreOpen(null, ref name));
             Assert.Equal("b.zip", name);
             options.OnPreOpen -= rename;

@@ -75,6 +75,7 @@ public class TFileStorageOptions
         FOnOkToWrite = Source.FOnOkToWrite;
         FOnInitFileName = Source.FOnInitFileName;
         FOnInitMetaData = Source.FOnInitMetaData;
+        FOnInitWriteSettings = Source.FOnInitWriteSettings;
 
         FOnPreSave = Source.FOnPreSave;
         FOnPostSave = Source.FOnPostSave;
