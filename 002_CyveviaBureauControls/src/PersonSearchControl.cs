@@ -190,7 +190,7 @@ namespace Cyvevia.Bureau.Controls
                     _popup.IsOpen = true;
                     // The result count is shown through Tag, so the template reads the count from
                     // there; it starts at zero in the constructor.
-                    Tag = string.Format(ControlsResources.Result_Count, SearchProvider.SearchResult.Count());
+                    Tag = string.Format(ControlsResources.Result_Count, SearchProvider.SearchResult?.Count() ?? 0);
                     IsSearchProgress = false;
                 };
 
