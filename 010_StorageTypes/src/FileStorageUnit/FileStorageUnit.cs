@@ -9,7 +9,7 @@ using StorageTypes;
 
 namespace FileStorageUnit
 {
-// The same sixteen delegates stand in FileStorageUnit.2.cs with their unit name and docs; built from there.
+// The same sixteen delegates stand in FileStorageUnit.Types.cs with their unit name and docs; built from there.
 #if false
 public delegate void TOnInitMetaDataEvent(System.Object aStorageUnit, StorageTypes.TStorageMetaData aMetaData);
 public delegate void TOnInitWriteSettingsEvent(System.Object aStorageUnit, StorageTypes.TWriteSettings aWriteSettings);
