@@ -22,14 +22,14 @@ public partial class TZipReadManager
 
     private static void ReadEntryAux(TZipReadManager Self, StorageTypes.TStorageReadEntry aEntry, object aInfo)
     {
-        PendingEntryRead class0 = new PendingEntryRead();
-        class0.aEntry = aEntry;
-        class0.aInfo = aInfo;
+        PendingEntryRead locals = new PendingEntryRead();
+        locals.aEntry = aEntry;
+        locals.aInfo = aInfo;
         int i;
         int Last = aEntry.IndexNode.Names.GetCount() - 1;
         for (i = 0; i <= Last; i++)
         {
-            ReadDataAux(Self, ref class0, aEntry.IndexNode.Names[i], i);
+            ReadDataAux(Self, ref locals, aEntry.IndexNode.Names[i], i);
         }
         if (!aEntry.ReadChildren(Self, aInfo))
         {

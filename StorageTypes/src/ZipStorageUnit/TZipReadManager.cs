@@ -62,10 +62,10 @@ namespace ZipStorageUnit
         /// </summary>
         internal void CreateEntriesWithClass(string EntryId, System.Type EntryClass, TObjectList NewEntries, out StorageXmlIndexUnit.IXMLFileType aIndexDocument)
         {
-            PendingEntriesCreation class0 = new PendingEntriesCreation();
-            class0.NewEntries = NewEntries;
-            class0.EntryClass = EntryClass;
-            class0.EntryId = EntryId;
+            PendingEntriesCreation locals = new PendingEntriesCreation();
+            locals.NewEntries = NewEntries;
+            locals.EntryClass = EntryClass;
+            locals.EntryId = EntryId;
             
             TMemoryStream aDataStream = new TMemoryStream();
             try
@@ -104,7 +104,7 @@ namespace ZipStorageUnit
                     loopTemp++;
                     do
                     {
-                        CreateEntriesWithClassAux(this, ref class0, aIndexDocument[i]);
+                        CreateEntriesWithClassAux(this, ref locals, aIndexDocument[i]);
                         i++;
                     }
                     while (i != loopTemp);
@@ -255,13 +255,13 @@ namespace ZipStorageUnit
         /// Walks an entry and all its children depth first, parents before children. A parent that
         /// doesn't match is still searched below.
         /// </summary>
-        private static void CreateEntriesWithClassAux([System.Runtime.InteropServices.In] TZipReadManager Self, [System.Runtime.InteropServices.In] ref PendingEntriesCreation class0, StorageXmlIndexUnit.IXMLEntryType aEntry)
+        private static void CreateEntriesWithClassAux([System.Runtime.InteropServices.In] TZipReadManager Self, [System.Runtime.InteropServices.In] ref PendingEntriesCreation locals, StorageXmlIndexUnit.IXMLEntryType aEntry)
         {
             int A;
             int i;
-            if ((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(aEntry.Type_, class0.EntryId) == 0))
+            if ((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(aEntry.Type_, locals.EntryId) == 0))
             {
-                System.Type temp3 = class0.EntryClass;
+                System.Type temp3 = locals.EntryClass;
                 StorageTypes.TStorageReadEntry temp2;
                 object[] temp1 = new object[2];
                 temp1[0] = aEntry;
@@ -269,7 +269,7 @@ namespace ZipStorageUnit
                 // EntryClass needs a constructor taking (entry, metadata). Activator throws if
                 // none fits.
                 temp2 = (StorageTypes.TStorageReadEntry)System.Activator.CreateInstance(temp3, temp1);
-                ((TList)class0.NewEntries).Add((object)temp2);
+                ((TList)locals.NewEntries).Add((object)temp2);
             }
             int temp4 = 0;
             A = aEntry.ChildEntries.GetCount() - 1;
@@ -279,7 +279,7 @@ namespace ZipStorageUnit
                 A++;
                 do
                 {
-                    CreateEntriesWithClassAux(Self, ref class0, aEntry.ChildEntries[i]);
+                    CreateEntriesWithClassAux(Self, ref locals, aEntry.ChildEntries[i]);
                     i++;
                 }
                 while (i != A);
@@ -316,12 +316,12 @@ namespace ZipStorageUnit
             return Result;
         }
         
-        private static void ReadDataAux([System.Runtime.InteropServices.In] TZipReadManager Self, [System.Runtime.InteropServices.In] ref PendingEntryRead class0, System.String Name, int Index)
+        private static void ReadDataAux([System.Runtime.InteropServices.In] TZipReadManager Self, [System.Runtime.InteropServices.In] ref PendingEntryRead locals, System.String Name, int Index)
         {
             TStream aStream;
             if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Name, "") != 0)
             {
-                aStream = class0.aEntry.GetInputStream(Index, class0.aInfo);
+                aStream = locals.aEntry.GetInputStream(Index, locals.aInfo);
                 try
                 {
                     if (aStream != null)
@@ -346,7 +346,7 @@ namespace ZipStorageUnit
                         // data.
                         aStream.Position = 0;
                     }
-                    class0.aEntry.ReadData(ref aStream, Index, class0.aInfo);
+                    locals.aEntry.ReadData(ref aStream, Index, locals.aInfo);
                 }
                 finally
                 {
@@ -358,7 +358,7 @@ namespace ZipStorageUnit
             else
             {
                 aStream = (TStream)null;
-                class0.aEntry.ReadData(ref aStream, Index, class0.aInfo);
+                locals.aEntry.ReadData(ref aStream, Index, locals.aInfo);
             }
         }
     }
