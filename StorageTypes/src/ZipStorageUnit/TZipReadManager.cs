@@ -89,11 +89,11 @@ namespace ZipStorageUnit
                 }
                 catch (Exception E)   //Everything
                 {
-                    EStorageException.o temp = EStorageException.o.bi;
-                    string temp1 = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(StorageStrings.Units.StorageStrings), "StorageStrings:ErrorParseIndexMsg");
-                    object[] temp0 = new object[1];
-                    temp0[0] = E.Message;
-                    throw EStorageException.CreateFmt(temp, temp1, temp0);
+                    EStorageException.o exceptionClass = EStorageException.o.bi;
+                    string msg = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(StorageStrings.Units.StorageStrings), "StorageStrings:ErrorParseIndexMsg");
+                    object[] args = new object[1];
+                    args[0] = E.Message;
+                    throw EStorageException.CreateFmt(exceptionClass, msg, args);
                 }
                 int i;
                 // A count of 0 makes loopTemp -1, so the loop body never runs.
@@ -152,11 +152,11 @@ namespace ZipStorageUnit
                     }
                     catch (Exception E)   //Everything
                     {
-                        EStorageException.o temp = EStorageException.o.bi;
-                        string temp1 = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(StorageStrings.Units.StorageStrings), "StorageStrings:ErrorParseIndexMsg");
-                        object[] temp0 = new object[1];
-                        temp0[0] = E.Message;
-                        throw EStorageException.CreateFmt(temp, temp1, temp0);
+                        EStorageException.o exceptionClass = EStorageException.o.bi;
+                        string msg = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(StorageStrings.Units.StorageStrings), "StorageStrings:ErrorParseIndexMsg");
+                        object[] args = new object[1];
+                        args[0] = E.Message;
+                        throw EStorageException.CreateFmt(exceptionClass, msg, args);
                     }
                     int loopTemp = FIndexDocument.GetCount() - 1;
                     i = 0;
@@ -261,15 +261,15 @@ namespace ZipStorageUnit
             int i;
             if ((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(aEntry.Type_, locals.EntryId) == 0))
             {
-                System.Type temp3 = locals.EntryClass;
-                StorageTypes.TStorageReadEntry temp2;
-                object[] temp1 = new object[2];
-                temp1[0] = aEntry;
-                temp1[1] = Self.MetaData;
+                System.Type entryClass = locals.EntryClass;
+                StorageTypes.TStorageReadEntry entry;
+                object[] args = new object[2];
+                args[0] = aEntry;
+                args[1] = Self.MetaData;
                 // EntryClass needs a constructor taking (entry, metadata). Activator throws if
                 // none fits.
-                temp2 = (StorageTypes.TStorageReadEntry)System.Activator.CreateInstance(temp3, temp1);
-                ((TList)locals.NewEntries).Add((object)temp2);
+                entry = (StorageTypes.TStorageReadEntry)System.Activator.CreateInstance(entryClass, args);
+                ((TList)locals.NewEntries).Add((object)entry);
             }
             int temp4 = 0;
             A = aEntry.ChildEntries.GetCount() - 1;
@@ -335,11 +335,11 @@ namespace ZipStorageUnit
                             }
                             catch (Exception) 
                             {
-                                ECorruptFileException.s temp = ECorruptFileException.s.bm;
-                                string temp1 = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(StorageStrings.Units.StorageStrings), "StorageStrings:CorruptFileErrorStr");
-                                object[] temp0 = new object[1];
-                                temp0[0] = Self.FZip.Name;
-                                throw ECorruptFileException.CreateFmt(temp, temp1, temp0);
+                                ECorruptFileException.s exceptionClass = ECorruptFileException.s.bm;
+                                string msg = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(StorageStrings.Units.StorageStrings), "StorageStrings:CorruptFileErrorStr");
+                                object[] args = new object[1];
+                                args[0] = Self.FZip.Name;
+                                throw ECorruptFileException.CreateFmt(exceptionClass, msg, args);
                             }
                         }
                         // Rewinds the stream so ReadData reads from the start of the unzipped
