@@ -199,8 +199,7 @@ namespace ZipStorageUnit
             {
                 ((TList)FEntryList)?.Free();
                 base.Dispose();
-                bool temp0 = Borland.Vcl.Units.SysUtils.FileExists(FIndexFile);
-                if (temp0)
+                if (Borland.Vcl.Units.SysUtils.FileExists(FIndexFile))
                 {
                     Borland.Vcl.Units.SysUtils.DeleteFile(FIndexFile);
                 }
