@@ -33,10 +33,10 @@ namespace SSNRulesSVEImplUnit
 				byte[] yearPart = new byte[256];
 				DelphiSystem.PStrCopy(ref yearPart, 256, SsnStr.Data, 1, 2);
 				year = Borland.Vcl.Units.SysUtils.StrToInt(DelphiSystem.PStrPas(yearPart));
-				century = ((int)((today.Year) / (100))) * (100);
+				century = ((today.Year) / (100)) * (100);
 				// A two-digit year above the current one is taken as the previous century. For
 				// example, in 2021 the year 45 gives 1945, while 15 gives 2015.
-				if (((int)(today.Year % 100)) < year)
+				if ((today.Year % 100) < year)
 				{
 					century -= 100;
 				}
@@ -215,7 +215,7 @@ namespace SSNRulesSVEImplUnit
 				// A 12-character long-format value is first rewritten in the 11-character short
 				// format, so one checksum path serves both rules. Values starting with "16" always
 				// get '-' and set BigDateOk, so the date check is skipped (organisation number).
-				if ((byte)SsnStr.Data[0] == 12)
+				if (SsnStr.Data[0] == 12)
 				{
 					byte[] prefix = new byte[256];
 					DelphiSystem.PStrCopy(ref prefix, 256, SsnStr.Data, 1, 2);
@@ -229,7 +229,7 @@ namespace SSNRulesSVEImplUnit
 						// The separator is '+' once the four-digit birth year is at least 100
 						// years before the current year. For example, 1920 in 2021 gives 101, so
 						// '+'.
-						if ((int)(Y - Borland.Vcl.Units.SysUtils.StrToInt(Temp)) >= 100)
+						if ((Y - Borland.Vcl.Units.SysUtils.StrToInt(Temp)) >= 100)
 						{
 							byte[] datePart = new byte[256];
 							DelphiSystem.PStrCopy(ref datePart, 256, SsnStr.Data, 3, 6);
@@ -266,7 +266,7 @@ namespace SSNRulesSVEImplUnit
 				{
 					// A 10-digit value with no separator gets '-' inserted before position 7.
 					// StrToFloat only checks that it is numeric; its value is discarded.
-					if ((byte)SsnStr.Data[0] == 10)
+					if (SsnStr.Data[0] == 10)
 					{
 						try
 						{
@@ -293,7 +293,7 @@ namespace SSNRulesSVEImplUnit
 				}
 				if (result)
 				{
-					if (((byte)SsnStr.Data[0] == 11) && ((DelphiSystem.Pos("-", DelphiSystem.PStrPas(SsnStr.Data)) == 7) || (DelphiSystem.Pos("+", DelphiSystem.PStrPas(SsnStr.Data)) == 7)))
+					if ((SsnStr.Data[0] == 11) && ((DelphiSystem.Pos("-", DelphiSystem.PStrPas(SsnStr.Data)) == 7) || (DelphiSystem.Pos("+", DelphiSystem.PStrPas(SsnStr.Data)) == 7)))
 					{
 						// Both helpers return true for a date they reject. The first flags months
 						// 13 to 19. The second flags dates that do not encode once the year is
@@ -440,7 +440,7 @@ namespace SSNRulesSVEImplUnit
 			// the check digit. Organisations always give false.
 			if (IsSsnOk(ref SsnStr, Rule) && (!IsSsnCompany(SsnStr, Rule)))
 			{
-				switch ((byte)SsnStr.Data[0])
+				switch (SsnStr.Data[0])
 				{
 				case 11:
 					result = IsOddIfChar((AnsiChar)SsnStr.Data[10]);
