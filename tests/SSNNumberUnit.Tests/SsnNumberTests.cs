@@ -11,7 +11,7 @@ using SsnUnit = SSNNumberUnit.Units.SSNNumberUnit;
 namespace SSNNumberUnit.Tests
 {
     /// <summary>
-    /// Part 009's jobs through SSNNumberUnit and TSsnNumber, with the Swedish rules active (the
+    /// The jobs done through SSNNumberUnit and TSsnNumber, with the Swedish rules active (the
     /// current culture is sv-SE unless a test says otherwise).
     /// </summary>
     public class SsnNumberTests : IDisposable

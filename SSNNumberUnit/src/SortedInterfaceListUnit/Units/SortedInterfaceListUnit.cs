@@ -1,7 +1,7 @@
 namespace SortedInterfaceListUnit.Units {
 	/// <summary>
 	/// The unit class of SortedInterfaceListUnit, which the number unit initialises before its own;
-	/// none of the unit's types is used by part 009.
+	/// none of the unit's types is used in this project.
 	/// </summary>
 	public sealed class SortedInterfaceListUnit {
 		static SortedInterfaceListUnit() {
