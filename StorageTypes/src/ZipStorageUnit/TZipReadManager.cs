@@ -62,10 +62,10 @@ namespace ZipStorageUnit
         /// </summary>
         internal void CreateEntriesWithClass(string EntryId, System.Type EntryClass, TObjectList NewEntries, out StorageXmlIndexUnit.IXMLFileType aIndexDocument)
         {
-            PendingEntriesCreation class0 = new PendingEntriesCreation();
-            class0.NewEntries = NewEntries;
-            class0.EntryClass = EntryClass;
-            class0.EntryId = EntryId;
+            PendingEntriesCreation locals = new PendingEntriesCreation();
+            locals.NewEntries = NewEntries;
+            locals.EntryClass = EntryClass;
+            locals.EntryId = EntryId;
             
             TMemoryStream aDataStream = new TMemoryStream();
             try
@@ -89,11 +89,11 @@ namespace ZipStorageUnit
                 }
                 catch (Exception E)   //Everything
                 {
-                    EStorageException.o temp = EStorageException.o.bi;
-                    string temp1 = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(StorageStrings.Units.StorageStrings), "StorageStrings:ErrorParseIndexMsg");
-                    object[] temp0 = new object[1];
-                    temp0[0] = E.Message;
-                    throw EStorageException.CreateFmt(temp, temp1, temp0);
+                    EStorageException.o exceptionClass = EStorageException.o.bi;
+                    string msg = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(StorageStrings.Units.StorageStrings), "StorageStrings:ErrorParseIndexMsg");
+                    object[] args = new object[1];
+                    args[0] = E.Message;
+                    throw EStorageException.CreateFmt(exceptionClass, msg, args);
                 }
                 int i;
                 // A count of 0 makes loopTemp -1, so the loop body never runs.
@@ -104,7 +104,7 @@ namespace ZipStorageUnit
                     loopTemp++;
                     do
                     {
-                        CreateEntriesWithClassAux(this, ref class0, aIndexDocument[i]);
+                        CreateEntriesWithClassAux(this, ref locals, aIndexDocument[i]);
                         i++;
                     }
                     while (i != loopTemp);
@@ -152,11 +152,11 @@ namespace ZipStorageUnit
                     }
                     catch (Exception E)   //Everything
                     {
-                        EStorageException.o temp = EStorageException.o.bi;
-                        string temp1 = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(StorageStrings.Units.StorageStrings), "StorageStrings:ErrorParseIndexMsg");
-                        object[] temp0 = new object[1];
-                        temp0[0] = E.Message;
-                        throw EStorageException.CreateFmt(temp, temp1, temp0);
+                        EStorageException.o exceptionClass = EStorageException.o.bi;
+                        string msg = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(StorageStrings.Units.StorageStrings), "StorageStrings:ErrorParseIndexMsg");
+                        object[] args = new object[1];
+                        args[0] = E.Message;
+                        throw EStorageException.CreateFmt(exceptionClass, msg, args);
                     }
                     int loopTemp = FIndexDocument.GetCount() - 1;
                     i = 0;
@@ -199,8 +199,7 @@ namespace ZipStorageUnit
             {
                 ((TList)FEntryList)?.Free();
                 base.Dispose();
-                bool temp0 = Borland.Vcl.Units.SysUtils.FileExists(FIndexFile);
-                if (temp0)
+                if (Borland.Vcl.Units.SysUtils.FileExists(FIndexFile))
                 {
                     Borland.Vcl.Units.SysUtils.DeleteFile(FIndexFile);
                 }
@@ -255,21 +254,21 @@ namespace ZipStorageUnit
         /// Walks an entry and all its children depth first, parents before children. A parent that
         /// doesn't match is still searched below.
         /// </summary>
-        private static void CreateEntriesWithClassAux([System.Runtime.InteropServices.In] TZipReadManager Self, [System.Runtime.InteropServices.In] ref PendingEntriesCreation class0, StorageXmlIndexUnit.IXMLEntryType aEntry)
+        private static void CreateEntriesWithClassAux([System.Runtime.InteropServices.In] TZipReadManager Self, [System.Runtime.InteropServices.In] ref PendingEntriesCreation locals, StorageXmlIndexUnit.IXMLEntryType aEntry)
         {
             int A;
             int i;
-            if ((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(aEntry.Type_, class0.EntryId) == 0))
+            if ((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(aEntry.Type_, locals.EntryId) == 0))
             {
-                System.Type temp3 = class0.EntryClass;
-                StorageTypes.TStorageReadEntry temp2;
-                object[] temp1 = new object[2];
-                temp1[0] = aEntry;
-                temp1[1] = Self.MetaData;
+                System.Type entryClass = locals.EntryClass;
+                StorageTypes.TStorageReadEntry entry;
+                object[] args = new object[2];
+                args[0] = aEntry;
+                args[1] = Self.MetaData;
                 // EntryClass needs a constructor taking (entry, metadata). Activator throws if
                 // none fits.
-                temp2 = (StorageTypes.TStorageReadEntry)System.Activator.CreateInstance(temp3, temp1);
-                ((TList)class0.NewEntries).Add((object)temp2);
+                entry = (StorageTypes.TStorageReadEntry)System.Activator.CreateInstance(entryClass, args);
+                ((TList)locals.NewEntries).Add((object)entry);
             }
             int temp4 = 0;
             A = aEntry.ChildEntries.GetCount() - 1;
@@ -279,7 +278,7 @@ namespace ZipStorageUnit
                 A++;
                 do
                 {
-                    CreateEntriesWithClassAux(Self, ref class0, aEntry.ChildEntries[i]);
+                    CreateEntriesWithClassAux(Self, ref locals, aEntry.ChildEntries[i]);
                     i++;
                 }
                 while (i != A);
@@ -316,12 +315,12 @@ namespace ZipStorageUnit
             return Result;
         }
         
-        private static void ReadDataAux([System.Runtime.InteropServices.In] TZipReadManager Self, [System.Runtime.InteropServices.In] ref PendingEntryRead class0, System.String Name, int Index)
+        private static void ReadDataAux([System.Runtime.InteropServices.In] TZipReadManager Self, [System.Runtime.InteropServices.In] ref PendingEntryRead locals, System.String Name, int Index)
         {
             TStream aStream;
             if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Name, "") != 0)
             {
-                aStream = class0.aEntry.GetInputStream(Index, class0.aInfo);
+                aStream = locals.aEntry.GetInputStream(Index, locals.aInfo);
                 try
                 {
                     if (aStream != null)
@@ -335,18 +334,18 @@ namespace ZipStorageUnit
                             }
                             catch (Exception) 
                             {
-                                ECorruptFileException.s temp = ECorruptFileException.s.bm;
-                                string temp1 = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(StorageStrings.Units.StorageStrings), "StorageStrings:CorruptFileErrorStr");
-                                object[] temp0 = new object[1];
-                                temp0[0] = Self.FZip.Name;
-                                throw ECorruptFileException.CreateFmt(temp, temp1, temp0);
+                                ECorruptFileException.s exceptionClass = ECorruptFileException.s.bm;
+                                string msg = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(StorageStrings.Units.StorageStrings), "StorageStrings:CorruptFileErrorStr");
+                                object[] args = new object[1];
+                                args[0] = Self.FZip.Name;
+                                throw ECorruptFileException.CreateFmt(exceptionClass, msg, args);
                             }
                         }
                         // Rewinds the stream so ReadData reads from the start of the unzipped
                         // data.
                         aStream.Position = 0;
                     }
-                    class0.aEntry.ReadData(ref aStream, Index, class0.aInfo);
+                    locals.aEntry.ReadData(ref aStream, Index, locals.aInfo);
                 }
                 finally
                 {
@@ -358,7 +357,7 @@ namespace ZipStorageUnit
             else
             {
                 aStream = (TStream)null;
-                class0.aEntry.ReadData(ref aStream, Index, class0.aInfo);
+                locals.aEntry.ReadData(ref aStream, Index, locals.aInfo);
             }
         }
     }
