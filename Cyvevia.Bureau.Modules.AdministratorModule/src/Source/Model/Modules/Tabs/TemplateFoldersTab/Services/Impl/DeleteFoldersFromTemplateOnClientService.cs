@@ -63,10 +63,10 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.T
                 var bDeleteTotal = true;
 
                 // If there is any document under the folder, it can under no circumstances be deleted.
-                var bReallyDelete = documentFolderFacade.CheckIfDocumentNodeHasDocuments(nodeToDelete.Id);
+                var hasDocuments = documentFolderFacade.CheckIfDocumentNodeHasDocuments(nodeToDelete.Id);
                 string errorString;
                 // A folder holding documents is never deleted; the refusal is logged and recorded.
-                if (bReallyDelete)
+                if (hasDocuments)
                 {
                     errorString = string.Format(Resources.Client_Name_There_Are_Files_Under_Folder_And_Can_Not_Be_Deleted, GenerateClientString(clientId), folderPath.Split('\\').Last(), GenerateClientString(clientId));
                     Logger.Log(errorString);
@@ -80,7 +80,7 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.T
                 string errorStringContainsOrphanedFiles;
                 // The orphaned-file check runs only when no documents were found, so one folder
                 // gets at most one refusal message.
-                if (!bReallyDelete)
+                if (!hasDocuments)
                 {
                     bContainsOrphanedFiles = documentFolderFacade.CheckAndShowIfFolderContainsOrphanedFiles(nodeToDelete.Path);
 

@@ -413,8 +413,8 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.T
                 {
                     // The source path of each child is its current path under the document manager
                     // root, and the target is the existing folder's full path.
-                    var newPath = Path.Combine(SystemManager.RootFolderPathForDocumentManager, doc.Path);
-                    moveDocumentNodeTask.MoveFolder(doc, nodeFromTemplate, newPath, existingPath);
+                    var sourceFullPath = Path.Combine(SystemManager.RootFolderPathForDocumentManager, doc.Path);
+                    moveDocumentNodeTask.MoveFolder(doc, nodeFromTemplate, sourceFullPath, existingPath);
                 }
 
                 //Set Node From Template As Folder Template
