@@ -251,16 +251,16 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.C
         // Communications and Communications1 are merged, and Id is used to drop duplicates. Items
         // found only in Communications1 are appended after the sorted Communications items, so the
         // combined list is ordered only within each part.
-        var one = Subject.Communications1.OrderByDescending(x => x.UpdatedDate).ToList();
-        var two = Subject.Communications.OrderByDescending(x => x.UpdatedDate).ToList();
+        var administratorCommunications = Subject.Communications1.OrderByDescending(x => x.UpdatedDate).ToList();
+        var communications = Subject.Communications.OrderByDescending(x => x.UpdatedDate).ToList();
 
-        foreach (var communication in one)
+        foreach (var communication in administratorCommunications)
         {
-          if (!two.Any(x => x.Id == communication.Id))
-            two.Add(communication);
+          if (!communications.Any(x => x.Id == communication.Id))
+            communications.Add(communication);
         }
 
-        UpdateCommunicationList(two);
+        UpdateCommunicationList(communications);
       }
       catch (Exception ex)
       {
@@ -287,8 +287,8 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.C
         // only if it has more than one item and every item has the first item's Title and Text.
         // For example, three items with the same Date and text give one row. Two items with the
         // same Date but different Text give two rows, and a lone item gives one row.
-        var groupsById = CommunicationList.GroupBy(c => c.Date);
-        foreach (var group in groupsById)
+        var groupsByDate = CommunicationList.GroupBy(c => c.Date);
+        foreach (var group in groupsByDate)
         {
           var firstCommunication = group.First();    
           var isMassMail = group.Count() > 1 && group.All(c => c.Title == firstCommunication.Title && c.Text == firstCommunication.Text);
