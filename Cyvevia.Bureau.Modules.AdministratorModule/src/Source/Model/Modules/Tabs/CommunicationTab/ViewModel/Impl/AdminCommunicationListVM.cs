@@ -218,7 +218,7 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.C
 
           var personClonesToDelete =
             SelectedCommunicationItem.CommunicationObject.CommunicationPerson
-              .Where(x => x.PersonFk != null && x.EmailAddressTypeFk == 5)
+              .Where(x => x.PersonFk != null && x.EmailAddressTypeFk == (int)EmailAddressTypesEnum.Contact)
               .ToList();    
 
           communicationModelList.Remove(SelectedCommunicationItem);
