@@ -178,13 +178,13 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.T
             // text that was validated, e.g. " Reports " becomes "Reports".
             NewFolderNameB.Value = NewFolderNameB.Value.Trim();
             
-            var txt = NewFolderNameB.Value;
+            var newName = NewFolderNameB.Value;
             var resultData = configurator.Resolve<IValidateFolderOrFileNameResult>();
             // On failure the dialog stays open and shows the task's error message instead of
             // closing.
-            var bl = validateFolderNameTask.ValidateFolderName(txt, ref resultData);
+            var isValidName = validateFolderNameTask.ValidateFolderName(newName, ref resultData);
             
-            if (!bl)
+            if (!isValidName)
             {
                 ErrorMessageB.Value = resultData.ErrorMessage;
                 return false;
