@@ -69,11 +69,11 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model._NotAdaptedOrU
                         return;
                     }
 
-                    foreach (var c in ValidEditors)
+                    foreach (var editor in ValidEditors)
                     {
                         // Each editor decides what a test run changes; SaveChanges is called
                         // either way.
-                        c.Decorate(entity, isTestRun);
+                        editor.Decorate(entity, isTestRun);
                     }
 
                     context.SaveChanges();

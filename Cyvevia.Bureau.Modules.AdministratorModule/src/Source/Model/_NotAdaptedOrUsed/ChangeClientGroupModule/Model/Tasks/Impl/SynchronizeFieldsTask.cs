@@ -133,12 +133,12 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model._NotAdaptedOrU
             {
                 // SingleOrDefault throws if the database list has a duplicate id; null means the
                 // definition was removed and the editor is left unchanged.
-                ICustomFieldEditorVM repository = dbContent.SingleOrDefault(x => x.Id == localEditor.Id);
-                if (repository != null)
+                ICustomFieldEditorVM dbEditor = dbContent.SingleOrDefault(x => x.Id == localEditor.Id);
+                if (dbEditor != null)
                 {
-                    localEditor.TextB.Value = repository.TextB.Value;
-                    localEditor.ComboBoxItems = repository.ComboBoxItems;
-                    localEditor.Type = repository.Type;
+                    localEditor.TextB.Value = dbEditor.TextB.Value;
+                    localEditor.ComboBoxItems = dbEditor.ComboBoxItems;
+                    localEditor.Type = dbEditor.Type;
                 }
             }
         }

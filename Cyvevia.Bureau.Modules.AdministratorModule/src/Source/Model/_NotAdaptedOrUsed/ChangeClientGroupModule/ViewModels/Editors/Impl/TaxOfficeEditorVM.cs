@@ -59,11 +59,11 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model._NotAdaptedOrU
 
             // Fields are copied one by one, so each person keeps its own tax office record rather
             // than sharing the picked one.
-            var itm = person.TaxOffice;
-            itm.Address = Client.TaxOffice.Address;
-            itm.Code = Client.TaxOffice.Code;
-            itm.Name = Client.TaxOffice.Name;
-            itm.PostalAddress = Client.TaxOffice.PostalAddress;
+            var taxOffice = person.TaxOffice;
+            taxOffice.Address = Client.TaxOffice.Address;
+            taxOffice.Code = Client.TaxOffice.Code;
+            taxOffice.Name = Client.TaxOffice.Name;
+            taxOffice.PostalAddress = Client.TaxOffice.PostalAddress;
         }
     }
 }
