@@ -34,8 +34,7 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.B
 
                 if (NewPassword.Password == RepeatedPassword.Password)
                 {
-                    string pass = NewPassword.Password;
-                    Person.Password = configurator.Resolve<IGetHashedStringTask>().Do(pass);
+                    Person.Password = configurator.Resolve<IGetHashedStringTask>().Do(NewPassword.Password);
                     return true;
                 }
             }

@@ -438,8 +438,7 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.T
             folderName = folderName.Trim();
             using (var context = configurator.Resolve<IBureauDbContext>())
             {
-                var childNode = context.DocumentNodes.Where(x => x.ParentNodeFk == parentDocumentNodeId && x.ClientFk == clientFk).ToList().FirstOrDefault(node => node.NodeName.Equals(folderName, StringComparison.CurrentCultureIgnoreCase));
-                return childNode;
+                return context.DocumentNodes.Where(x => x.ParentNodeFk == parentDocumentNodeId && x.ClientFk == clientFk).ToList().FirstOrDefault(node => node.NodeName.Equals(folderName, StringComparison.CurrentCultureIgnoreCase));
             }
         }
 

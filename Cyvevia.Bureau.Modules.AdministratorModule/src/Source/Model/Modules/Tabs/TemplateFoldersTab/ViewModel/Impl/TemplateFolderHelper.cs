@@ -65,8 +65,7 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.T
         {
             // The folder name fills the resource's {0} placeholder. A null name formats as empty
             // text.
-            string nodeToDeleteString = string.Format(ResourcesAdministrator.The_Folder_And_Its_Sub_Folders_Will_Be_Removed, nameOfFolderToDelete);
-            return nodeToDeleteString;
+            return string.Format(ResourcesAdministrator.The_Folder_And_Its_Sub_Folders_Will_Be_Removed, nameOfFolderToDelete);
         }
         /// <summary>
         /// Gets the connected clients visibility on the basis of number Of connected clients.
