@@ -399,7 +399,7 @@ namespace GradientPanelUnit {
       PaintCaption ();
       PaintBevel ();
       BitBlt (Canvas.Handle, 0, 0, Width, Height, bmpGradient.Canvas.Handle, 0, 0, 
-        (uint) SRCCOPY);
+        SRCCOPY);
     }
 
     /// <summary>
