@@ -184,7 +184,7 @@ namespace StructuredInfoListviewFormUnit
 					// a horizontal scrollbar.
 					Form.ClientWidth = Form.FSiSearchFrame.GetCalculatedWidth() + Windows.GetSystemMetrics( Windows.SM_CXVSCROLL );
 					// A ShowModal result of 1 means the dialog closed with OK.
-					if( Form.ShowModal() == 1 ) 
+					if( Form.ShowModal() == (int)TModalResult.mrOk ) 
 						if( Options.MultiSelect )
 						{   
 							// Walks the selected items in list order. ListItem.Index maps onto SI
@@ -212,7 +212,7 @@ namespace StructuredInfoListviewFormUnit
 					Form.FSiFrame.Init( Form.DockPanel, SI, Options.StartRow, Options.InfoText, Options.SortColumnName, Options.Columns, Options.ColWidthsPercent, Options.ShowSearchEdit, Options.MultiSelect );
 					Form.FSiFrame.SetDblClickEvent( new TNotifyEvent(Form.DblClickEvent) );
 					Form.ClientWidth = Form.FSiFrame.GetCalculatedWidth() + Windows.GetSystemMetrics( Windows.SM_CXVSCROLL );
-					if( Form.ShowModal() == 1 ) 
+					if( Form.ShowModal() == (int)TModalResult.mrOk ) 
 						if( Options.MultiSelect )
 						{   
 							ListItem =Form.FSiFrame.ListView.Selected;
