@@ -208,9 +208,9 @@ namespace Cyvevia.Bureau.Controls.Providers
                 case Common.Common.SearchTypes.Officials:
                     // Case-insensitive substring test on the display name. Administrators use
                     // AdministratorFullName, and every other search type reports false.
-                    return ((IEnumerable<Person>)SearchResult).Cast<Person>().Any(x => x.PersonFullNameWithCompanyFallback.IndexOf(item.ToString(), StringComparison.InvariantCultureIgnoreCase) >= 0);
+                    return SearchResult.Cast<Person>().Any(x => x.PersonFullNameWithCompanyFallback.IndexOf(item.ToString(), StringComparison.InvariantCultureIgnoreCase) >= 0);
                 case Common.Common.SearchTypes.Administrators:
-                    return ((IEnumerable<Person>)SearchResult).Cast<Person>().Any(x => x.AdministratorFullName.IndexOf(item.ToString(), StringComparison.InvariantCultureIgnoreCase) >= 0);
+                    return SearchResult.Cast<Person>().Any(x => x.AdministratorFullName.IndexOf(item.ToString(), StringComparison.InvariantCultureIgnoreCase) >= 0);
                 default:
                     return false;
             }
