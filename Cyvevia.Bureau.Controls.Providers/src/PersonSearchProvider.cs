@@ -478,9 +478,7 @@ namespace Cyvevia.Bureau.Controls.Providers
             Expression<Func<Person, bool>> officialsPredicate = GetOfficialsPrediate(loggedUserOfficeIds, isExtendedSearch);
             Expression<Func<Person, bool>> privatePersonExpr = GetPrivatePersonExpr();
 
-            var officialsPersonPredicate = ExpressionUtil.AndAlsoGroup(officialsPredicate, privatePersonExpr);
-
-            return officialsPersonPredicate;
+            return ExpressionUtil.AndAlsoGroup(officialsPredicate, privatePersonExpr);
         }
 
         private Expression<Func<Person, bool>> GetPrivatePersonsOfficialsAndClientsPredicate(IEnumerable<int> loggedUserOfficeIds, bool isExtendedSearch)
@@ -494,9 +492,7 @@ namespace Cyvevia.Bureau.Controls.Providers
             var officialsAndClientsPredicate = ExpressionUtil.OrElseGroup(officialsPredicate, clientsPredicate);
 
             // The private-person test applies to both branches after they are OR-ed.
-            var officialsAndClientsPersonsPredicate = ExpressionUtil.AndAlsoGroup(officialsAndClientsPredicate, privatePersonExpr);
-
-            return officialsAndClientsPersonsPredicate;
+            return ExpressionUtil.AndAlsoGroup(officialsAndClientsPredicate, privatePersonExpr);
         }
 
         /// <summary>
