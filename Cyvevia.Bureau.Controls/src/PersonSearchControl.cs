@@ -1167,8 +1167,7 @@ namespace Cyvevia.Bureau.Controls
             // Splitting on single spaces gives empty entries for runs of spaces, and a lone hyphen
             // is dropped as well, so "Ann  - Lee" gives ["Ann", "Lee"].
             var splittedText = textToSplit.Split(' ').ToList();
-            var result = splittedText.Where(searchString => !string.IsNullOrEmpty(searchString) && searchString != "-").ToList();
-            return result;
+            return splittedText.Where(searchString => !string.IsNullOrEmpty(searchString) && searchString != "-").ToList();
         }
 
         /// <summary>
