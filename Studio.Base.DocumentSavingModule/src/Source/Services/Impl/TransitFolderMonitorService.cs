@@ -36,11 +36,10 @@ namespace Studio.Base.DocumentSavingModule.Source.Services.Impl
             // A failure to create the folder is only logged, so the following GetFiles can still
             // throw if the folder is missing.
             CheckAndCreateMonitorDirectory();
-            var files = new DirectoryInfo(MonitorFolderPath).GetFiles()
+            return new DirectoryInfo(MonitorFolderPath).GetFiles()
                 .Where(x => (x.Attributes & FileAttributes.Hidden) != FileAttributes.Hidden)
                 .Select(x => new TransitFolderMonitorFile(x.Name, x.CreationTime, IsNewFile(x, lastCheckedDateTime)))
                 .ToList();
-            return files;
         }
 
         public void DeleteFile(TransitFolderMonitorFile monitorFile)
