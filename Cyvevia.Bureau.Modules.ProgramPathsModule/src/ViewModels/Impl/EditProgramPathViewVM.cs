@@ -120,15 +120,15 @@ namespace Cyvevia.Bureau.Modules.ProgramPathsModule.Source.ViewModels.Impl
                     return false;
                 }
 
-                var oldName = DataContext.CommandTypes.Where(x => x.Name.ToUpper() == OriginalProgramName.ToUpper()).ToList();
+                var oldCommandTypes = DataContext.CommandTypes.Where(x => x.Name.ToUpper() == OriginalProgramName.ToUpper()).ToList();
 
                 // The rename is applied to the CommandType found through the object state manager,
                 // so the change is made on the instance the context holds.
-                var types = objectStateManagerService.SelectEntriesOfType<CommandType>(DataContext).Where(x => x.Name.Equals(OriginalProgramName, StringComparison.InvariantCultureIgnoreCase)).FirstOrDefault();
-                types.Name = ProgramNameB.Value.Trim();
+                var commandType = objectStateManagerService.SelectEntriesOfType<CommandType>(DataContext).Where(x => x.Name.Equals(OriginalProgramName, StringComparison.InvariantCultureIgnoreCase)).FirstOrDefault();
+                commandType.Name = ProgramNameB.Value.Trim();
             }
 
-            var oldPathName = DataContext.ProgramPaths.Where(x => x.AppName.ToUpper() == OriginalProgramName.ToUpper()).ToList();
+            var oldProgramPaths = DataContext.ProgramPaths.Where(x => x.AppName.ToUpper() == OriginalProgramName.ToUpper()).ToList();
 
             // The program path is also located by the original name. If none is found, the edits
             // are not applied, but true is still returned.
