@@ -337,9 +337,9 @@ namespace Cyvevia.Bureau.Modules.ProgramPathsModule.Source.ViewModels.Impl
                 string.Format(ResourcesProgramPaths.kv_gen_programkopplingen_kommer_att_uppdateras_alla_anv_ndare, this.ProgramNameB.Value),
                 ResourcesProgramPaths.Update_Program_Connection))
             {
-                var hitad = this.configurator.Resolve<Source.Model.Tasks.IReadWkProgramsFromRegistryTask>();
+                var readRegistryTask = this.configurator.Resolve<Source.Model.Tasks.IReadWkProgramsFromRegistryTask>();
                 // When the registry has no path, the result is null or empty and nothing changes.
-                var result = hitad.GetPathForWkAppNameFromRegistry(this.ProgramNameB.Value);
+                var result = readRegistryTask.GetPathForWkAppNameFromRegistry(this.ProgramNameB.Value);
                 if (string.IsNullOrEmpty(result) == false)
                 {
                     // The displayed path is updated even when no database row is found.
