@@ -215,9 +215,9 @@ namespace Cyvevia.Bureau.Modules.ProgramPathsModule.Source.ViewModels.Impl
 
             // The name is trimmed before the duplicate lookup, so "App " and "App" count as the
             // same program.
-            int numberOfExits = programPathsModuleServices.GetProgramPathsByProgramName(null, this.ProgramNameB.Value.Trim(), DataContext).Count();
+            int numberOfExisting = programPathsModuleServices.GetProgramPathsByProgramName(null, this.ProgramNameB.Value.Trim(), DataContext).Count();
 
-            if (numberOfExits > 0)
+            if (numberOfExisting > 0)
             {
                 MessageBox.Ok.Show(
                     string.Format(ResourcesProgramPaths.The_Name_Already_Exist_In_Database, ""),
@@ -230,9 +230,9 @@ namespace Cyvevia.Bureau.Modules.ProgramPathsModule.Source.ViewModels.Impl
             var commands = this.DataContext.CommandTypes.ToList();
             // Command type names are compared ignoring case, so "app" collides with an existing
             // "App".
-            numberOfExits = objectStateManagerService.SelectEntriesOfType<CommandType>(this.DataContext)
+            numberOfExisting = objectStateManagerService.SelectEntriesOfType<CommandType>(this.DataContext)
                 .Where(x => x.Name.Equals(this.ProgramNameB.Value.Trim(), StringComparison.InvariantCultureIgnoreCase)).Count();
-            if (numberOfExits > 0)
+            if (numberOfExisting > 0)
             {
                 MessageBox.Ok.Show(
                     string.Format(ResourcesProgramPaths.The_Name_Already_Exist_In_Database, ""),

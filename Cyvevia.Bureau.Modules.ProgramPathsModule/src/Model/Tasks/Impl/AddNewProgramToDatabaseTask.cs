@@ -45,8 +45,8 @@ namespace Cyvevia.Bureau.Modules.ProgramPathsModule.Source.Model.Tasks.Impl
             {
                 // A null first argument is passed, and an existing name of any count means nothing
                 // is written; a duplicate call is a no-op, not an error.
-                int numberOfExits = programPathsModuleServices.GetProgramPathsByProgramName(null, programName, dataContext).Count();
-                if (numberOfExits == 0)
+                int numberOfExisting = programPathsModuleServices.GetProgramPathsByProgramName(null, programName, dataContext).Count();
+                if (numberOfExisting == 0)
                 {
                     var newProgramnPath = this.configurator.Resolve<IEntityFactory>().Create<ProgramPath>();
                     newProgramnPath.AppName = programName;

@@ -60,13 +60,13 @@ namespace Cyvevia.Bureau.Modules.ProgramPathsModule.Source.Model.Tasks.Impl
                 {
                     // ToList materialises all matching rows only to count them; any existing row
                     // under that name skips the program.
-                    int numberOfExits =
+                    int numberOfExisting =
                         programPathsModuleServices.GetProgramPathsByProgramName(
                             null, 
                             nJProgramPath.ProgramName, 
                             dataContext).ToList().Count();
 
-                    if (numberOfExits == 0)
+                    if (numberOfExisting == 0)
                     {
                         var newProgramnPath = this.configurator.Resolve<IEntityFactory>().Create<ProgramPath>();
                         newProgramnPath.AppName = nJProgramPath.ProgramName;
