@@ -36,14 +36,14 @@ namespace Studio.Base.DocumentSavingModule.Source.Model
             TransitFolderFileModel transitFolderFileModel = new TransitFolderFileModel {ActualFileName = fileName};
             try
             {
-                string[] strArray = fileName.Split(new[] {"]_", "}_"}, StringSplitOptions.None);
+                string[] parts = fileName.Split(new[] {"]_", "}_"}, StringSplitOptions.None);
 
-                if (strArray.Length == 1)
+                if (parts.Length == 1)
                 {
                     return GetUntaggedTransitFolderFile(transitFolderFileModel, fileName);
                 }
 
-                foreach (string s in strArray)
+                foreach (string s in parts)
                 {
                     if (s.Length < 2)
                     {
@@ -54,12 +54,12 @@ namespace Studio.Base.DocumentSavingModule.Source.Model
                     {
                         case "O[":
                         case "O{":
-                            string i = s.Substring(2);
+                            string officeText = s.Substring(2);
                             int result;
 
                             // An office tag that is not a number is skipped and leaves OfficeFk
                             // null.
-                            if (int.TryParse(i, out result))
+                            if (int.TryParse(officeText, out result))
                             {
                                 transitFolderFileModel.OfficeFk = result;
                             }
