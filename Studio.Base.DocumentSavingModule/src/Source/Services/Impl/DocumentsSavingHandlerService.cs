@@ -52,13 +52,13 @@ namespace Studio.Base.DocumentSavingModule.Source.Services.Impl
 
         public List<IAuthorizationObject> GetAuthorizations()
         {
-            List<IAuthorizationObject> _authorizationObjects = new List<IAuthorizationObject>();
+            List<IAuthorizationObject> authorizationObjects = new List<IAuthorizationObject>();
             var scanningOffice = AuthorizationUtil.GetAuthorizationObject(ConstantsForDocumentSavingModule.Name);
             scanningOffice.GroupName = AuthorizationGroupsEnum.Menu;
             scanningOffice.Name = ResourceDocumentSavingModule.ScanningOffice;
             scanningOffice.Description = ResourceDocumentSavingModule.DocumentScanningOfficeFilter;
             scanningOffice.Key = ConstantsForDocumentSavingModule.ScanningOffice;
-            _authorizationObjects.Add(scanningOffice);
+            authorizationObjects.Add(scanningOffice);
 
             // The my offices right is offered only when the setting is on.
             if (IsMyOfficesActive)
@@ -68,7 +68,7 @@ namespace Studio.Base.DocumentSavingModule.Source.Services.Impl
                 scanningMyOffices.Name = ResourceDocumentSavingModule.ScanningMyOfficies;
                 scanningMyOffices.Description = ResourceDocumentSavingModule.DocumentScanningMyOfficesFilter;
                 scanningMyOffices.Key = ConstantsForDocumentSavingModule.ScanningMyOffices;
-                _authorizationObjects.Add(scanningMyOffices);
+                authorizationObjects.Add(scanningMyOffices);
             }
 
             var scanningAll = AuthorizationUtil.GetAuthorizationObject(ConstantsForDocumentSavingModule.Name);
@@ -76,9 +76,9 @@ namespace Studio.Base.DocumentSavingModule.Source.Services.Impl
             scanningAll.Name = ResourceDocumentSavingModule.ScanningAll;
             scanningAll.Description = ResourceDocumentSavingModule.DocumentScanningAllFilter;
             scanningAll.Key = ConstantsForDocumentSavingModule.ScanningAll;
-            _authorizationObjects.Add(scanningAll);
+            authorizationObjects.Add(scanningAll);
 
-            return _authorizationObjects;
+            return authorizationObjects;
         }
 
         /// <summary>
