@@ -1357,7 +1357,7 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Source.ViewModels.Impl
                 {
                     using (var context2 = configurator.Resolve<IBureauDbContext>())
                     {
-                        ((DbSet<OperationBase>)context2.OperationBases).AddRange(checkPointsToSave.Values.ToList());
+                        context2.OperationBases.AddRange(checkPointsToSave.Values.ToList());
                         context2.SaveChanges();
                         checkPointsToSave.Clear();
                     }
@@ -1366,7 +1366,7 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Source.ViewModels.Impl
 
             using (var context3 = configurator.Resolve<IBureauDbContext>())
             {
-                ((DbSet<OperationBase>)context3.OperationBases).AddRange(checkPointsToSave.Values.ToList());
+                context3.OperationBases.AddRange(checkPointsToSave.Values.ToList());
                 context3.SaveChanges();
                 checkPointsToSave.Clear();
             }

@@ -35,7 +35,7 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Source.Model.Tasks.Impl
 		{
             // PopulateAdmins must run before the dialog opens so the list and initial selection
             // reflect the original administrator.
-            var administratorSelectionViewModel = ((ISetupConfigurator) configurator).Resolve<IAdminSelectionViewModel>();
+            var administratorSelectionViewModel = configurator.Resolve<IAdminSelectionViewModel>();
             administratorSelectionViewModel.PopulateAdmins(originalAdministratorFk);
             var dialogResult = ShowDialogDefault.ShowDialog<AdminTemplateSelectionView>(administratorSelectionViewModel,
                 new DialogOptions

@@ -39,7 +39,7 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Source.Model.Tasks.Impl
         {
             // Both overloads show the same title and a resizable 565 x 385 dialog; change them
             // together to keep the dialogs alike.
-            var viewModel = ((ISetupConfigurator)configurator).Resolve<ICoWorkerSelectionViewModel>();
+            var viewModel = configurator.Resolve<ICoWorkerSelectionViewModel>();
             // The view model is filled before the dialog opens; headerText goes to the view model,
             // while the title comes from resources.
             viewModel.PopulateAdmins(unSelectableAdministrators, selectedAdministrators, headerText);
@@ -68,7 +68,7 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Source.Model.Tasks.Impl
         /// <returns></returns>
         public bool Do(List<int> selectedAdministrators, out List<int> addedAdministrators, string headerText)
         {
-            var viewModel = ((ISetupConfigurator)configurator).Resolve<ICoWorkerSelectionViewModel>();
+            var viewModel = configurator.Resolve<ICoWorkerSelectionViewModel>();
             // This overload passes no unselectable administrators, only the current selection.
             viewModel.PopulateAdmins(selectedAdministrators, headerText);
 
