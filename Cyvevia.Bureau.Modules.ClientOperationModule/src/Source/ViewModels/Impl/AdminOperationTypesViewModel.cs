@@ -640,8 +640,7 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Source.ViewModels.Impl
         {
             // e.Id is cast with "as", so a non-int id such as the "no assignment" entry becomes
             // null.
-            var val = e.Id as int?;
-            SelectedOperationTypeB.Value.OperationAssignmentTypeFk = val;
+            SelectedOperationTypeB.Value.OperationAssignmentTypeFk = e.Id as int?;
         }
 
         private void SetAvailableOperationTypes()
@@ -689,8 +688,7 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Source.ViewModels.Impl
                     return false;
                 }
 
-                var hasOperationInstances = DataFacade.HasOperationInstances(SelectedOperationTypeB.Value.Id);
-                return !hasOperationInstances;
+                return !DataFacade.HasOperationInstances(SelectedOperationTypeB.Value.Id);
             }
 
             return false;
@@ -1515,8 +1513,7 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Source.ViewModels.Impl
 
         private bool HasChangesLocal(string fromWhere)
         {
-            var hasChanges = DataFacade.HasChanges;
-            return hasChanges;
+            return DataFacade.HasChanges;
         }
 
         private void AddNewCheckPoint()
@@ -1763,8 +1760,7 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Source.ViewModels.Impl
 
             if (result == MessageBox.YesNoDialogResult.Yes)
             {
-                var commandType = SelectedOperationTypeB.Value.Command;
-                DataFacade.RemoveCommand(commandType);
+                DataFacade.RemoveCommand(SelectedOperationTypeB.Value.Command);
                 SelectedOperationTypeB.Value.CommandFk = null;
                 RefreshCommandDisplayText();
             }

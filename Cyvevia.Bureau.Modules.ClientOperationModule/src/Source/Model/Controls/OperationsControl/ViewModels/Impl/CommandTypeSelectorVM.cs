@@ -72,8 +72,7 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Source.Model.Controls.Ope
             if (SelectedCommandTypeB.Value != null)
             {
                 // No matching program entry leaves the program selection null.
-                INameDocumentTypeName programName = FindNameDocumentTypeNameInList(SelectedCommandTypeB.Value);
-                SelectedProgramNameB.Value = programName;
+                SelectedProgramNameB.Value = FindNameDocumentTypeNameInList(SelectedCommandTypeB.Value);
             }
         }
         /// <summary>
@@ -85,8 +84,7 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Source.Model.Controls.Ope
         {
             // Both name and document type must match; CommandTypeList must already be set,
             // otherwise the list is empty and nothing is found.
-            INameDocumentTypeName nameDocumentType = ProgramNameListB.Value.Where(x => x.NameB.Value == commandType.Name && x.DocumentTypeNameB.Value == commandType.DocumentTypeName).FirstOrDefault();
-            return nameDocumentType;
+            return ProgramNameListB.Value.Where(x => x.NameB.Value == commandType.Name && x.DocumentTypeNameB.Value == commandType.DocumentTypeName).FirstOrDefault();
         }
         /// <summary>
         /// True while SetCommandTypeAndSetCombos runs, so AfterSelectedProgramName keeps the
@@ -167,8 +165,7 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Source.Model.Controls.Ope
                 {
                     if (!string.IsNullOrEmpty(commandType.ParameterName))
                     {
-                        string parameterName = commandType.ParameterName;
-                        ProgramGotoListB.Value.Add(parameterName);
+                        ProgramGotoListB.Value.Add(commandType.ParameterName);
                     }
                 }
                 if (ProgramGotoListB.Value.Any())
@@ -215,8 +212,7 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Source.Model.Controls.Ope
             // get program name from command type and goto parameter
             if (SelectedCommandTypeB.Value != null)
             {
-                INameDocumentTypeName programName = FindNameDocumentTypeNameInList(SelectedCommandTypeB.Value);
-                SelectedProgramNameB.Value = programName;
+                SelectedProgramNameB.Value = FindNameDocumentTypeNameInList(SelectedCommandTypeB.Value);
                 // The goto is set before AfterSelectedProgramName runs; with the external flag
                 // set, the goto list is refilled without overwriting it.
                 SelectedGoToNameB.Value = SelectedCommandTypeB.Value.ParameterName;
@@ -250,8 +246,7 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Source.Model.Controls.Ope
             {
                 // The parameter is compared ignoring case, name and document type exactly; no
                 // match sets the command type to null.
-                CommandType commandType = commandTypeList.Where(x => x.Name == programName.NameB.Value && x.DocumentTypeName == programName.DocumentTypeNameB.Value && string.Equals(x.ParameterName, gotoName, System.StringComparison.InvariantCultureIgnoreCase)).FirstOrDefault();
-                SelectedCommandTypeB.Value = commandType;
+                SelectedCommandTypeB.Value = commandTypeList.Where(x => x.Name == programName.NameB.Value && x.DocumentTypeName == programName.DocumentTypeNameB.Value && string.Equals(x.ParameterName, gotoName, System.StringComparison.InvariantCultureIgnoreCase)).FirstOrDefault();
             }
         }
 
