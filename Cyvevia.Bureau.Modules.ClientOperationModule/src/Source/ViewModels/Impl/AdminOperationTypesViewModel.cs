@@ -1327,45 +1327,44 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Source.ViewModels.Impl
         public void AddCheckPointTypeToPerson(int operationTypeFk, int checkPointTypeFk)
         {
             var entityFactory = configurator.Resolve<IEntityFactory>();
-            List<int> checkPointIds = null;
+            List<int> operationIds = null;
 
             using (IBureauDbContext context = configurator.Resolve<IBureauDbContext>())
             {
-                // Despite the variable name, these are operation ids, used as the OperationFk of
-                // the new checkpoints.
-                var checkPointsQueryable = from x in context.OperationBases.OfType<Operation>()
-                                           where x.OperationTypeFk == operationTypeFk
-                                           select x.Id;
+                // These are operation ids, used as the OperationFk of the new checkpoints.
+                var operationIdsQueryable = from x in context.OperationBases.OfType<Operation>()
+                                            where x.OperationTypeFk == operationTypeFk
+                                            select x.Id;
 
-                checkPointIds = checkPointsQueryable.ToList();
+                operationIds = operationIdsQueryable.ToList();
             }
 
             Dictionary<int, OperationBase> checkPointsToSave = new Dictionary<int, OperationBase>();
             int counter = 0;
 
-            foreach (var checkPointId in checkPointIds)
+            foreach (var operationId in operationIds)
             {
                 var newCheckPoint = entityFactory.Create<CheckPoint>();
                 newCheckPoint.CheckPointTypeFk = checkPointTypeFk;
-                newCheckPoint.OperationFk = checkPointId;
-                checkPointsToSave.Add(checkPointId, newCheckPoint);
+                newCheckPoint.OperationFk = operationId;
+                checkPointsToSave.Add(operationId, newCheckPoint);
                 counter++;
 
                 if (counter % 5000 == 0)
                 {
-                    using (var context2 = configurator.Resolve<IBureauDbContext>())
+                    using (var batchContext = configurator.Resolve<IBureauDbContext>())
                     {
-                        context2.OperationBases.AddRange(checkPointsToSave.Values.ToList());
-                        context2.SaveChanges();
+                        batchContext.OperationBases.AddRange(checkPointsToSave.Values.ToList());
+                        batchContext.SaveChanges();
                         checkPointsToSave.Clear();
                     }
                 }
             }
 
-            using (var context3 = configurator.Resolve<IBureauDbContext>())
+            using (var remainderContext = configurator.Resolve<IBureauDbContext>())
             {
-                context3.OperationBases.AddRange(checkPointsToSave.Values.ToList());
-                context3.SaveChanges();
+                remainderContext.OperationBases.AddRange(checkPointsToSave.Values.ToList());
+                remainderContext.SaveChanges();
                 checkPointsToSave.Clear();
             }
         }
