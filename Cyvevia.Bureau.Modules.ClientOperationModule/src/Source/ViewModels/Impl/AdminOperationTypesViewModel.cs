@@ -900,17 +900,17 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Source.ViewModels.Impl
         private void SelectNjCommandExecute()
         {
             var _ = new NjCommandSelectorView();
-            INjCommandSelectorViewModel iAdminJobSelectorViewModel = this.configurator.Resolve<INjCommandSelectorViewModel>();
-            iAdminJobSelectorViewModel.NjCommandTypeList = new ObservableCollection<CommandType>(DataFacade.GetCommandTypes());
-            iAdminJobSelectorViewModel.OperationTypeObject = SelectedOperationTypeB.Value;
+            INjCommandSelectorViewModel njCommandSelectorViewModel = this.configurator.Resolve<INjCommandSelectorViewModel>();
+            njCommandSelectorViewModel.NjCommandTypeList = new ObservableCollection<CommandType>(DataFacade.GetCommandTypes());
+            njCommandSelectorViewModel.OperationTypeObject = SelectedOperationTypeB.Value;
 
-            var nSelectorViewDialogOptions = new DialogOptions
+            var dialogOptions = new DialogOptions
             {
                 DialogTitle = ResourcesClientOperation.Choose_Command,
                 AllowResize = true,
                 DialogSize = new Size(700, 370)
             };
-            ShowDialogDefault.ShowDialog<NjCommandSelectorView>(iAdminJobSelectorViewModel, nSelectorViewDialogOptions);
+            ShowDialogDefault.ShowDialog<NjCommandSelectorView>(njCommandSelectorViewModel, dialogOptions);
             RefreshCommandDisplayText();
         }
 
@@ -942,14 +942,14 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Source.ViewModels.Impl
                 adminAssignmentsViewModel.DataFacade = operationDataFacade;
                 adminAssignmentsViewModel.RefreshData();
 
-                var nSelectorViewDialogOptions = new DialogOptions
+                var dialogOptions = new DialogOptions
                 {
                     DialogTitle = ResourcesClientOperation.Administrate_Assignment_Types,
                     AllowResize = true,
                     DialogSize = new Size(300, 370)
                 };
 
-                ShowDialogDefault.ShowDialog<AdminAssignmentsView>(adminAssignmentsViewModel, nSelectorViewDialogOptions);
+                ShowDialogDefault.ShowDialog<AdminAssignmentsView>(adminAssignmentsViewModel, dialogOptions);
             }
 
             AvailableOperationAssignmentTypesCICVMB.Value.Refresh();

@@ -116,8 +116,8 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Source.ViewModels.Impl
         /// </summary>
         public bool SaveAssignmentExecute()
         {
-            foreach (var op in this.OperationAssignmentItemsB.Value)
-                op.AssignmentObjectB.Value.AdministratorFk = op.SelectedAdminFkB.Value;
+            foreach (var row in this.OperationAssignmentItemsB.Value)
+                row.AssignmentObjectB.Value.AdministratorFk = row.SelectedAdminFkB.Value;
             return true;
         }
 

@@ -28,16 +28,16 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Source.Model.Controls.Ope
         {
             if (item != null)
             {
-                if (item is IOperationRowVM krok)
+                if (item is IOperationRowVM row)
                 {
                     // The Operation test runs first, so a row never reaches the CheckPoint test
                     // when it holds an Operation.
-                    if (krok.OperationObjectB.Value is Operation)
+                    if (row.OperationObjectB.Value is Operation)
                     {
                         return adminTemplateControl;
                     }
 
-                    if (krok.OperationObjectB.Value is CheckPoint)
+                    if (row.OperationObjectB.Value is CheckPoint)
                     {
                         return nullableAdminCombo;
                     }

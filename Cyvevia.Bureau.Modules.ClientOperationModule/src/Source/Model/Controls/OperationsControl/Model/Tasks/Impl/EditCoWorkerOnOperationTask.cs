@@ -25,18 +25,18 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Source.Model.Controls.Ope
         /// </summary>
         public void Do(IBureauDbContext dataContext, List<int> selectedAdministrators, OperationBase operationBase)
         {
-            var CoWorkerList = dataContext.Administrators.Where(client => selectedAdministrators.Contains(client.Id)).ToList();
+            var administrators = dataContext.Administrators.Where(administrator => selectedAdministrators.Contains(administrator.Id)).ToList();
 
             // Existing ids are captured before the add loop, so the co-workers created below are
             // not checked against them.
             var alreadyExistingCoWorkers = operationBase.CoWorkers.Select(x=>x.AdministratorFk).ToList();
-            foreach (var item in CoWorkerList)
+            foreach (var item in administrators)
             {
                 if (!alreadyExistingCoWorkers.Contains(item.Id))
                 {
-                    var opCOW = entityFactory.Create<CoWorker>();
-                    opCOW.Administrator = item;
-                    operationBase.CoWorkers.Add(opCOW);
+                    var coWorker = entityFactory.Create<CoWorker>();
+                    coWorker.Administrator = item;
+                    operationBase.CoWorkers.Add(coWorker);
                 }
             }
 
