@@ -640,8 +640,7 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Source.ViewModels.Impl
         {
             // e.Id is cast with "as", so a non-int id such as the "no assignment" entry becomes
             // null.
-            var val = e.Id as int?;
-            SelectedOperationTypeB.Value.OperationAssignmentTypeFk = val;
+            SelectedOperationTypeB.Value.OperationAssignmentTypeFk = e.Id as int?;
         }
 
         private void SetAvailableOperationTypes()
@@ -689,8 +688,7 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Source.ViewModels.Impl
                     return false;
                 }
 
-                var hasOperationInstances = DataFacade.HasOperationInstances(SelectedOperationTypeB.Value.Id);
-                return !hasOperationInstances;
+                return !DataFacade.HasOperationInstances(SelectedOperationTypeB.Value.Id);
             }
 
             return false;
@@ -902,17 +900,17 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Source.ViewModels.Impl
         private void SelectNjCommandExecute()
         {
             var _ = new NjCommandSelectorView();
-            INjCommandSelectorViewModel iAdminJobSelectorViewModel = this.configurator.Resolve<INjCommandSelectorViewModel>();
-            iAdminJobSelectorViewModel.NjCommandTypeList = new ObservableCollection<CommandType>(DataFacade.GetCommandTypes());
-            iAdminJobSelectorViewModel.OperationTypeObject = SelectedOperationTypeB.Value;
+            INjCommandSelectorViewModel njCommandSelectorViewModel = this.configurator.Resolve<INjCommandSelectorViewModel>();
+            njCommandSelectorViewModel.NjCommandTypeList = new ObservableCollection<CommandType>(DataFacade.GetCommandTypes());
+            njCommandSelectorViewModel.OperationTypeObject = SelectedOperationTypeB.Value;
 
-            var nSelectorViewDialogOptions = new DialogOptions
+            var dialogOptions = new DialogOptions
             {
                 DialogTitle = ResourcesClientOperation.Choose_Command,
                 AllowResize = true,
                 DialogSize = new Size(700, 370)
             };
-            ShowDialogDefault.ShowDialog<NjCommandSelectorView>(iAdminJobSelectorViewModel, nSelectorViewDialogOptions);
+            ShowDialogDefault.ShowDialog<NjCommandSelectorView>(njCommandSelectorViewModel, dialogOptions);
             RefreshCommandDisplayText();
         }
 
@@ -944,14 +942,14 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Source.ViewModels.Impl
                 adminAssignmentsViewModel.DataFacade = operationDataFacade;
                 adminAssignmentsViewModel.RefreshData();
 
-                var nSelectorViewDialogOptions = new DialogOptions
+                var dialogOptions = new DialogOptions
                 {
                     DialogTitle = ResourcesClientOperation.Administrate_Assignment_Types,
                     AllowResize = true,
                     DialogSize = new Size(300, 370)
                 };
 
-                ShowDialogDefault.ShowDialog<AdminAssignmentsView>(adminAssignmentsViewModel, nSelectorViewDialogOptions);
+                ShowDialogDefault.ShowDialog<AdminAssignmentsView>(adminAssignmentsViewModel, dialogOptions);
             }
 
             AvailableOperationAssignmentTypesCICVMB.Value.Refresh();
@@ -1329,45 +1327,44 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Source.ViewModels.Impl
         public void AddCheckPointTypeToPerson(int operationTypeFk, int checkPointTypeFk)
         {
             var entityFactory = configurator.Resolve<IEntityFactory>();
-            List<int> checkPointIds = null;
+            List<int> operationIds = null;
 
             using (IBureauDbContext context = configurator.Resolve<IBureauDbContext>())
             {
-                // Despite the variable name, these are operation ids, used as the OperationFk of
-                // the new checkpoints.
-                var checkPointsQueryable = from x in context.OperationBases.OfType<Operation>()
-                                           where x.OperationTypeFk == operationTypeFk
-                                           select x.Id;
+                // These are operation ids, used as the OperationFk of the new checkpoints.
+                var operationIdsQueryable = from x in context.OperationBases.OfType<Operation>()
+                                            where x.OperationTypeFk == operationTypeFk
+                                            select x.Id;
 
-                checkPointIds = checkPointsQueryable.ToList();
+                operationIds = operationIdsQueryable.ToList();
             }
 
             Dictionary<int, OperationBase> checkPointsToSave = new Dictionary<int, OperationBase>();
             int counter = 0;
 
-            foreach (var checkPointId in checkPointIds)
+            foreach (var operationId in operationIds)
             {
                 var newCheckPoint = entityFactory.Create<CheckPoint>();
                 newCheckPoint.CheckPointTypeFk = checkPointTypeFk;
-                newCheckPoint.OperationFk = checkPointId;
-                checkPointsToSave.Add(checkPointId, newCheckPoint);
+                newCheckPoint.OperationFk = operationId;
+                checkPointsToSave.Add(operationId, newCheckPoint);
                 counter++;
 
                 if (counter % 5000 == 0)
                 {
-                    using (var context2 = configurator.Resolve<IBureauDbContext>())
+                    using (var batchContext = configurator.Resolve<IBureauDbContext>())
                     {
-                        ((DbSet<OperationBase>)context2.OperationBases).AddRange(checkPointsToSave.Values.ToList());
-                        context2.SaveChanges();
+                        batchContext.OperationBases.AddRange(checkPointsToSave.Values.ToList());
+                        batchContext.SaveChanges();
                         checkPointsToSave.Clear();
                     }
                 }
             }
 
-            using (var context3 = configurator.Resolve<IBureauDbContext>())
+            using (var remainderContext = configurator.Resolve<IBureauDbContext>())
             {
-                ((DbSet<OperationBase>)context3.OperationBases).AddRange(checkPointsToSave.Values.ToList());
-                context3.SaveChanges();
+                remainderContext.OperationBases.AddRange(checkPointsToSave.Values.ToList());
+                remainderContext.SaveChanges();
                 checkPointsToSave.Clear();
             }
         }
@@ -1515,8 +1512,7 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Source.ViewModels.Impl
 
         private bool HasChangesLocal(string fromWhere)
         {
-            var hasChanges = DataFacade.HasChanges;
-            return hasChanges;
+            return DataFacade.HasChanges;
         }
 
         private void AddNewCheckPoint()
@@ -1763,8 +1759,7 @@ namespace Cyvevia.Bureau.Modules.ClientOperationModule.Source.ViewModels.Impl
 
             if (result == MessageBox.YesNoDialogResult.Yes)
             {
-                var commandType = SelectedOperationTypeB.Value.Command;
-                DataFacade.RemoveCommand(commandType);
+                DataFacade.RemoveCommand(SelectedOperationTypeB.Value.Command);
                 SelectedOperationTypeB.Value.CommandFk = null;
                 RefreshCommandDisplayText();
             }
