@@ -84,7 +84,7 @@ namespace Cyvevia.Bureau.Data.Tests
             }
         }
 
-        // The responsible-per-year dialog (006's AssignmentsViewModel) reads a year's assignments
+        // The responsible-per-year dialog (ClientOperationModule's AssignmentsViewModel) reads a year's assignments
         // through FiscalYear.OperationAssignments: those whose FiscalYearFk names the year.
         [Fact]
         public void A_years_assignments_are_those_naming_it_by_FiscalYearFk()
