@@ -157,11 +157,11 @@ namespace TimeViewImporter.Model.Services.Impl
 
 
             // Check if it is possible to open file
-            bool canOpenFile = CheckIfFileIsOpen(timeBookFilePath, out checkResult);
+            bool fileCannotBeOpened = CheckIfFileIsOpen(timeBookFilePath, out checkResult);
             reportHtml += checkResult;
             // CheckIfFileIsOpen returns true when the file could NOT be opened, so true means stop
             // here.
-            if (canOpenFile)
+            if (fileCannotBeOpened)
             {
                 return false;
             }
@@ -452,7 +452,7 @@ namespace TimeViewImporter.Model.Services.Impl
         {
             // Comma is the default. The result is a semicolon only when the header has strictly
             // more semicolons than commas. For example, 3 commas and 3 semicolons gives a comma.
-            var delimiterIsComma = ',';
+            var delimiter = ',';
             var fileContent = File.ReadLines(path).ToList();
             if (fileContent.Any())
             {
@@ -463,11 +463,11 @@ namespace TimeViewImporter.Model.Services.Impl
                     var semicolons = firstRow.Count(x => x == ';');
                     if (semicolons > commas)
                     {
-                        delimiterIsComma = ';';
+                        delimiter = ';';
                     }
                 }
             }
-            return delimiterIsComma;
+            return delimiter;
         }
 
         private List<string[]> GetParsedData(string path)
