@@ -525,50 +525,50 @@ namespace TimeViewImporter.Model.Services.Impl
                 {
                     var timebookTime = new TimeBookTime();
 
-                    if (row.Length > 0)
+                    if (row.Length > indexOfDate)
                     {
                         timebookTime.Date = DateTimeHelper.GetDateTime(row[indexOfDate], selectedDateTimeFormate);
                     }
-                    if (row.Length > 1)
+                    if (row.Length > indexOfRegistrationDate)
                     {
                         timebookTime.RegistrationDate = DateTimeHelper.GetDateTime(row[indexOfRegistrationDate], selectedDateTimeFormate);
                     }
-                    if (row.Length > 2 && !String.IsNullOrEmpty(row[indexOfClientNumber]))
+                    if (row.Length > indexOfClientNumber && !String.IsNullOrEmpty(row[indexOfClientNumber]))
                     {
                         timebookTime.ClientNumber = row[indexOfClientNumber];
                     }
-                    if (row.Length > 3 && !String.IsNullOrEmpty(row[indexOfClientName]))
+                    if (row.Length > indexOfClientName && !String.IsNullOrEmpty(row[indexOfClientName]))
                     {
                         timebookTime.ClientName = row[indexOfClientName];
                     }
 
                     UIHelper.AllowUIToUpdate();
-                    if (row.Length > 4 && !String.IsNullOrEmpty(row[indexOfAdminSignature]))
+                    if (row.Length > indexOfAdminSignature && !String.IsNullOrEmpty(row[indexOfAdminSignature]))
                     {
                         timebookTime.AdministratorSignature = row[indexOfAdminSignature];
                     }
 
-                    if (row.Length > 5 && !String.IsNullOrEmpty(row[indexOfTimeFrom]))
+                    if (row.Length > indexOfTimeFrom && !String.IsNullOrEmpty(row[indexOfTimeFrom]))
                     {
                         timebookTime.TimeFrom = DateTimeHelper.GetDateTime(row[indexOfTimeFrom], useTimeFormats);
                     }
 
-                    if (row.Length > 6 && !String.IsNullOrEmpty(row[indexOfTimeTo]))
+                    if (row.Length > indexOfTimeTo && !String.IsNullOrEmpty(row[indexOfTimeTo]))
                     {
                         timebookTime.TimeTo = DateTimeHelper.GetDateTime(row[indexOfTimeTo], useTimeFormats);
                     }
 
-                    if (row.Length > 7 && !String.IsNullOrEmpty(row[indexOfBillableHours]))
+                    if (row.Length > indexOfBillableHours && !String.IsNullOrEmpty(row[indexOfBillableHours]))
                     {
                         timebookTime.BillableHours = ConvertHoursStringToDecimal(row[indexOfBillableHours]);
                     }
 
-                    if (row.Length > 8 && !String.IsNullOrEmpty(row[indexOfInvoiceNumber]))
+                    if (row.Length > indexOfInvoiceNumber && !String.IsNullOrEmpty(row[indexOfInvoiceNumber]))
                     {
                         timebookTime.InvoiceNumber = ConvertStringToInt(row[indexOfInvoiceNumber]);
                     }
 
-                    if (row.Length > 9 && !String.IsNullOrEmpty(row[indexOfInvoiceDate]))
+                    if (row.Length > indexOfInvoiceDate && !String.IsNullOrEmpty(row[indexOfInvoiceDate]))
                     {
                         timebookTime.InvoiceDate = DateTimeHelper.GetDateTime(row[indexOfInvoiceDate], selectedDateTimeFormate);
                     }
