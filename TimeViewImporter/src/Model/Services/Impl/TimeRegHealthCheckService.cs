@@ -651,8 +651,7 @@ namespace TimeViewImporter.Model.Services.Impl
                         // holding number and invoiced flag. The first matching entry keeps its own
                         // fields and only gains the hours. For example, 2.5 plus 1.25 gives 3.75.
                         // The other fields of later rows are dropped.
-                        IEnumerable<TimeBookTime> query = timeBookTimes.Where(x => x.AdministratorGuid == timebookTime.AdministratorGuid && x.ClientName == timebookTime.ClientName && x.TimeFrom.Value.Date == timebookTime.TimeFrom.Value.Date && x.HoldingNumber == timebookTime.HoldingNumber && x.IsInvoiced == timebookTime.IsInvoiced);
-                        var timesForUsersPerDay = query.ToList();
+                        var timesForUsersPerDay = timeBookTimes.Where(x => x.AdministratorGuid == timebookTime.AdministratorGuid && x.ClientName == timebookTime.ClientName && x.TimeFrom.Value.Date == timebookTime.TimeFrom.Value.Date && x.HoldingNumber == timebookTime.HoldingNumber && x.IsInvoiced == timebookTime.IsInvoiced).ToList();
                         if (timesForUsersPerDay.Any())
                         {
                             var sumTimeBookTime = timesForUsersPerDay.First();
