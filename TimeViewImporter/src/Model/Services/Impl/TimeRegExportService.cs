@@ -130,13 +130,13 @@ namespace TimeViewImporter.Model.Services.Impl
             // Runs whether or not a file path was given; with no path the cache is empty and this
             // returns at once.
             SetTasksACL();
-            int noImportedRegistrations = notImportedStaffTimes.Count<TimeBookTime>();
+            int noOfNotImportedRegistrations = notImportedStaffTimes.Count<TimeBookTime>();
             // Clients in the report are counted by OrgNr, so entries for different clients sharing
             // one OrgNr, or with none, count once.
             int noOfClientsWithNotImportedRegs = notImportedStaffTimes.Select<TimeBookTime, string>(x => x.OrgNr).Distinct<string>().Count<string>();
             if (notImportedStaffTimes.Any<TimeBookTime>())
             {
-                reportHtml = $"{string.Format(ResourcesTimeViewImporter.Clients_And_TimeRegistrations_Are_Not_Imported_Beacause_Not_Exists_In_Bureau, noOfClientsWithNotImportedRegs, noImportedRegistrations)} <br>";
+                reportHtml = $"{string.Format(ResourcesTimeViewImporter.Clients_And_TimeRegistrations_Are_Not_Imported_Beacause_Not_Exists_In_Bureau, noOfClientsWithNotImportedRegs, noOfNotImportedRegistrations)} <br>";
                 reportHtml = $"{reportHtml}<b>{ResourcesTimeViewImporter.Client_Number}, {ResourcesTimeViewImporter.Invoice_Number}, {ResourcesTimeViewImporter.Registration_Date}</b><br>";
                 foreach (TimeBookTime staffTime in notImportedStaffTimes)
                 {
@@ -209,12 +209,12 @@ namespace TimeViewImporter.Model.Services.Impl
             {
                 return true;
             }
-            List<TimeViewGroup> list;
-            adminFacadeTimeView.GetGroups(out list);
+            List<TimeViewGroup> groups;
+            adminFacadeTimeView.GetGroups(out groups);
             TimeViewGroup timeViewGroup = null;
-            if (list != null && list.Any<TimeViewGroup>())
+            if (groups != null && groups.Any<TimeViewGroup>())
             {
-                timeViewGroup = list.FirstOrDefault<TimeViewGroup>((TimeViewGroup x) => x.GroupName == this.ACL_Group_Name);
+                timeViewGroup = groups.FirstOrDefault<TimeViewGroup>((TimeViewGroup x) => x.GroupName == this.ACL_Group_Name);
             }
             if (timeViewGroup == null)
             {
@@ -232,15 +232,15 @@ namespace TimeViewImporter.Model.Services.Impl
                 if (adminFacadeTimeView.SaveGroups(new List<TimeViewGroup>
                 {
                     timeViewGroup
-                }.ToList<TimeViewGroup>(), out list) == BureauIntegrationResultEnum.Failed)
+                }.ToList<TimeViewGroup>(), out groups) == BureauIntegrationResultEnum.Failed)
                 {
                     return false;
                 }
-                List<TimeViewUser> list2;
-                adminFacadeTimeView.GetAdmins(out list2);
-                if (list2 != null && list2.Any<TimeViewUser>())
+                List<TimeViewUser> admins;
+                adminFacadeTimeView.GetAdmins(out admins);
+                if (admins != null && admins.Any<TimeViewUser>())
                 {
-                    foreach (TimeViewUser user in list2)
+                    foreach (TimeViewUser user in admins)
                     {
                         adminFacadeTimeView.AddAdminToGroup(user.Identification, timeViewGroup.Identification);
                     }
