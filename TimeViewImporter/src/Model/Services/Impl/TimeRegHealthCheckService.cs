@@ -157,11 +157,11 @@ namespace TimeViewImporter.Model.Services.Impl
 
 
             // Check if it is possible to open file
-            bool canOpenFile = CheckIfFileIsOpen(timeBookFilePath, out checkResult);
+            bool fileCannotBeOpened = CheckIfFileIsOpen(timeBookFilePath, out checkResult);
             reportHtml += checkResult;
             // CheckIfFileIsOpen returns true when the file could NOT be opened, so true means stop
             // here.
-            if (canOpenFile)
+            if (fileCannotBeOpened)
             {
                 return false;
             }
@@ -452,7 +452,7 @@ namespace TimeViewImporter.Model.Services.Impl
         {
             // Comma is the default. The result is a semicolon only when the header has strictly
             // more semicolons than commas. For example, 3 commas and 3 semicolons gives a comma.
-            var delimiterIsComma = ',';
+            var delimiter = ',';
             var fileContent = File.ReadLines(path).ToList();
             if (fileContent.Any())
             {
@@ -463,11 +463,11 @@ namespace TimeViewImporter.Model.Services.Impl
                     var semicolons = firstRow.Count(x => x == ';');
                     if (semicolons > commas)
                     {
-                        delimiterIsComma = ';';
+                        delimiter = ';';
                     }
                 }
             }
-            return delimiterIsComma;
+            return delimiter;
         }
 
         private List<string[]> GetParsedData(string path)
@@ -525,50 +525,50 @@ namespace TimeViewImporter.Model.Services.Impl
                 {
                     var timebookTime = new TimeBookTime();
 
-                    if (row.Length > 0)
+                    if (row.Length > indexOfDate)
                     {
                         timebookTime.Date = DateTimeHelper.GetDateTime(row[indexOfDate], selectedDateTimeFormate);
                     }
-                    if (row.Length > 1)
+                    if (row.Length > indexOfRegistrationDate)
                     {
                         timebookTime.RegistrationDate = DateTimeHelper.GetDateTime(row[indexOfRegistrationDate], selectedDateTimeFormate);
                     }
-                    if (row.Length > 2 && !String.IsNullOrEmpty(row[indexOfClientNumber]))
+                    if (row.Length > indexOfClientNumber && !String.IsNullOrEmpty(row[indexOfClientNumber]))
                     {
                         timebookTime.ClientNumber = row[indexOfClientNumber];
                     }
-                    if (row.Length > 3 && !String.IsNullOrEmpty(row[indexOfClientName]))
+                    if (row.Length > indexOfClientName && !String.IsNullOrEmpty(row[indexOfClientName]))
                     {
                         timebookTime.ClientName = row[indexOfClientName];
                     }
 
                     UIHelper.AllowUIToUpdate();
-                    if (row.Length > 4 && !String.IsNullOrEmpty(row[indexOfAdminSignature]))
+                    if (row.Length > indexOfAdminSignature && !String.IsNullOrEmpty(row[indexOfAdminSignature]))
                     {
                         timebookTime.AdministratorSignature = row[indexOfAdminSignature];
                     }
 
-                    if (row.Length > 5 && !String.IsNullOrEmpty(row[indexOfTimeFrom]))
+                    if (row.Length > indexOfTimeFrom && !String.IsNullOrEmpty(row[indexOfTimeFrom]))
                     {
                         timebookTime.TimeFrom = DateTimeHelper.GetDateTime(row[indexOfTimeFrom], useTimeFormats);
                     }
 
-                    if (row.Length > 6 && !String.IsNullOrEmpty(row[indexOfTimeTo]))
+                    if (row.Length > indexOfTimeTo && !String.IsNullOrEmpty(row[indexOfTimeTo]))
                     {
                         timebookTime.TimeTo = DateTimeHelper.GetDateTime(row[indexOfTimeTo], useTimeFormats);
                     }
 
-                    if (row.Length > 7 && !String.IsNullOrEmpty(row[indexOfBillableHours]))
+                    if (row.Length > indexOfBillableHours && !String.IsNullOrEmpty(row[indexOfBillableHours]))
                     {
                         timebookTime.BillableHours = ConvertHoursStringToDecimal(row[indexOfBillableHours]);
                     }
 
-                    if (row.Length > 8 && !String.IsNullOrEmpty(row[indexOfInvoiceNumber]))
+                    if (row.Length > indexOfInvoiceNumber && !String.IsNullOrEmpty(row[indexOfInvoiceNumber]))
                     {
                         timebookTime.InvoiceNumber = ConvertStringToInt(row[indexOfInvoiceNumber]);
                     }
 
-                    if (row.Length > 9 && !String.IsNullOrEmpty(row[indexOfInvoiceDate]))
+                    if (row.Length > indexOfInvoiceDate && !String.IsNullOrEmpty(row[indexOfInvoiceDate]))
                     {
                         timebookTime.InvoiceDate = DateTimeHelper.GetDateTime(row[indexOfInvoiceDate], selectedDateTimeFormate);
                     }
@@ -651,8 +651,7 @@ namespace TimeViewImporter.Model.Services.Impl
                         // holding number and invoiced flag. The first matching entry keeps its own
                         // fields and only gains the hours. For example, 2.5 plus 1.25 gives 3.75.
                         // The other fields of later rows are dropped.
-                        IEnumerable<TimeBookTime> query = timeBookTimes.Where(x => x.AdministratorGuid == timebookTime.AdministratorGuid && x.ClientName == timebookTime.ClientName && x.TimeFrom.Value.Date == timebookTime.TimeFrom.Value.Date && x.HoldingNumber == timebookTime.HoldingNumber && x.IsInvoiced == timebookTime.IsInvoiced);
-                        var timesForUsersPerDay = query.ToList();
+                        var timesForUsersPerDay = timeBookTimes.Where(x => x.AdministratorGuid == timebookTime.AdministratorGuid && x.ClientName == timebookTime.ClientName && x.TimeFrom.Value.Date == timebookTime.TimeFrom.Value.Date && x.HoldingNumber == timebookTime.HoldingNumber && x.IsInvoiced == timebookTime.IsInvoiced).ToList();
                         if (timesForUsersPerDay.Any())
                         {
                             var sumTimeBookTime = timesForUsersPerDay.First();
