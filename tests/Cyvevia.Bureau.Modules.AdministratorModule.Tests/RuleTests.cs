@@ -1,12 +1,17 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using Cyvevia.Bureau.Data.Entities.Impl;
+using Cyvevia.Bureau.Modules.AdministratorModule.Properties;
 using Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.CommunicationTab.ViewModel.Impl;
 using Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.DocumentsTab.ViewModels;
 using Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.TemplateFoldersTab.Services;
 using Cyvevia.Bureau.Modules.AdministratorModule.Source.Model.Modules.Tabs.TemplateFoldersTab.ViewModel.Impl;
+using Cyvevia.Bureau.Modules.AdministratorModule.Source.Model._NotAdaptedOrUsed.ChangeClientGroupModule.Model.Tasks;
+using Cyvevia.Bureau.Modules.AdministratorModule.Source.Model._NotAdaptedOrUsed.ChangeClientGroupModule.ViewModels.Editors;
 using Cyvevia.Bureau.Base.Modules.CommunicationModule.ViewModels;
 using Unity;
 using Xunit;
@@ -108,6 +113,30 @@ namespace Cyvevia.Bureau.Modules.AdministratorModule.Tests
 
             Assert.Equal(first, vm.Column1WidthB.Value);
             Assert.Equal(second, vm.Column2WidthB.Value);
+        }
+
+        // In the Swedish setting the client-group editors offer the B-share votes, which their
+        // editor writes to the B shares, leaving the A-share votes as they are.
+        [Fact]
+        public void Client_group_B_share_votes_editor_writes_the_B_share_votes()
+        {
+            var culture = Thread.CurrentThread.CurrentUICulture;
+            Thread.CurrentThread.CurrentUICulture = new CultureInfo("sv-SE");
+            try
+            {
+                var idle = new List<IEditorVM>();
+                module.Resolve<ISetupFieldEditorsTask>().SetupInitialValues(idle, new List<IEditorVM>());
+                var person = new Person();
+
+                idle.OfType<IPersonEditorVM>().Single(x => x.TextB.Value == ResourcesAdministrator.Stock_B_Votes).Action(person, 7m);
+
+                Assert.Equal(7m, person.NumberOfBStockVotes);
+                Assert.Null(person.NumberOfAStockVotes);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentUICulture = culture;
+            }
         }
     }
 }
